@@ -1,0 +1,254 @@
+using System;
+using ELBEREX.EmrSysCom;
+using ELBEREX.EmrSysDAL;
+using System.Data;
+using System.Windows.Forms;
+
+namespace ELBEREX.MRCATALOGWS
+{
+    /// <summary>
+    /// 病案转让到病案科
+    /// </summary>
+    public partial class frmMrReceiveSELRARO : Form
+    {
+       
+        public frmMrReceiveSELRARO()
+        {
+            InitializeComponent();
+        }
+
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void btnSign_Click(object sender, EventArgs e)
+        {
+            if (txtInpNo.Text.Trim() == "")
+            {
+                MessageBox.Show("病人ID不能为空,请填写病人ID,再签收！");
+                txtInpNo.Focus();
+                return;
+            }
+
+            if (txtVisitId.Text.Trim() == "")
+            {
+                MessageBox.Show("病人住院次不能为空，请填写住院次，再签收！");
+                txtVisitId.Focus();
+                return;
+            }
+            // The visit ID is passed untrimmed. int.TryParse still accepts surrounding whitespace.
+            if (UpdateCommitMr(txtInpNo.Text.Trim(), txtVisitId.Text, dateTimePicker1.Text))
+            {
+                  txtInpNo.Text = ""; 
+                  txtVisitId.Text = ""; 
+                  txtInpNo.Focus();
+            }
+            
+        }
+
+        /// <summary>
+        /// 转义SQL字符串中的单引号
+        /// </summary>
+        private static string SqlText(string value)
+        {
+            // Doubles single quotes so that text can sit inside '...' SQL literals. A null value
+            // becomes an empty string.
+            return value == null ? "" : value.Replace("'", "''");
+        }
+
+        /// <summary>
+        /// update pat_visit表
+        /// </summary>
+        /// <returns> true成功  false 失败</returns>
+        public bool UpdateCommitMr(string strPatientID, string strVisitId, string strMrBackDateTime)
+        {
+            int intVisitId;
+            if (!int.TryParse(strVisitId, out intVisitId))
+            {
+                System.Windows.Forms.MessageBox.Show("住院次必须为数字！");
+                txtVisitId.Focus();
+                return false;
+            }
+            // The visit number is reformatted from the parsed int, so only digits reach the SQL.
+            // For example, " 02" becomes "2".
+            strVisitId = intVisitId.ToString();
+            // The patient ID is escaped once here, and the escaped value is used in every query
+            // below.
+            strPatientID = SqlText(strPatientID);
+            string SQLStr = "select MR_BACK_DATE_TIME FROM PAT_VISIT  ";
+            SQLStr = SQLStr + "  WHERE PATIENT_ID='" + strPatientID + "' ";
+            SQLStr = SQLStr + "  AND VISIT_ID=" + strVisitId + "";
+            Object objmedbackdate = DALUse.GetSingle(SQLStr);
+            // A null or empty MR_BACK_DATE_TIME means the record has not been received yet. Any
+            // non-empty value blocks a second signing.
+            if (objmedbackdate != null)
+            {
+                if (objmedbackdate.ToString().Length > 0)
+                {
+                    System.Windows.Forms.MessageBox.Show("病案已经签收!");
+                    txtInpNo.Text = "";
+                    txtVisitId.Text = "";
+                    txtInpNo.Focus();
+                    return false;
+                }
+            }
+            SQLStr = "SELECT DISCHARGE_DATE_TIME FROM PAT_VISIT  ";
+            SQLStr = SQLStr + "  WHERE PATIENT_ID='" + strPatientID + "' ";
+            SQLStr = SQLStr + "  AND VISIT_ID=" + strVisitId + "";
+            
+             DateTime dateTime1;
+             Object objdis = DALUse.GetSingle(SQLStr);
+             // A DBNull discharge date is not null here, so its empty text reaches
+             // Convert.ToDateTime instead of this message.
+             if (objdis!=null)
+              dateTime1 = Convert.ToDateTime(objdis.ToString());
+             else
+              {
+                  System.Windows.Forms.MessageBox.Show("没有出院日期不能接收,签收失败!");
+                  txtInpNo.Text = "";
+                  txtVisitId.Text = "";
+                  txtInpNo.Focus();
+                  return false;
+              }
+            // Both dates are cut to whole days first, so a signing later on the discharge day is
+            // still accepted. Example: discharged 05-10 18:00, signed 05-10 09:00, which gives
+            // ts.Days = 0 and is allowed.
+            TimeSpan ts = Convert.ToDateTime(dateTime1.ToShortDateString()) - Convert.ToDateTime(dateTimePicker1.Value.ToShortDateString());
+
+           
+            // Only a receipt date at least one calendar day before discharge is rejected. Equal
+            // dates pass.
+            if (ts.Days > 0)
+            {
+                 System.Windows.Forms.MessageBox.Show("签收日期不能小于出院日期，不能完成接收!");
+                 txtInpNo.Text = "";
+                 txtVisitId.Text = "";
+                 txtInpNo.Focus();
+                 return false;
+            }
+            string strSQL = string.Empty;
+            strSQL = " UPDATE  PAT_VISIT SET mr_doctor_part_status=3,mr_nurse_part_status=3,MR_BACK_MAN='" + SqlText(txtOperator.Text) + "',";
+            // The stored receipt time comes from the picker text at minute precision, while the
+            // offset uses the picker's full Value.
+            strSQL=strSQL+" MR_BACK_DATE_TIME= " + DBCustomFunctionUse.ToDate(strMrBackDateTime,false,false) + ", ";
+            strSQL=strSQL+" PAPER_MR_RECEIVE_OPER_DATE=" + DBCustomFunctionUse.ServerNowFunctionName() + ", ";
+            strSQL=strSQL+" PAPER_MR_RETURNER= '" + SqlText(txtReturner.Text) + "',";
+            strSQL=strSQL+" PAPER_MR_OFFSET_DAYS= " + EmrSysPubFunction.GetBetweenDays(dateTime1,dateTimePicker1.Value) + "";
+            strSQL = strSQL + " WHERE PATIENT_ID='" + strPatientID + "' AND VISIT_ID=" + strVisitId + "";
+            // Only a negative result stops the process. An update that matches zero rows still
+            // goes on to the online record.
+            if (DALUse.ExecuteSql(strSQL) < 0) return false;
+            System.Data.DataTable dataTable1 = new System.Data.DataTable();
+            System.Data.DataSet ds1 = new System.Data.DataSet();
+            string strrdoctor="",strpdoctr="",strsdoctor="",strbedlabel="";
+            int intbedno=0;
+            bool blmrOnline = false;
+            SQLStr = "SELECT *";
+            SQLStr = SQLStr + " FROM MR_ON_LINE";
+            SQLStr = SQLStr + "  WHERE PATIENT_ID='" + strPatientID + "' ";
+            SQLStr = SQLStr + "  AND VISIT_ID=" + strVisitId + "";
+            ds1 = DALUse.Query(SQLStr);
+            if (ds1.Tables.Count > 0)
+            {
+                dataTable1 = ds1.Tables[0];
+                if (dataTable1.Rows.Count > 0)
+                {
+                    System.Data.DataRow dtr = dataTable1.Rows[0];
+                    if (dtr["REQUEST_DOCTOR_ID"] != System.DBNull.Value)
+                        strrdoctor = dtr["REQUEST_DOCTOR_ID"].ToString();
+           
+                    if (dtr["PARENT_DOCTOR_ID"] != System.DBNull.Value)
+                       strpdoctr = dtr["PARENT_DOCTOR_ID"].ToString();
+                    if (dtr["SUPER_DOCTOR_ID"] != System.DBNull.Value)
+                       strsdoctor = dtr["SUPER_DOCTOR_ID"].ToString();
+                    if (dtr["BED_LABEL"] != System.DBNull.Value)
+                       strbedlabel = dtr["BED_LABEL"].ToString();
+                    if (dtr["BED_NO"] != System.DBNull.Value)
+                       intbedno = Convert.ToInt32(dtr["BED_NO"].ToString());
+                    blmrOnline = true;
+                }
+            }
+            if (blmrOnline)
+            {
+                string[] strsql = new string[3];
+                SQLStr = "DELETE ";
+                SQLStr = SQLStr + " FROM MR_ON_LINE_COMMIT";
+                SQLStr = SQLStr + "  WHERE PATIENT_ID='" + strPatientID + "' ";
+                SQLStr = SQLStr + "  AND VISIT_ID=" + strVisitId + "";
+                // The delete and insert below run outside the later transaction, and their results
+                // are not checked. The copy is rebuilt from MR_ON_LINE on every signing, so
+                // repeated signings never leave duplicate commit rows.
+                DALUse.ExecuteSql(SQLStr);
+                // The row must be copied into MR_ON_LINE_COMMIT before strsql[0] deletes it from
+                // MR_ON_LINE. Reversing the order would lose the row.
+                SQLStr = "INSERT INTO MR_ON_LINE_COMMIT SELECT * FROM MR_ON_LINE ";
+                SQLStr = SQLStr + "  WHERE PATIENT_ID='" + strPatientID + "' ";
+                SQLStr = SQLStr + "  AND VISIT_ID=" + strVisitId + "";
+                DALUse.ExecuteSql(SQLStr);
+                strsql[0] = "Delete From mr_on_line " ;
+                strsql[0] = strsql[0] + "Where Patient_id ='" + strPatientID + "' and ";
+                strsql[0] = strsql[0] + " Visit_id =" + (strVisitId ) ;
+
+                strsql[1] = "update mr_index Set ";
+                strsql[1] = strsql[1] + "mr_status='C' " ;
+                strsql[1] = strsql[1] + "Where Patient_id ='" + strPatientID + "' and ";
+                strsql[1] = strsql[1] + " Visit_id =" + (strVisitId ) ;
+
+                // REQUEST_DOCTOR_ID is always written, even as '', so the SET list never ends on a
+                // dangling comma. The other doctor and bed-label fields are kept unchanged when
+                // the online row has them empty.
+                strsql[2] = " UPDATE  PAT_VISIT SET REQUEST_DOCTOR_ID='" + SqlText(strrdoctor) + "',";
+                if (strpdoctr.Length > 0)
+                    strsql[2] = strsql[2] + " PARENT_DOCTOR_ID='" + SqlText(strpdoctr) + "',";
+                if (strsdoctor.Length > 0)
+                    strsql[2] = strsql[2] + " SUPER_DOCTOR_ID='" + SqlText(strsdoctor) + "',";
+                if (strbedlabel.Length > 0)
+                    strsql[2] = strsql[2] + " BED_LABEL='" + SqlText(strbedlabel) + "',";
+                // BED_NO is always the last column in the SET list, so it carries no trailing
+                // comma. A bed number of 0 or less is stored as null.
+                if (intbedno > 0)
+                    strsql[2] = strsql[2] + " BED_NO=" + intbedno.ToString() + "";
+                else
+                    strsql[2] = strsql[2] + " BED_NO=null ";
+                
+                strsql[2] = strsql[2] + " WHERE PATIENT_ID='" + strPatientID + "' AND VISIT_ID=" + strVisitId + "";
+
+                // The online delete, the mr_index status 'C' and the doctor and bed copy-back
+                // commit or fail together.
+                return DALUse.ExecuteSqlTran(strsql);
+            }
+            return true;
+        }
+
+        private void txtInpNo_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+            {
+                // A scanned "patient-visit" value such as "123-2" is split at the first '-' into
+                // patient "123" and visit "2", then signed at once. Input without a '-' only waits
+                // for the sign button.
+                if (txtInpNo.Text.IndexOf("-") > -1)
+                {
+                   string  sinpno = txtInpNo.Text;
+                   txtInpNo.Text = sinpno.Substring(0, sinpno.IndexOf("-"));
+                   txtVisitId.Text = sinpno.Substring(sinpno.IndexOf("-") + 1, sinpno.Length - sinpno.IndexOf("-") - 1);
+                   this.btnSign_Click(sender, e);
+                }
+            }
+        }
+
+        private void frmMrReceiveSELRARO_Load(object sender, EventArgs e)
+        {
+            // The receipt date is capped at the server's current time, so a future date cannot be
+            // chosen.
+            this.dateTimePicker1.MaxDate = EmrSysPubFunction.getServerNow();
+            this.dateTimePicker1.Value = EmrSysPubFunction.getServerNow();
+            // The receiver is the logged-in operator and the field is read-only. It is not cleared
+            // after a signing.
+            this.txtOperator.Text = EmrSysPubVar.getOperator();
+            this.txtInpNo.Focus();
+        }
+    }
+}
