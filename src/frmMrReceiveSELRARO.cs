@@ -62,7 +62,7 @@ namespace ELBEREX.MRCATALOGWS
         /// update pat_visit表
         /// </summary>
         /// <returns> true成功  false 失败</returns>
-        public bool UpdateCommitMr(string strPatientID, string strVisitId, string strMrBackDateTime)
+        public virtual bool UpdateCommitMr(string strPatientID, string strVisitId, string strMrBackDateTime)
         {
             int intVisitId;
             if (!int.TryParse(strVisitId, out intVisitId))
@@ -100,9 +100,8 @@ namespace ELBEREX.MRCATALOGWS
             
              DateTime dateTime1;
              Object objdis = DALUse.GetSingle(SQLStr);
-             // A DBNull discharge date is not null here, so its empty text reaches
-             // Convert.ToDateTime instead of this message.
-             if (objdis!=null)
+             // A visit without a discharge date (no row, or a NULL column) gets this message.
+             if (objdis!=null && objdis!=DBNull.Value)
               dateTime1 = Convert.ToDateTime(objdis.ToString());
              else
               {

@@ -127,7 +127,7 @@ namespace MRCATALOGWS.Tests
             });
             Assert.Equal(new[] { Confirmed }, Codes("gridViewICD", "DIAGNOSIS_CODE").ToArray());
             List<string> dialogs = Ui.Answer(() => Control<TextEdit>("textEditICDFilter").Text = "'", DialogResult.OK);
-            Assert.Equal(new[] { "ICD过虑条件输入错误" }, dialogs.ToArray());
+            Assert.StartsWith("ICD过虑条件输入错误|", Assert.Single(dialogs));
         }
 
         [Fact]
@@ -170,7 +170,7 @@ namespace MRCATALOGWS.Tests
             FocusCode(Unconfirmed);
             Ui.Run(() => EditCell("gcDoctClinicDiag", "CLINIC_DIAGNOSIS_NAME", 0, "医生结肠炎"));
             List<string> dialogs = Ui.Answer(() => FocusCode(Confirmed), DialogResult.Yes);
-            Assert.Equal(new[] { "数据变更提示" }, dialogs.ToArray());
+            Assert.StartsWith("数据变更提示|", Assert.Single(dialogs));
             Assert.Equal(0, Count("clinic_diagnosis_name = '医生肠炎'"));
             Assert.Equal(1, Count("diagnosis_code = 'T01.903' and clinic_diagnosis_name = '医生结肠炎' and input_code = 'YSJCY'"));
         }
@@ -186,7 +186,7 @@ namespace MRCATALOGWS.Tests
                 EditCell("gcDoctClinicDiag", "CLINIC_DIAGNOSIS_NAME", 1, "医生肠炎");
                 Click("ssBtnSave");
             }, DialogResult.OK);
-            Assert.Equal(new[] { "保存临床诊断异常" }, dialogs.ToArray());
+            Assert.StartsWith("保存临床诊断异常|", Assert.Single(dialogs));
             Assert.StartsWith("已经存在该记录", Control<LabelControl>("labelControlInfo").Text);
             Assert.Equal(1, Count("diagnosis_code = 'T01.903'"));
         }
@@ -231,7 +231,7 @@ namespace MRCATALOGWS.Tests
                 EditCell("gcDoctClinicDiag", "CLINIC_DIAGNOSIS_NAME", 0, "肺炎");
             });
             List<string> dialogs = Ui.Answer(() => form.Close(), DialogResult.Yes);
-            Assert.Equal(new[] { "数据改变提示" }, dialogs.ToArray());
+            Assert.StartsWith("数据改变提示|", Assert.Single(dialogs));
             Assert.Equal(1, Count("diagnosis_code = 'T01.901' and clinic_diagnosis_name = '肺炎'"));
         }
     }

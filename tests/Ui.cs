@@ -39,9 +39,15 @@ namespace MRCATALOGWS.Tests
 
         /// <summary>
         /// Runs the action on the UI thread; each modal dialog it opens is closed with the next answer.
-        /// Returns the captions of the dialogs answered, in order.
+        /// Returns "caption|message" of each dialog answered, in order.
         /// </summary>
         public static List<string> Answer(Action action, params DialogResult[] answers)
+        {
+            return Handle(action, answers.Select(a => (Action<Form>)(f => f.DialogResult = a)).ToArray());
+        }
+
+        /// <summary>As Answer, but each dialog is handed to the next handler, which fills it in and closes it.</summary>
+        public static List<string> Handle(Action action, params Action<Form>[] handlers)
         {
             List<string> captions = new List<string>();
             Run(() =>
@@ -53,8 +59,10 @@ namespace MRCATALOGWS.Tests
                     Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && !before.Contains(f));
                     if (dialog == null) return;
                     before.Add(dialog);
-                    captions.Add(dialog.Text);
-                    dialog.DialogResult = captions.Count <= answers.Length ? answers[captions.Count - 1] : DialogResult.Cancel;
+                    System.Reflection.FieldInfo text = dialog.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                    captions.Add(dialog.Text + "|" + (text == null ? "" : text.GetValue(dialog)));
+                    if (captions.Count <= handlers.Length) handlers[captions.Count - 1](dialog);
+                    else dialog.DialogResult = DialogResult.Cancel;
                 };
                 timer.Start();
                 try { action(); }
@@ -63,14 +71,36 @@ namespace MRCATALOGWS.Tests
             return captions;
         }
 
-        public static T Get<T>(object owner, string field)
+        /// <summary>Logs a test user in through the start program, making the user's row when it is absent.</summary>
+        public static void Login(string userId, string userName)
         {
-            return (T)owner.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(owner);
+            ELBEREX.EmrSysDAL.DALUse.ExecuteSql("insert into users (user_id, user_name) values (@id, @name) on conflict do nothing",
+                new Npgsql.NpgsqlParameter("id", userId), new Npgsql.NpgsqlParameter("name", userName));
+            Assert.True(ELBEREX.MRCATALOGWS.Start.Program.Login(userId));
         }
 
+        private const System.Reflection.BindingFlags Members = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public;
+
+        /// <summary>A field of the object, declared by its class or a base class.</summary>
+        public static T Get<T>(object owner, string field)
+        {
+            for (Type type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                System.Reflection.FieldInfo info = type.GetField(field, Members);
+                if (info != null) return (T)info.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, field);
+        }
+
+        /// <summary>Calls a method of the object, declared by its class or a base class.</summary>
         public static void Call(object owner, string method, params object[] args)
         {
-            owner.GetType().GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(owner, args);
+            for (Type type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                System.Reflection.MethodInfo info = type.GetMethod(method, Members | System.Reflection.BindingFlags.DeclaredOnly);
+                if (info != null) { info.Invoke(owner, args); return; }
+            }
+            throw new MissingMethodException(owner.GetType().Name, method);
         }
     }
 }

@@ -1,4 +1,10 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
 using System.Text;
+using System.Windows.Forms;
+using ELBEREX.EmrSysDAL;
+using Npgsql;
 
 namespace ELBEREX.EmrSysCom
 {
@@ -42,6 +48,151 @@ namespace ELBEREX.EmrSysCom
                 }
             }
             return code.ToString();
+        }
+
+        /// <summary>The database server's current date-time.</summary>
+        public static DateTime getServerNow()
+        {
+            return DBCustomFunctionUse.SeverNow();
+        }
+
+        /// <summary>Calendar days from <paramref name="from"/> to <paramref name="to"/>, times of day ignored (negative when to is earlier).</summary>
+        public static int GetBetweenDays(DateTime from, DateTime to)
+        {
+            return (to.Date - from.Date).Days;
+        }
+
+        /// <summary>
+        /// The age on <paramref name="referenceDate"/> of someone born on <paramref name="birthDate"/>: whole years ("45岁"),
+        /// under one year whole months ("5个月"), under one month days ("12天"); "" when the birth date is later.
+        /// </summary>
+        public static string GetAge(DateTime referenceDate, DateTime birthDate)
+        {
+            DateTime refDay = referenceDate.Date, birthDay = birthDate.Date;
+            if (birthDay > refDay) return "";
+            int months = (refDay.Year - birthDay.Year) * 12 + refDay.Month - birthDay.Month;
+            if (refDay.Day < birthDay.Day) months--;
+            if (months >= 12) return (months / 12) + "岁";
+            if (months >= 1) return months + "个月";
+            return (refDay - birthDay).Days + "天";
+        }
+
+        /// <summary>The department's name (DEPT_DICT.DEPT_NAME); the code itself when the dictionary has no name for it. The flag is unused.</summary>
+        public static string getDeptName(string deptCode, bool flag)
+        {
+            if (string.IsNullOrEmpty(deptCode)) return "";
+            object name = DALUse.GetSingle("select dept_name from dept_dict where dept_code = @code", new NpgsqlParameter("code", deptCode.Trim()));
+            return name == null || name == DBNull.Value || name.ToString().Length == 0 ? deptCode : name.ToString();
+        }
+
+        /// <summary>The user's name (USERS.USER_NAME); the id itself when there is no such user. The flag is unused.</summary>
+        public static string getUserName(string userId, bool flag)
+        {
+            if (string.IsNullOrEmpty(userId)) return "";
+            object name = DALUse.GetSingle("select user_name from users where user_id = @id", new NpgsqlParameter("id", userId.Trim()));
+            return name == null || name == DBNull.Value || name.ToString().Length == 0 ? userId : name.ToString();
+        }
+
+        /// <summary>The visit's main diagnosis text (DIAGNOSIS.DIAGNOSIS_DESC of type '3', number 1); "" when there is none.</summary>
+        public static string getPatientClinicDiagnose(string patientId, int visitId)
+        {
+            object desc = DALUse.GetSingle("select diagnosis_desc from diagnosis where patient_id = @pid and visit_id = @vid and diagnosis_type = '3' and diagnosis_no = 1",
+                new NpgsqlParameter("pid", patientId ?? ""), new NpgsqlParameter("vid", visitId));
+            return desc == null ? "" : desc.ToString();
+        }
+
+        /// <summary>Makes this visit the current patient (EmrSysPubVar.getCurPatientID / getCurPatientVisitID).</summary>
+        public static void fillCurPatientInfo(string patientId, int visitId)
+        {
+            EmrSysPubVar.setCurPatient(patientId, visitId.ToString());
+        }
+
+        /// <summary>A modal picker over the rows of a 3-column SELECT (code, name, input code), run as it is given.</summary>
+        public static codeStruc openCodeInput(string selectSql)
+        {
+            return ShowCodeInput(DALUse.Query(selectSql).Tables[0], "代码选择", "");
+        }
+
+        /// <summary>
+        /// A modal picker over a dictionary: "dept" DEPT_DICT, "diag" DIAGNOSIS_DICT, "operc" OPERATION_DICT; the filter is
+        /// the text the input box starts with. codeitem is the code and codename the name; codename is "" when cancelled.
+        /// </summary>
+        public static codeStruc openCodeInput(string dictKind, string filter)
+        {
+            string sql, caption;
+            switch ((dictKind ?? "").Trim().ToLowerInvariant())
+            {
+                case "dept":
+                    sql = "select dept_code, dept_name, input_code from dept_dict order by dept_code";
+                    caption = "科室选择";
+                    break;
+                case "diag":
+                    sql = "select diagnosis_code, diagnosis_name, input_code from diagnosis_dict order by diagnosis_code, diagnosis_name";
+                    caption = "诊断选择";
+                    break;
+                case "operc":
+                    sql = "select operation_code, operation_name, input_code from operation_dict order by operation_code, operation_name";
+                    caption = "手术选择";
+                    break;
+                default:
+                    throw new ArgumentException("unknown dictionary kind: " + dictKind, "dictKind");
+            }
+            return ShowCodeInput(DALUse.Query(sql).Tables[0], caption, filter);
+        }
+
+        private static codeStruc ShowCodeInput(DataTable table, string caption, string filter)
+        {
+            using (frmCodeInput frm = new frmCodeInput(table, caption, filter))
+            {
+                frm.ShowDialog();
+                return frm.m_codeStruc;
+            }
+        }
+
+        /// <summary>
+        /// Hides the menu items (by Name, at every level) that the logged-in user may not see, per EMR_MENU_DICT of the
+        /// station's application: see LoadToolButtonByRole.
+        /// </summary>
+        public static void LoadMenuByRole(MenuStrip menu)
+        {
+            LoadToolButtonByRole(menu);
+        }
+
+        /// <summary>
+        /// Hides the toolbar items (by Name, drop-down items included) that the logged-in user may not see. An item named in
+        /// EMR_MENU_DICT for the station's application may be seen when its VISIBLE is 1 and either no
+        /// EMR_MENU_VS_APP_SPECIAL_ROLE row names it, or one with VISIBLE 1 names it for a role of the user
+        /// (USERS_VS_APP_SPECIAL_ROLE) or for no role. Other items stay as designed; none is made visible.
+        /// </summary>
+        public static void LoadToolButtonByRole(ToolStrip bar)
+        {
+            if (bar == null) return;
+            const string sql =
+                "select a.menu_name, case when a.visible = 1 and (" +
+                " not exists (select 1 from emr_menu_vs_app_special_role b where b.application = a.application and b.menu_name = a.menu_name)" +
+                " or exists (select 1 from emr_menu_vs_app_special_role b where b.application = a.application and b.menu_name = a.menu_name and b.visible = 1" +
+                "   and (b.app_special_role_id is null or b.app_special_role_id in (select r.app_special_role_id from users_vs_app_special_role r where r.user_id = @user_id))))" +
+                " then 1 else 0 end as allowed" +
+                " from emr_menu_dict a where a.application = @application";
+            DataTable rights = DALUse.Query(sql, new NpgsqlParameter("user_id", EmrSysPubVar.getUserID()),
+                new NpgsqlParameter("application", EmrSysPubVar.getStationName())).Tables[0];
+            Dictionary<string, bool> allowed = new Dictionary<string, bool>();
+            foreach (DataRow row in rights.Rows)
+            {
+                allowed[row["menu_name"].ToString()] = Convert.ToInt32(row["allowed"]) == 1;
+            }
+            if (allowed.Count > 0) HideItems(bar.Items, allowed);
+        }
+
+        private static void HideItems(ToolStripItemCollection items, Dictionary<string, bool> allowed)
+        {
+            foreach (ToolStripItem item in items)
+            {
+                bool visible;
+                if (!string.IsNullOrEmpty(item.Name) && allowed.TryGetValue(item.Name, out visible) && !visible) item.Visible = false;
+                ToolStripDropDownItem dropDown = item as ToolStripDropDownItem;
+                if (dropDown != null && dropDown.HasDropDownItems) HideItems(dropDown.DropDownItems, allowed);
+            }
         }
     }
 }
