@@ -61,8 +61,9 @@ namespace MRCATALOGWS.Tests
                     before.Add(dialog);
                     System.Reflection.FieldInfo text = dialog.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
                     captions.Add(dialog.Text + "|" + (text == null ? "" : text.GetValue(dialog)));
-                    if (captions.Count <= handlers.Length) handlers[captions.Count - 1](dialog);
-                    else dialog.DialogResult = DialogResult.Cancel;
+                    // Posted, so that the tick ends and the timer can answer a dialog that the handler opens in turn.
+                    Action<Form> handler = captions.Count <= handlers.Length ? handlers[captions.Count - 1] : f => f.DialogResult = DialogResult.Cancel;
+                    dialog.BeginInvoke((Action)(() => handler(dialog)));
                 };
                 timer.Start();
                 try { action(); }

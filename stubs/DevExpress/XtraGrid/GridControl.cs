@@ -4,6 +4,8 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Base;
 
 namespace DevExpress.XtraGrid
@@ -59,6 +61,12 @@ namespace DevExpress.XtraGrid
         public ViewCollection ViewCollection { get; } = new ViewCollection();
 
         public GridEmbeddedNavigator EmbeddedNavigator { get; } = new GridEmbeddedNavigator();
+
+        /// <summary>Registration only: the columns' ColumnEdit decides the editors.</summary>
+        public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
+
+        /// <summary>Appearance only.</summary>
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
 
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { mainView?.Bind(); }

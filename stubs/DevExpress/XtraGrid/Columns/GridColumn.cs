@@ -1,5 +1,9 @@
 // Stand-in for DevExpress.XtraGrid.Columns.GridColumn, its collection (GridView.Columns) and OptionsColumn.
+using System;
 using System.Collections.ObjectModel;
+using System.Linq;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraGrid.Columns
 {
@@ -40,6 +44,11 @@ namespace DevExpress.XtraGrid.Columns
 
         public object Tag { get; set; }
 
+        /// <summary>A RepositoryItemCheckEdit shows the column as check boxes; other editors are ignored.</summary>
+        public RepositoryItem ColumnEdit { get; set; }
+
+        public FormatInfo DisplayFormat { get; } = new FormatInfo();
+
         public GridColumnOptions OptionsColumn { get; } = new GridColumnOptions();
     }
 
@@ -55,5 +64,9 @@ namespace DevExpress.XtraGrid.Columns
         {
             foreach (GridColumn column in columns) Add(column);
         }
+
+        /// <summary>The column bound to the field (matched case-insensitively), or null.</summary>
+        public GridColumn ColumnByFieldName(string fieldName) =>
+            this.FirstOrDefault(c => string.Equals(c.FieldName, fieldName, StringComparison.OrdinalIgnoreCase));
     }
 }

@@ -1,11 +1,14 @@
 // Stand-in for DevExpress.XtraGrid.Views.Grid.GridView and InitNewRowEventArgs/Handler: shows the GridControl's
 // DataView in the inner DataGridView (virtual mode), one grid row per view row; a row handle is the DataView index.
+// A column whose ColumnEdit is a RepositoryItemCheckEdit shows check boxes, which a click (or Space) toggles.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 
@@ -24,6 +27,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridColumnCollection Columns { get; } = new GridColumnCollection();
         public GridOptionsView OptionsView { get; } = new GridOptionsView();
         public GridOptionsNavigation OptionsNavigation { get; } = new GridOptionsNavigation();
+        public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
+        public string GroupPanelText { get; set; }
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
 
         public event FocusedRowChangedEventHandler FocusedRowChanged;
@@ -31,11 +36,15 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>Raised after a user's cell edit is written to the row; not for values code writes.</summary>
         public event CellValueChangedEventHandler CellValueChanged;
 
+        /// <summary>Raised while the user changes a cell (a check-box click, typing), with the new value.</summary>
+        public event CellValueChangedEventHandler CellValueChanging;
+
         public event InitNewRowEventHandler InitNewRow;
 
         public int RowCount => source?.Count ?? 0;
 
-        public int SelectedRowsCount => IsValid(focused) ? 1 : 0;
+        /// <summary>The focused row (0 or 1); with OptionsSelection.MultiSelect, the rows selected in the grid.</summary>
+        public int SelectedRowsCount => SelectedHandles().Count;
 
         public int FocusedRowHandle
         {
@@ -53,6 +62,18 @@ namespace DevExpress.XtraGrid.Views.Grid
             return column == null ? null : row[column];
         }
 
+        public void SetRowCellValue(int rowHandle, GridColumn column, object value) => SetRowCellValue(rowHandle, column?.FieldName, value);
+
+        /// <summary>Writes the row's field (null as DBNull); unknown fields and unstorable values are ignored. Raises no event.</summary>
+        public void SetRowCellValue(int rowHandle, string fieldName, object value) => Write(GetDataRow(rowHandle), fieldName, value);
+
+        /// <summary>Posts the open cell edit.</summary>
+        public void CloseEditor()
+        {
+            DataGridView grid = Grid;
+            if (grid != null && grid.IsCurrentCellInEditMode) grid.EndEdit();
+        }
+
         /// <summary>Adds a row through the bound view, commits it, focuses it and raises InitNewRow.</summary>
         public void AddNewRow()
         {
@@ -66,7 +87,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public void DeleteSelectedRows()
         {
-            if (IsValid(focused)) source[focused].Delete();
+            foreach (DataRowView row in SelectedHandles().Select(h => source[h]).ToList()) row.Delete();
         }
 
         internal override void Attach()
@@ -77,6 +98,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.CurrentCellChanged += OnCurrentCellChanged;
             grid.Leave += OnGridLeave;
             grid.DataError += OnDataError;
+            grid.CellMouseClick += OnCellMouseClick;
+            grid.KeyDown += OnGridKeyDown;
+            grid.EditingControlShowing += OnEditingControlShowing;
             Bind();
         }
 
@@ -88,6 +112,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.CurrentCellChanged -= OnCurrentCellChanged;
             grid.Leave -= OnGridLeave;
             grid.DataError -= OnDataError;
+            grid.CellMouseClick -= OnCellMouseClick;
+            grid.KeyDown -= OnGridKeyDown;
+            grid.EditingControlShowing -= OnEditingControlShowing;
             if (source != null) source.ListChanged -= OnListChanged;
             source = null;
         }
@@ -101,17 +128,20 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 ClearRows(grid);
                 grid.Columns.Clear();
+                grid.MultiSelect = OptionsSelection.MultiSelect;
                 shown.Clear();
                 foreach (GridColumn column in Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex))
                 {
-                    grid.Columns.Add(new DataGridViewTextBoxColumn
-                    {
-                        Name = column.Name,
-                        HeaderText = column.Caption,
-                        Width = column.Width,
-                        ReadOnly = !column.OptionsColumn.AllowEdit || column.OptionsColumn.ReadOnly,
-                        SortMode = DataGridViewColumnSortMode.NotSortable,
-                    });
+                    // Check cells are read-only to the inner grid: OnCellMouseClick toggles them.
+                    DataGridViewColumn inner = column.ColumnEdit is RepositoryItemCheckEdit
+                        ? new DataGridViewCheckBoxColumn { ThreeState = true, ReadOnly = true }
+                        : (DataGridViewColumn)new DataGridViewTextBoxColumn { ReadOnly = !Editable(column) };
+                    inner.Name = column.Name;
+                    inner.HeaderText = column.Caption;
+                    inner.Width = column.Width;
+                    inner.SortMode = DataGridViewColumnSortMode.NotSortable;
+                    if (column.DisplayFormat.FormatType != FormatType.None) inner.DefaultCellStyle.Format = column.DisplayFormat.FormatString;
+                    grid.Columns.Add(inner);
                     shown.Add(column);
                 }
             });
@@ -121,6 +151,32 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         bool IsValid(int rowHandle) => rowHandle >= 0 && rowHandle < RowCount;
+
+        static bool Editable(GridColumn column) => column.OptionsColumn.AllowEdit && !column.OptionsColumn.ReadOnly;
+
+        List<int> SelectedHandles()
+        {
+            DataGridView grid = Grid;
+            if (!OptionsSelection.MultiSelect || grid == null) return IsValid(focused) ? new List<int> { focused } : new List<int>();
+            return grid.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).Where(IsValid).OrderBy(i => i).ToList();
+        }
+
+        /// <summary>Stores the value (null as DBNull) in the row's field; false when there is no such field or it refuses the value.</summary>
+        static bool Write(DataRow row, string fieldName, object value)
+        {
+            DataColumn field = fieldName == null ? null : row?.Table.Columns[fieldName];
+            if (field == null) return false;
+            try { row[field] = value ?? DBNull.Value; }
+            catch (Exception ex) when (ex is ArgumentException || ex is DataException || ex is FormatException || ex is InvalidCastException) { return false; }
+            return true;
+        }
+
+        /// <summary>The user's value for a cell: written to the row, then reported by CellValueChanged.</summary>
+        void Post(DataRow row, int hint, GridColumn column, object value)
+        {
+            if (Write(row, column.FieldName, value))
+                CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(HandleOf(row, hint), column, row[column.FieldName]));
+        }
 
         /// <summary>The row's handle: hint if it still shows the row there, else a search; invalid when not shown.</summary>
         int HandleOf(DataRow row, int hint)
@@ -144,7 +200,14 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (!IsValid(focused) || focused >= grid.RowCount || grid.ColumnCount == 0)
                     grid.CurrentCell = null;
                 else if (current == null || current.RowIndex != focused)
+                {
                     grid.CurrentCell = grid[current?.ColumnIndex ?? 0, focused];
+                    if (grid.MultiSelect)
+                    {   // focus moved by code selects the focused row alone
+                        grid.ClearSelection();
+                        grid.Rows[focused].Selected = true;
+                    }
+                }
             });
             if (oldHandle != focused || oldRow != focusedRow || raiseForNewSource && focusedRow != null)
                 FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(focused));
@@ -198,7 +261,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (e.ColumnIndex >= shown.Count) return;
             object value = GetRowCellValue(e.RowIndex, shown[e.ColumnIndex].FieldName);
-            e.Value = value is DBNull ? null : value;
+            RepositoryItemCheckEdit check = shown[e.ColumnIndex].ColumnEdit as RepositoryItemCheckEdit;
+            e.Value = check != null ? check.CheckStateOf(value) : value is DBNull ? null : value;
         }
 
         // The user's edit of a cell is being committed: write it to the row, then report it.
@@ -209,9 +273,48 @@ namespace DevExpress.XtraGrid.Views.Grid
             DataColumn field = column == null ? null : row?.Table.Columns[column.FieldName];
             if (field == null) return;
             bool empty = e.Value == null || e.Value is string && (string)e.Value == "" && field.DataType != typeof(string);
-            try { row[field] = empty ? DBNull.Value : e.Value; }
-            catch (Exception ex) when (ex is ArgumentException || ex is DataException) { return; }  // not storable: dropped
-            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(HandleOf(row, e.RowIndex), column, row[field]));
+            Post(row, e.RowIndex, column, empty ? DBNull.Value : e.Value);  // a value the field refuses is dropped
+        }
+
+        // The user clicks a check cell (or presses Space on it): post the toggled value.
+        void OnCellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Left) ToggleCheck(e.RowIndex, e.ColumnIndex);
+        }
+
+        void OnGridKeyDown(object sender, KeyEventArgs e)
+        {
+            DataGridViewCell cell = Grid.CurrentCell;
+            if (e.KeyData == Keys.Space && cell != null && !Grid.IsCurrentCellInEditMode) e.Handled = ToggleCheck(cell.RowIndex, cell.ColumnIndex);
+        }
+
+        bool ToggleCheck(int rowIndex, int columnIndex)
+        {
+            GridColumn column = columnIndex >= 0 && columnIndex < shown.Count ? shown[columnIndex] : null;
+            RepositoryItemCheckEdit check = column?.ColumnEdit as RepositoryItemCheckEdit;
+            if (check == null || !Editable(column) || !IsValid(rowIndex)) return false;
+            DataRow row = GetDataRow(rowIndex);
+            object value = check.Toggled(GetRowCellValue(rowIndex, column.FieldName));
+            CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(rowIndex, column, value));
+            Post(row, rowIndex, column, value);  // the row's change repaints the grid
+            return true;
+        }
+
+        // The user types into a cell's editor: report each change of its text.
+        void OnEditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            e.Control.TextChanged -= OnEditorTextChanged;
+            e.Control.TextChanged += OnEditorTextChanged;
+        }
+
+        void OnEditorTextChanged(object sender, EventArgs e)
+        {
+            DataGridView grid = Grid;
+            DataGridViewCell cell = grid?.CurrentCell;
+            if (cell == null || grid.EditingControl != sender || cell.ColumnIndex >= shown.Count) return;
+            string text = ((Control)sender).Text;
+            if (text != Convert.ToString(cell.FormattedValue))  // not the editor being filled with the cell's text
+                CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(cell.RowIndex, shown[cell.ColumnIndex], text));
         }
 
         void OnCurrentCellChanged(object sender, EventArgs e)

@@ -1,4 +1,5 @@
-// Stand-in for the GridView option groups (OptionsView, OptionsNavigation) and its Appearance set: plain holders.
+// Stand-in for the GridView option groups (OptionsView, OptionsNavigation, OptionsSelection) and its Appearance set:
+// plain holders.
 using DevExpress.Utils;
 
 namespace DevExpress.XtraGrid.Views.Grid
@@ -8,6 +9,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowGroupPanel { get; set; } = true;
         public bool EnableAppearanceEvenRow { get; set; }
         public bool EnableAppearanceOddRow { get; set; }
+        public bool ShowDetailButtons { get; set; } = true;
+    }
+
+    public class GridOptionsSelection
+    {
+        /// <summary>Lets the user select several rows (SelectedRowsCount counts them).</summary>
+        public bool MultiSelect { get; set; }
     }
 
     public class GridOptionsNavigation
