@@ -419,19 +419,21 @@ CREATE TABLE mr_borrow (
 
 CREATE TABLE emr_report_templet_index (
   report_code varchar(20) PRIMARY KEY,
-  mr_name varchar(60) NOT NULL            -- report caption and template file name
+  mr_name varchar(60) NOT NULL,           -- report caption and template file name
+  data_source varchar(40)                 -- the data source's name (EmrSysReportDat.test()), for frmShowReport
 );
 
 -- ---------------------------------------------------------------- data the program needs
 -- §4.2: hospital_config holds exactly one row
 INSERT INTO hospital_config (receive_mode) VALUES (1);
 -- §5.3: the report codes the module opens
-INSERT INTO emr_report_templet_index (report_code, mr_name) VALUES
-  ('AA02', '首页评分单'), ('AA03', '质量评估标准模板输出'), ('AA04', '归档统计'),
-  ('AP0110', '出院登记本'), ('AP0111', '疾病谱统计'), ('AP0112', '手术谱统计'),
-  ('AP0113', '归档工作量统计'), ('AP0114', '借阅登记本'), ('AP0116', '日出院明细表'),
-  ('AP0132', '未归档病历统计'), ('AP0133', '科室未按时返回病历统计'),
-  ('AP0134', '科室出院超时未送交病案统计'), ('AP040405', '病房日报表'), ('AP040406', '病人动态记录');
+INSERT INTO emr_report_templet_index (report_code, mr_name, data_source) VALUES
+  ('AA02', '首页评分单', 'MRCatalogDat'), ('AA03', '质量评估标准模板输出', 'MRCatalogDat'), ('AA04', '归档统计', 'MRCatalogDat'),
+  ('AP0110', '出院登记本', 'MRCatalogDat'), ('AP0111', '疾病谱统计', 'MRCatalogDat'), ('AP0112', '手术谱统计', 'MRCatalogDat'),
+  ('AP0113', '归档工作量统计', 'MRCatalogDat'), ('AP0114', '借阅登记本', 'MRCatalogDat'), ('AP0116', '日出院明细表', 'MrQCWSReportDat'),
+  ('AP0132', '未归档病历统计', 'MRCatalogDat'), ('AP0133', '科室未按时返回病历统计', 'MRCatalogDat'),
+  ('AP0134', '科室出院超时未送交病案统计', 'MRCatalogDat'), ('AP040405', '病房日报表', 'MRCatalogDat'),
+  ('AP040406', '病人动态记录', 'MRCatalogDat');
 
 -- ---------------------------------------------------------------- '' -> NULL on every table (A.3)
 DO $$ DECLARE t text; BEGIN

@@ -4,13 +4,12 @@ using System.Windows.Forms;
 using System.Data;
 using ELBEREX.EmrSysCom;
 using ELBEREX.EmrSysDAL;
-using MedReportWS;
+using ELBEREX.MedReportWS;
 using System.Drawing.Printing;
 using ELBEREX.EmrSysReport;
 using ELBEREX.EmrSysWebservices;
-using ELBEREX.EmrSysAdaper;
 using ELBEREX.EmrSysUserCtl;
-using ELBEREX.emrview;
+using ELBEREX.EMRVIEW;
 
 namespace ELBEREX.MRCATALOGWS
 {

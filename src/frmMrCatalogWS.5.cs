@@ -4,9 +4,7 @@ using System.Windows.Forms;
 
 using ELBEREX.EmrSysCom;
 using ELBEREX.EmrSysDAL;
-using ELBEREX.EmrSysAdaper;
 using ELBEREX.MedReportWS;
-using ELBEREX.MRQC;
 
 namespace ELBEREX.MRCATALOGWS
 {
@@ -183,9 +181,9 @@ namespace ELBEREX.MRCATALOGWS
                 }
                 if (txtInhospitaldays.Text.Length > 0)
                 {
-                    // SQL datediff(day) counts the midnights crossed. An admission at 23:00 with
-                    // discharge at 01:00 the next day gives 1.
-                    SqlWhere += " AND datediff(day,ADMISSION_DATE_TIME,DISCHARGE_DATE_TIME)=" + SqlNumber(txtInhospitaldays.Text) + " ";
+                    // The difference of the two dates counts the midnights crossed. An admission at
+                    // 23:00 with discharge at 01:00 the next day gives 1.
+                    SqlWhere += " AND (trunc(DISCHARGE_DATE_TIME)-trunc(ADMISSION_DATE_TIME))=" + SqlNumber(txtInhospitaldays.Text) + " ";
                 }
                 if (txtBLOOD_TYPE.Text.Trim().Length > 0)
                 {
@@ -400,15 +398,15 @@ namespace ELBEREX.MRCATALOGWS
                 }
                 if (txtAge1A.Text.Length > 0)
                 {
-                    // SQL datediff(year) counts year boundaries, not birthdays. A patient born on
-                    // the last day of a year and admitted the next day counts as 1. The displayed
-                    // AGE comes from GetAge instead and can differ.
-                    SqlWhere += " AND datediff(year,PAT_MASTER_INDEX.DATE_OF_BIRTH,PAT_VISIT.ADMISSION_DATE_TIME) >=" + SqlNumber(txtAge1A.Text);
+                    // MONTHS_BETWEEN/12 is the age at admission in years with its fraction, so a
+                    // patient counts as n from the n-th birthday on. The displayed AGE comes from
+                    // GetAge, in whole years, so the upper bound below can differ from it.
+                    SqlWhere += " AND MONTHS_BETWEEN(PAT_VISIT.ADMISSION_DATE_TIME,PAT_MASTER_INDEX.DATE_OF_BIRTH)/12 >=" + SqlNumber(txtAge1A.Text);
                 }
 
                 if (txtAge2A.Text.Length > 0)
                 {
-                    SqlWhere += " AND datediff(year,PAT_MASTER_INDEX.DATE_OF_BIRTH,PAT_VISIT.ADMISSION_DATE_TIME) <=" + SqlNumber(txtAge2A.Text);
+                    SqlWhere += " AND MONTHS_BETWEEN(PAT_VISIT.ADMISSION_DATE_TIME,PAT_MASTER_INDEX.DATE_OF_BIRTH)/12 <=" + SqlNumber(txtAge2A.Text);
                 }
                 if (mTxtDischarge1A.Text.Length > 0 && !mTxtDischarge1A.Text.Equals("    -  -"))
                     SqlWhere += @" AND  (PAT_VISIT.DISCHARGE_DATE_TIME >=" + DBCustomFunctionUse.ToDate(EscapeSql(mTxtDischarge1A.Text + " 00:00:00"),false,false) + ") ";

@@ -34,7 +34,6 @@ namespace ELBEREX.MRCATALOGWS
         private System.Windows.Forms.TextBox txtDATE_OF_CONTROL_QUALITYE;
         private System.Windows.Forms.TextBox txtOPERATING_DATEE;
         private System.Windows.Forms.TextBox txtOPERATING_DATEB;
-        private MRCatalogDAL mMRCatalogDAL;
 
         #region ===================近期增加 用户信息查询 2010-04-02添加===================
         private void txtDoctorListSelKeyDown(ref KeyEventArgs e, ref TextBox txt) 
@@ -168,13 +167,6 @@ namespace ELBEREX.MRCATALOGWS
             // Returns whatever DALUse.Query gives back. The DataSet created above is discarded.
             rtnDs = DALUse.Query(m_strSQL);
             return rtnDs;
-        }
-
-        private static string EscapeSql(string value)
-        {
-            // Doubles each single quote so it stays inside the SQL string literal. For example,
-            // O'Brien becomes O''Brien. Null is returned as null.
-            return value == null ? null : value.Replace("'", "''");
         }
 
         private void txtDATE_OF_CONTROL_QUALITY_DoubleClick(object sender, EventArgs e)

@@ -9,11 +9,10 @@ using ELBEREX.EmrSysCom;
 using ELBEREX.EmrSysDAL;
 using ELBEREX.EmrSysReport;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Columns.Implementation;
 using System.Xml.XPath;
 using System.Xml.Xsl;
 using DevExpress.XtraEditors;
-using MRQCWS;
+using ELBEREX.MRQCWS;
 using System.Linq;
 
 namespace ELBEREX.MRCATALOGWS

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using ELBEREX.EmrSysDAL;
 using ELBEREX.EmrSysCom;
-using ELBEREX.EmrSysAdaper;
 using System.Data;
 using ELBEREX.EmrSysUserCtl;
 using DevExpress.XtraGrid.Columns;

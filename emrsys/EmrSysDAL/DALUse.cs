@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
 using Npgsql;
@@ -113,6 +114,34 @@ namespace ELBEREX.EmrSysDAL
             using (NpgsqlCommand cmd = Command(sql, conn, parameters))
             {
                 return cmd.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>
+        /// Runs the commands, each with its own parameters, in one transaction on the named connection: true when committed,
+        /// false after a rollback.
+        /// </summary>
+        public static bool ExecuteSqlTran(string connectionName, IEnumerable<NpgsqlCommand> commands)
+        {
+            using (NpgsqlConnection conn = Open(connectionName))
+            using (NpgsqlTransaction tran = conn.BeginTransaction())
+            {
+                try
+                {
+                    foreach (NpgsqlCommand cmd in commands)
+                    {
+                        cmd.Connection = conn;
+                        cmd.Transaction = tran;
+                        cmd.ExecuteNonQuery();
+                    }
+                    tran.Commit();
+                    return true;
+                }
+                catch (Exception)
+                {
+                    tran.Rollback();
+                    return false;
+                }
             }
         }
     }
