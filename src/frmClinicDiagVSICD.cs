@@ -647,7 +647,8 @@ namespace ELBEREX.MRCATALOGWS
                     // so Convert.ToInt32 is used for the comparison.
                     if (Convert.ToInt32(row["DIAG_VALIDATE"]) == 1)
                     {
-                        if (row["DOC_DIAGNOSIS_NAME"] == System.DBNull.Value)
+                        // A name the user cleared in the grid is empty text rather than DBNull.
+                        if (row["DOC_DIAGNOSIS_NAME"].ToString().Trim().Length == 0)
                         {
                             MessageBox.Show("诊断名称不能为空！", "提示：");
                             return;
