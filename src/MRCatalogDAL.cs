@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using ELBEREX.EmrSysCom;
 using ELBEREX.EmrSysDAL;
 using Npgsql;
 
@@ -13,6 +14,47 @@ namespace ELBEREX.MRCATALOGWS
     {
         public MRCatalogDAL()
         {
+        }
+
+        // ---------------------------------------------------------------- record viewer and copy flags (GAPS §5.1, §5.2, §5.7)
+
+        /// <summary>A feature switch: true when the GOAL_SETTING_TABLE row of that SETTINGID holds "1"; absent, false.</summary>
+        public static bool CommonJudge(string settingId)
+        {
+            object value = DALUse.GetSingle("select settingvalue from goal_setting_table where settingid = @id", new NpgsqlParameter("id", settingId ?? ""));
+            return value != null && value.ToString().Trim() == "1";
+        }
+
+        /// <summary>The next free id of a table's column: its largest value plus one (1 for no rows), among the rows of the condition when one is given.</summary>
+        public static int GetMaxID(string table, string column, string where)
+        {
+            return Convert.ToInt32(DALUse.GetSingle("select coalesce(max(" + column + "), 0) + 1 from " + table
+                + (string.IsNullOrEmpty(where) ? "" : " where " + where)));
+        }
+
+        /// <summary>True when the logged-in user has the print-only role (special role MRCATALOG_PRINT).</summary>
+        public bool GetPrintRole()
+        {
+            return DALUse.GetCount("select count(*) from users_vs_app_special_role where user_id = @user and app_special_role_id = 'MRCATALOG_PRINT'",
+                new NpgsqlParameter("user", EmrSysPubVar.getUserID())) > 0;
+        }
+
+        /// <summary>Writes the visit's front page back to HIS (EmrSysWebservicesUse.myEmrToHis): true when written.</summary>
+        public bool EmrToHis(string patientId, string visitId)
+        {
+            return EmrSysWebservices.EmrSysWebservicesUse.myEmrToHis(patientId, visitId, "1");
+        }
+
+        /// <summary>The write-back of the second site, as EmrToHis: true when written. The flag is unused.</summary>
+        public bool EmrToHisXJ(string patientId, string visitId, string x)
+        {
+            return EmrToHis(patientId, visitId);
+        }
+
+        /// <summary>The write-back of the third site, as EmrToHis: true when written. The flag is unused.</summary>
+        public bool EmrToHisNF(string patientId, string visitId, string x)
+        {
+            return EmrToHis(patientId, visitId);
         }
 
         /// <summary>
@@ -34,6 +76,23 @@ namespace ELBEREX.MRCATALOGWS
                 + " join app_grants g on g.user_id = u.user_id and g.application = 'MRCATALOGDEPT' and g.capability = @role"
                 + " where d.user_dept = @dept order by u.user_id",
                 new NpgsqlParameter("dept", deptCode), new NpgsqlParameter("role", role));
+        }
+
+        /// <summary>
+        /// Which case number (INP_NO) the searches match: true PAT_VISIT.INP_NO, false PAT_MASTER_INDEX.INP_NO.
+        /// Setting MRCATALOGWS_INP_LOCATION = '1' gives true; absent, false.
+        /// </summary>
+        public static bool GetInpLocation()
+        {
+            object value = DALUse.GetSingle("select settingvalue from goal_setting_table where settingid = 'MRCATALOGWS_INP_LOCATION'");
+            return value != null && value.ToString().Trim() == "1";
+        }
+
+        /// <summary>True when the logged-in user is restricted to the own departments (special role MRCATALOG_DEPT).</summary>
+        public bool GetRoleValue()
+        {
+            return DALUse.GetCount("select count(*) from users_vs_app_special_role where user_id = @user and app_special_role_id = 'MRCATALOG_DEPT'",
+                new NpgsqlParameter("user", EmrSysPubVar.getUserID())) > 0;
         }
 
         // ---------------------------------------------------------------- report data (MRCatalogDat, GAPS §5.6)
@@ -215,13 +274,7 @@ namespace ELBEREX.MRCATALOGWS
         /// </summary>
         public DataTable getMRQCPatientList(string startDate, string endDate, string mrStatus, string deptCode, string doctorStatus, string nurseStatus, bool nurseFilterOn)
         {
-            string strSql = "select 0 as receivecheck, v.patient_id, m.sex, m.date_of_birth, v.visit_id, v.charge_type,"
-                + " v.mr_doctor_part_status, v.mr_nurse_part_status, v.discharge_disposition, cast(null as varchar) as age,"
-                + " cast(null as varchar) as diagnosis, cast(null as varchar) as inhospitaldays, v.paper_mr_offset_days as commitmrdays,"
-                + " cast(null as varchar) as dischargedays, v.dept_discharge_from, v.paper_mr_receive_date, cast(null as varchar) as nursestatus,"
-                + " v.mr_back_man, v.cataloger, v.paper_mr_receiver, cast(null as varchar) as doctorstatus,"
-                + " m.inp_no, m.name, v.admission_date_time, v.discharge_date_time, cast(null as varchar) as dept_code, v.request_doctor_id"
-                + " from pat_visit v left join pat_master_index m on m.patient_id = v.patient_id"
+            string strSql = PatientListSelect
                 + " where v.discharge_date_time >= @start and v.discharge_date_time < @end and (@dept = '' or v.dept_discharge_from = @dept)"
                 + " and (@doctor < 0 or v.mr_doctor_part_status = @doctor) and (@nurse < 0 or v.mr_nurse_part_status = @nurse)";
             switch (mrStatus)
@@ -252,6 +305,210 @@ namespace ELBEREX.MRCATALOGWS
         {
             int n;
             return int.TryParse(status, out n) && n >= 0 && n <= 3 ? n : -1;
+        }
+
+        // ---------------------------------------------------------------- the module's smaller windows (GAPS §6)
+
+        // The columns and the visits of the patient list (getMRQCPatientList, getMRQCPatientListByCondition): PAT_VISIT v
+        // with PAT_MASTER_INDEX m.
+        private const string PatientListSelect = "select 0 as receivecheck, v.patient_id, m.sex, m.date_of_birth, v.visit_id, v.charge_type,"
+            + " v.mr_doctor_part_status, v.mr_nurse_part_status, v.discharge_disposition, cast(null as varchar) as age,"
+            + " cast(null as varchar) as diagnosis, cast(null as varchar) as inhospitaldays, v.paper_mr_offset_days as commitmrdays,"
+            + " cast(null as varchar) as dischargedays, v.dept_discharge_from, v.paper_mr_receive_date, cast(null as varchar) as nursestatus,"
+            + " v.mr_back_man, v.cataloger, v.paper_mr_receiver, cast(null as varchar) as doctorstatus,"
+            + " m.inp_no, m.name, v.admission_date_time, v.discharge_date_time, cast(null as varchar) as dept_code, v.request_doctor_id"
+            + " from pat_visit v left join pat_master_index m on m.patient_id = v.patient_id";
+
+        /// <summary>
+        /// The fields a patient-list filter (frmQueryCondition) may name: field, caption, SQL expression over the list's
+        /// PAT_VISIT v and PAT_MASTER_INDEX m, and kind ("text", "date" compared by day, or "number").
+        /// </summary>
+        public static readonly string[,] PatientListFilterFields =
+        {
+            { "INP_NO", "病案号", "m.inp_no", "text" },
+            { "PATIENT_ID", "患者ID", "v.patient_id", "text" },
+            { "NAME", "姓名", "m.name", "text" },
+            { "SEX", "性别", "m.sex", "text" },
+            { "DEPT_NAME", "出院科室", "(select d.dept_name from dept_dict d where d.dept_code = v.dept_discharge_from)", "text" },
+            { "DOCTOR_IN_CHARGE", "责任医师", "v.doctor_in_charge", "text" },
+            { "CHARGE_TYPE", "付费类型", "v.charge_type", "text" },
+            { "ADMISSION_DATE_TIME", "入院日期", "v.admission_date_time", "date" },
+            { "DISCHARGE_DATE_TIME", "出院日期", "v.discharge_date_time", "date" },
+            { "MR_BACK_MAN", "签收人", "v.mr_back_man", "text" },
+            { "MR_BACK_DATE_TIME", "签收日期", "v.mr_back_date_time", "date" },
+            { "CATALOGER", "编码员", "v.cataloger", "text" },
+            { "CATALOG_DATE", "编码日期", "v.catalog_date", "date" },
+            { "PAPER_MR_RECEIVER", "归档人", "v.paper_mr_receiver", "text" },
+            { "PAPER_MR_RECEIVE_DATE", "归档日期", "v.paper_mr_receive_date", "date" },
+            { "MR_DOCTOR_PART_STATUS", "医生病历状态", "v.mr_doctor_part_status", "number" },
+            { "MR_NURSE_PART_STATUS", "护士病历状态", "v.mr_nurse_part_status", "number" }
+        };
+
+        /// <summary>The comparisons of a filter; 包含 (contains) only for text fields.</summary>
+        public static readonly string[] PatientListFilterOperators = { "=", "<>", ">", ">=", "<", "<=", "包含" };
+
+        /// <summary>
+        /// The patient list (the columns of getMRQCPatientList) of the visits meeting every condition. condition, as
+        /// frmQueryCondition.m_strCondition gives it: one condition a line, "FIELD\tOPERATOR\tVALUE", with a field and an
+        /// operator of PatientListFilterFields and PatientListFilterOperators. A nurse-status condition counts only when
+        /// nurseFilterOn, as in getMRQCPatientList. An unknown field or operator, or a value that is not of the field's kind, throws.
+        /// </summary>
+        public DataTable getMRQCPatientListByCondition(string condition, bool nurseFilterOn)
+        {
+            string strSql = PatientListSelect + " where 1 = 1";
+            System.Collections.Generic.List<NpgsqlParameter> parameters = new System.Collections.Generic.List<NpgsqlParameter>();
+            foreach (string line in (condition ?? "").Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                string[] part = line.Split('\t');
+                int field = 0;
+                while (field < PatientListFilterFields.GetLength(0) && PatientListFilterFields[field, 0] != part[0])
+                    field++;
+                if (part.Length != 3 || field == PatientListFilterFields.GetLength(0) || Array.IndexOf(PatientListFilterOperators, part[1]) < 0)
+                    throw new ArgumentException("过滤条件不正确：" + line);
+                if (part[0] == "MR_NURSE_PART_STATUS" && !nurseFilterOn)
+                    continue;
+                string name = "c" + parameters.Count;
+                string expr = PatientListFilterFields[field, 2];
+                switch (PatientListFilterFields[field, 3])
+                {
+                    case "date":
+                        expr = "cast(" + expr + " as date)";
+                        parameters.Add(new NpgsqlParameter(name, Convert.ToDateTime(part[2]).Date));
+                        break;
+                    case "number":
+                        parameters.Add(new NpgsqlParameter(name, Convert.ToInt32(part[2])));
+                        break;
+                    default:
+                        parameters.Add(new NpgsqlParameter(name, part[1] == "包含" ? "%" + part[2] + "%" : part[2]));
+                        break;
+                }
+                strSql += " and " + expr + (part[1] == "包含" ? " like @" : " " + part[1] + " @") + name;
+            }
+            return DALUse.Query(strSql + " order by v.discharge_date_time, v.patient_id, v.visit_id", parameters.ToArray()).Tables[0];
+        }
+
+        /// <summary>
+        /// The cancelled sign-ins (MR_CANCEL_LOG) of the period, by cancel time: PATIENT_ID, VISIT_ID, INP_NO, NAME, CANCEL_DATE,
+        /// CANCEL_OPERATOR and the former MR_BACK_DATE_TIME, MR_BACK_MAN, PAPER_MR_RETURNER, CATALOG_DATE, CATALOGER,
+        /// PAPER_MR_RECEIVE_DATE, PAPER_MR_RECEIVER.
+        /// </summary>
+        public DataTable getCancelLog(string startDate, string endDate)
+        {
+            NpgsqlParameter[] period = periodParams(startDate, endDate, "");
+            return DALUse.Query("select c.patient_id, c.visit_id, m.inp_no, m.name, c.cancel_date, c.cancel_operator, c.mr_back_date_time,"
+                + " c.mr_back_man, c.paper_mr_returner, c.catalog_date, c.cataloger, c.paper_mr_receive_date, c.paper_mr_receiver"
+                + " from mr_cancel_log c left join pat_master_index m on m.patient_id = c.patient_id"
+                + " where c.cancel_date >= @start and c.cancel_date < @end order by c.cancel_date, c.patient_id, c.visit_id",
+                period[0], period[1]).Tables[0];
+        }
+
+        /// <summary>The number of visits each coder coded (PAT_VISIT.CATALOGER, CATALOG_DATE) in the period: CATALOGER, MR_COUNT.</summary>
+        public DataTable getCatalogerWork(string startDate, string endDate)
+        {
+            NpgsqlParameter[] period = periodParams(startDate, endDate, "");
+            return DALUse.Query("select cataloger, count(*) as mr_count from pat_visit"
+                + " where catalog_date >= @start and catalog_date < @end group by cataloger order by cataloger",
+                period[0], period[1]).Tables[0];
+        }
+
+        /// <summary>
+        /// The visits coded in the period, by coding time: CATALOG_DATE, CATALOGER, INP_NO, NAME, VISIT_ID, DEPT_NAME (discharge
+        /// department), DISCHARGE_DATE_TIME.
+        /// </summary>
+        public DataTable getCatalogedList(string startDate, string endDate)
+        {
+            NpgsqlParameter[] period = periodParams(startDate, endDate, "");
+            return DALUse.Query("select v.catalog_date, v.cataloger, m.inp_no, m.name, v.visit_id, d.dept_name, v.discharge_date_time from pat_visit v"
+                + " left join pat_master_index m on m.patient_id = v.patient_id left join dept_dict d on d.dept_code = v.dept_discharge_from"
+                + " where v.catalog_date >= @start and v.catalog_date < @end order by v.catalog_date, v.patient_id, v.visit_id",
+                period[0], period[1]).Tables[0];
+        }
+
+        /// <summary>
+        /// The visits discharged in the period whose record has not been signed in (MR_BACK_DATE_TIME null), by department and
+        /// discharge time: DEPT_NAME, INP_NO, NAME, VISIT_ID, DISCHARGE_DATE_TIME, DOCTOR_IN_CHARGE, DISCHARGE_DAYS (days since).
+        /// </summary>
+        public DataTable getNoReceiveList(string startDate, string endDate)
+        {
+            NpgsqlParameter[] period = periodParams(startDate, endDate, "");
+            return DALUse.Query("select d.dept_name, m.inp_no, m.name, v.visit_id, v.discharge_date_time, v.doctor_in_charge,"
+                + " current_date - cast(v.discharge_date_time as date) as discharge_days from pat_visit v"
+                + " left join pat_master_index m on m.patient_id = v.patient_id left join dept_dict d on d.dept_code = v.dept_discharge_from"
+                + " where v.discharge_date_time >= @start and v.discharge_date_time < @end and v.mr_back_date_time is null"
+                + " order by d.dept_name, v.discharge_date_time, v.patient_id, v.visit_id",
+                period[0], period[1]).Tables[0];
+        }
+
+        /// <summary>
+        /// The record parts marked for photocopy (EMR_MR_COPY, written by frmSetCopy) in the period, by time: SET_TIME, INP_NO,
+        /// NAME, PATIENT_ID, VISIT_ID, MR_CLASS, COPY_NAME, COPY_MAN, PHOTOCOPY (MR_FILE_INDEX of that part).
+        /// </summary>
+        public DataTable getMrCopyList(string startDate, string endDate)
+        {
+            NpgsqlParameter[] period = periodParams(startDate, endDate, "");
+            return DALUse.Query("select c.set_time, m.inp_no, m.name, c.patient_id, c.visit_id, c.mr_class, c.copy_name, c.copy_man,"
+                + " (select max(f.photocopy) from mr_file_index f where f.patient_id = c.patient_id and f.visit_id = c.visit_id"
+                + " and f.mr_class = c.mr_class) as photocopy"
+                + " from emr_mr_copy c left join pat_master_index m on m.patient_id = c.patient_id"
+                + " where c.copy_flag = 1 and c.set_time >= @start and c.set_time < @end order by c.set_time, c.patient_id, c.visit_id, c.copy_name",
+                period[0], period[1]).Tables[0];
+        }
+
+        // The loans (MR_BORROW b) with the patient and the borrowing department.
+        private const string BorrowSelect = "select b.borrow_id, m.inp_no, m.name, b.patient_id, b.visit_id, b.borrow_doctor_name, d.dept_name,"
+            + " b.apply_date, b.approve_date, b.approver from mr_borrow b"
+            + " left join pat_master_index m on m.patient_id = b.patient_id left join dept_dict d on d.dept_code = b.borrow_dept";
+
+        /// <summary>
+        /// The requests to borrow a record that await approval (APPROVE_DATE null), oldest first: BORROW_ID, INP_NO, NAME,
+        /// PATIENT_ID, VISIT_ID, BORROW_DOCTOR_NAME, DEPT_NAME, APPLY_DATE, APPROVE_DATE, APPROVER.
+        /// </summary>
+        public DataTable getMrBorrowApply()
+        {
+            return DALUse.Query(BorrowSelect + " where b.approve_date is null order by b.apply_date, b.borrow_id").Tables[0];
+        }
+
+        /// <summary>Approves a pending request: APPROVE_DATE the server's now, APPROVER. False when it is no longer pending.</summary>
+        public bool approveMrBorrow(int borrowId, string approver)
+        {
+            return DALUse.ExecuteSql("update mr_borrow set approve_date = localtimestamp(0), approver = @approver where borrow_id = @id and approve_date is null",
+                new NpgsqlParameter("approver", approver ?? ""), new NpgsqlParameter("id", borrowId)) > 0;
+        }
+
+        /// <summary>Refuses a pending request: the request is deleted. False when it is no longer pending.</summary>
+        public bool refuseMrBorrow(int borrowId)
+        {
+            return DALUse.ExecuteSql("delete from mr_borrow where borrow_id = @id and approve_date is null", new NpgsqlParameter("id", borrowId)) > 0;
+        }
+
+        /// <summary>The approved loans not yet returned (RETURN_DATE null), by approval time; the columns of getMrBorrowApply.</summary>
+        public DataTable getMrBorrowOut()
+        {
+            return DALUse.Query(BorrowSelect + " where b.approve_date is not null and b.return_date is null order by b.approve_date, b.borrow_id").Tables[0];
+        }
+
+        /// <summary>Registers a lent record's return: RETURN_DATE the server's now, RETURN_RECEIVER. False when it is not out.</summary>
+        public bool returnMrBorrow(int borrowId, string receiver)
+        {
+            return DALUse.ExecuteSql("update mr_borrow set return_date = localtimestamp(0), return_receiver = @receiver"
+                + " where borrow_id = @id and approve_date is not null and return_date is null",
+                new NpgsqlParameter("receiver", receiver ?? ""), new NpgsqlParameter("id", borrowId)) > 0;
+        }
+
+        /// <summary>
+        /// The visits of the whole hospital (frmMRView) of a department (discharge department, else admission department; ""
+        /// any) and of a patient (patient id, case number or the start of the name; "" any), newest admission first:
+        /// PATIENT_ID, VISIT_ID, INP_NO, NAME, SEX, DEPT_NAME, ADMISSION_DATE_TIME, DISCHARGE_DATE_TIME.
+        /// </summary>
+        public DataTable getHospitalVisits(string deptCode, string patient)
+        {
+            return DALUse.Query("select v.patient_id, v.visit_id, m.inp_no, m.name, m.sex, d.dept_name, v.admission_date_time, v.discharge_date_time"
+                + " from pat_visit v left join pat_master_index m on m.patient_id = v.patient_id"
+                + " left join dept_dict d on d.dept_code = coalesce(v.dept_discharge_from, v.dept_admission_to)"
+                + " where (@dept = '' or coalesce(v.dept_discharge_from, v.dept_admission_to) = @dept)"
+                + " and (@patient = '' or v.patient_id = @patient or m.inp_no = @patient or m.name like @patient || '%')"
+                + " order by v.admission_date_time desc, v.patient_id, v.visit_id",
+                new NpgsqlParameter("dept", deptCode ?? ""), new NpgsqlParameter("patient", patient ?? "")).Tables[0];
         }
     }
 }

@@ -882,10 +882,9 @@ namespace ELBEREX.MRCATALOGWS
             strSql = strSql + "  AND VISIT_ID=" + strVisitId;
             DateTime dtLeave;
             object obj = DALUse.GetSingle(strSql);
-            // A null discharge column comes back as DBNull rather than null, and
-            // Convert.ToDateTime on an empty string throws. That exception reaches the caller's
-            // catch, which reports the whole operation as failed.
-            if (obj != null)
+            // A visit without a discharge date (no row, or a NULL column, which comes back as
+            // DBNull) gets this message and stops.
+            if (obj != null && obj != DBNull.Value)
                 dtLeave = Convert.ToDateTime(obj.ToString());
             else
             {
