@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using ELBEREX.EmrSysCom;
 using ELBEREX.EmrSysDAL;
 using Npgsql;
@@ -93,6 +94,123 @@ namespace ELBEREX.MRCATALOGWS
         {
             return DALUse.GetCount("select count(*) from users_vs_app_special_role where user_id = @user and app_special_role_id = 'MRCATALOG_DEPT'",
                 new NpgsqlParameter("user", EmrSysPubVar.getUserID())) > 0;
+        }
+
+        /// <summary>
+        /// The module's kind: 0 病案管理系统, 1 病历质控及病案归档系统, 2 病历科 (settingname MODULE_FLAG, module MRCATALOGWS);
+        /// 1 when absent.
+        /// </summary>
+        public static int getModuleFlag()
+        {
+            object value = DALUse.GetSingle("select settingvalue from goal_setting_table where settingname = 'MODULE_FLAG' and settingmodule = 'MRCATALOGWS'");
+            int flag;
+            return value != null && int.TryParse(value.ToString().Trim(), out flag) ? flag : 1;
+        }
+
+        // ---------------------------------------------------------------- lists of the main window (GAPS §5.3-5.5)
+
+        /// <summary>
+        /// The records signed back (MR_BACK_DATE_TIME) in the period and not archived yet: the columns of getMRQCPatientList.
+        /// </summary>
+        public DataTable getCallBackList(string startDate, string endDate)
+        {
+            NpgsqlParameter[] period = periodParams(startDate, endDate, "");
+            return DALUse.Query(PatientListSelect + " where v.mr_back_date_time >= @start and v.mr_back_date_time < @end"
+                + " and v.paper_mr_receive_date is null order by v.mr_back_date_time, v.patient_id, v.visit_id", period[0], period[1]).Tables[0];
+        }
+
+        /// <summary>The visits that left a department but have no discharge date: PATIENT_ID, VISIT_ID, NAME, INP_NO, DEPT_NAME, ADMISSION_DATE_TIME.</summary>
+        public DataTable getDischargCPatientWithoutDatetime()
+        {
+            return DALUse.Query("select v.patient_id, v.visit_id, m.name, m.inp_no, d.dept_name, v.admission_date_time"
+                + " from pat_visit v join pat_master_index m on m.patient_id = v.patient_id left join dept_dict d on d.dept_code = v.dept_discharge_from"
+                + " where v.discharge_date_time is null and v.dept_discharge_from is not null order by d.dept_name, v.admission_date_time").Tables[0];
+        }
+
+        // The coded visits (CATALOG_DATE set) with their main diagnosis; the tables keep their names, for the callers'
+        // conditions name them (PAT_VISIT., PAT_MASTER_INDEX., diagnosis., and the tables of extraFrom).
+        private static string CatalogedSelect(string andConditions, string extraFrom)
+        {
+            return "select distinct PAT_VISIT.patient_id, " + (GetInpLocation() ? "PAT_VISIT" : "PAT_MASTER_INDEX") + ".inp_no,"
+                + " PAT_VISIT.visit_id, PAT_MASTER_INDEX.name, PAT_MASTER_INDEX.sex, cast(null as varchar) as age, PAT_VISIT.charge_type,"
+                + " PAT_MASTER_INDEX.date_of_birth, PAT_VISIT.admission_date_time, DEPT_DICT.dept_name, PAT_VISIT.discharge_date_time,"
+                + " PAT_VISIT.doctor_in_charge, PAT_VISIT.attending_doctor, DIAGNOSIS.diagnosis_desc, DIAGNOSIS.treat_result,"
+                + " PAT_VISIT.paper_mr_receive_date, PAT_VISIT.mr_back_man, PAT_VISIT.mr_back_date_time, PAT_VISIT.cataloger,"
+                + " PAT_VISIT.catalog_date, PAT_VISIT.is_copy,"
+                + " trunc(PAT_VISIT.discharge_date_time) - trunc(PAT_VISIT.admission_date_time) as inhospitaldays,"
+                + " current_date - trunc(PAT_VISIT.discharge_date_time) as dischargedays"
+                + " from PAT_VISIT join PAT_MASTER_INDEX on PAT_MASTER_INDEX.patient_id = PAT_VISIT.patient_id"
+                + " left join DEPT_DICT on DEPT_DICT.dept_code = PAT_VISIT.dept_discharge_from"
+                + " left join DIAGNOSIS on DIAGNOSIS.patient_id = PAT_VISIT.patient_id and DIAGNOSIS.visit_id = PAT_VISIT.visit_id"
+                + " and DIAGNOSIS.diagnosis_type = '3' and DIAGNOSIS.diagnosis_no = 1" + extraFrom
+                + " where PAT_VISIT.catalog_date is not null " + andConditions;
+        }
+
+        /// <summary>
+        /// 查编目病人: the coded visits meeting the search's conditions (" AND ..." clauses over the tables by their names,
+        /// with extra FROM tables each after a comma), numbered in ROW_NO.
+        /// </summary>
+        public DataSet getCatalogedPatient(string andConditions, string extraFrom)
+        {
+            return DALUse.Query("select row_number() over (order by a.discharge_date_time, a.patient_id, a.visit_id) as row_no, a.* from ("
+                + CatalogedSelect(andConditions, extraFrom) + ") a order by row_no");
+        }
+
+        /// <summary>As getCatalogedPatient, also meeting the EXISTS conditions, which name the visit as a.</summary>
+        public DataSet getCatalogedPatientA(string andConditions, string extraFrom, string existsConditions)
+        {
+            return DALUse.Query("select row_number() over (order by a.discharge_date_time, a.patient_id, a.visit_id) as row_no, a.* from ("
+                + CatalogedSelect(andConditions, extraFrom) + ") a where 1=1 " + existsConditions + " order by row_no");
+        }
+
+        /// <summary>The front-page item dictionary: FIELD_NAME, ITEM_VALUE, ITEM_TEXT, in each field's order.</summary>
+        public DataSet getEMRFirstPageItemDict()
+        {
+            return DALUse.Query("select field_name, item_value, item_text from emr_first_page_item_dict order by field_name, serial_no, item_value");
+        }
+
+        /// <summary>The display text of a coded front-page item value; the value itself when the dictionary has no text for it.</summary>
+        public string getEMRFirstPageItemTextByValue(string fieldName, string value)
+        {
+            object text = DALUse.GetSingle("select item_text from emr_first_page_item_dict where field_name = @field and item_value = @value",
+                new NpgsqlParameter("field", fieldName ?? ""), new NpgsqlParameter("value", value ?? ""));
+            return text == null || text == DBNull.Value ? value : text.ToString();
+        }
+
+        /// <summary>Writes the first table of the data set to fileName as an Excel (SpreadsheetML) workbook.</summary>
+        public void FunExportToExcel(DataSet ds, string fileName)
+        {
+            System.Xml.XmlWriterSettings settings = new System.Xml.XmlWriterSettings { Indent = true };
+            using (System.Xml.XmlWriter xml = System.Xml.XmlWriter.Create(fileName, settings))
+            {
+                const string ss = "urn:schemas-microsoft-com:office:spreadsheet";
+                xml.WriteProcessingInstruction("mso-application", "progid=\"Excel.Sheet\"");
+                xml.WriteStartElement("Workbook", ss);
+                xml.WriteStartElement("Worksheet", ss);
+                xml.WriteAttributeString("Name", ss, "Sheet1");
+                xml.WriteStartElement("Table", ss);
+                DataTable table = ds.Tables[0];
+                WriteExcelRow(xml, ss, table.Columns.Cast<DataColumn>().Select(c => (object)c.ColumnName));
+                foreach (DataRow row in table.Rows) WriteExcelRow(xml, ss, row.ItemArray);
+                xml.WriteEndElement();
+                xml.WriteEndElement();
+                xml.WriteEndElement();
+            }
+        }
+
+        private static void WriteExcelRow(System.Xml.XmlWriter xml, string ss, System.Collections.Generic.IEnumerable<object> values)
+        {
+            xml.WriteStartElement("Row", ss);
+            foreach (object value in values)
+            {
+                xml.WriteStartElement("Cell", ss);
+                xml.WriteStartElement("Data", ss);
+                xml.WriteAttributeString("Type", ss, "String");
+                xml.WriteString(value is DateTime ? ((DateTime)value).ToString("yyyy-MM-dd HH:mm:ss") : Convert.ToString(value));
+                xml.WriteEndElement();
+                xml.WriteEndElement();
+            }
+            xml.WriteEndElement();
         }
 
         // ---------------------------------------------------------------- report data (MRCatalogDat, GAPS §5.6)
