@@ -32,12 +32,13 @@ namespace ELBEREX.MRCATALOGWS
         {
             // The defaults cover the last seven days, ending at the server's current time. Only
             // the sign-in filter starts checked.
-            dtpCheckStart.Text = EmrSysPubFunction.getServerNow().AddDays(-7).ToString();
-            dtpCheckEnd.Text = EmrSysPubFunction.getServerNow().ToString();
-            dtpCatalogStart.Text = EmrSysPubFunction.getServerNow().AddDays(-7).ToString();
-            dtpCatalogEnd.Text = EmrSysPubFunction.getServerNow().ToString();
-            dtpReceiveStart.Text = EmrSysPubFunction.getServerNow().AddDays(-7).ToString();
-            dtpReceiveEnd.Text = EmrSysPubFunction.getServerNow().ToString();
+            // Set as values: Mono's DateTimePicker parses Text only in its own short-date format, so a full date-time text threw.
+            dtpCheckStart.Value = EmrSysPubFunction.getServerNow().AddDays(-7);
+            dtpCheckEnd.Value = EmrSysPubFunction.getServerNow();
+            dtpCatalogStart.Value = EmrSysPubFunction.getServerNow().AddDays(-7);
+            dtpCatalogEnd.Value = EmrSysPubFunction.getServerNow();
+            dtpReceiveStart.Value = EmrSysPubFunction.getServerNow().AddDays(-7);
+            dtpReceiveEnd.Value = EmrSysPubFunction.getServerNow();
             dgvPatientList.RegisterExistHeaderColumn();
             chkbCheck.Checked = true;
         }

@@ -258,7 +258,8 @@ namespace ELBEREX.MRCATALOGWS
 			sql = sql + "  AND VISIT_ID=" + strVisitID;
 
 			object objstr2=DALUse.GetSingle(sql);
-			if (objstr2 != null)
+			// A visit without a discharge date (no row, or a NULL column) gets the message below.
+			if (objstr2 != null && objstr2 != DBNull.Value)
 			    dt = Convert.ToDateTime(objstr2.ToString());
 			else
 			{
@@ -279,7 +280,8 @@ namespace ELBEREX.MRCATALOGWS
 
 			string strUpdateSql = string.Empty;
 			strUpdateSql = " UPDATE  PAT_VISIT SET mr_doctor_part_status=3,mr_nurse_part_status=3,MR_BACK_MAN='" + txtOperator.Text.Replace("'", "''") + "',";			
-			if (objsqlbackdate == null && FIRSTISOK)
+			// A first-receive time that is still NULL comes back as DBNull.
+			if ((objsqlbackdate == null || objsqlbackdate == DBNull.Value) && FIRSTISOK)
 			{
 				strUpdateSql = strUpdateSql + " PAGER_MR_FIRSTRECEIVE_TIME= to_date('" + strMrBackDateTime + "','YYYY-MM-DD HH24:MI:SS'), ";
 				strUpdateSql = strUpdateSql + " PAPER_MR_FIRSTOFFSET_DAYS= " + EmrSysPubFunction.GetBetweenDays(dt, dateTimePicker1.Value).ToString() + ",";

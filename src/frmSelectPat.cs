@@ -11,7 +11,8 @@ namespace ELBEREX.MRCATALOGWS
 {
     /// <summary>
     /// 选择住院次: lists the visits of one case number (m_nFlag 1: m_strinpno, visits discharged and not signed in yet) or of
-    /// several (m_nFlag 0: m_strInInpNo, a list of quoted case numbers); OK returns the chosen m_strpatientid and m_strvisitid.
+    /// several (m_nFlag 0: m_strInInpNo, a list of quoted case numbers; discharged visits unless 20101129G001), within a
+    /// department-restricted user's departments; OK returns the chosen m_strpatientid and m_strvisitid.
     /// </summary>
     public class frmSelectPat : Form
     {
@@ -86,10 +87,6 @@ namespace ELBEREX.MRCATALOGWS
             {
                 sql += inpNo + " = @inp and b.mr_back_date_time is null and b.discharge_date_time is not null";
                 numbers = new NpgsqlParameter("inp", m_strinpno ?? "");
-                if (new MRCatalogDAL().GetRoleValue())
-                {
-                    sql += " and b.dept_admission_to in (select user_dept from user_dept where user_id = @user)";
-                }
             }
             else
             {
@@ -97,6 +94,13 @@ namespace ELBEREX.MRCATALOGWS
                 string[] list = (m_strInInpNo ?? "").Split(',').Select(n => n.Trim().Trim('\'').Replace("''", "'")).ToArray();
                 sql += inpNo + " = any(@inp)";
                 numbers = new NpgsqlParameter("inp", list);
+                // Only the visits the status query (frmMrStatus) can show: discharged ones unless 20101129G001 is on.
+                if (!MRCatalogDAL.CommonJudge("20101129G001")) sql += " and b.discharge_date_time is not null";
+            }
+            // Both callers restrict a department-restricted user to the own departments.
+            if (new MRCatalogDAL().GetRoleValue())
+            {
+                sql += " and b.dept_admission_to in (select user_dept from user_dept where user_id = @user)";
             }
             sql += " order by b.patient_id, b.visit_id desc";
             dgvPatient.DataSource = DALUse.Query(sql, numbers, new NpgsqlParameter("user", EmrSysPubVar.getUserID())).Tables[0];

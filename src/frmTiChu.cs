@@ -240,14 +240,8 @@ namespace ELBEREX.MRCATALOGWS
             }
 
             sql = "SELECT PAT_MASTER_INDEX.PATIENT_ID,PAT_MASTER_INDEX.INP_NO,PAT_MASTER_INDEX.NAME,PAT_VISIT.VISIT_ID,PAT_VISIT.DEPT_DISCHARGE_FROM,PAT_VISIT.DISCHARGE_DATE_TIME,'' as DEPT_CODE,PAT_VISIT.EMR_WORD FROM PAT_MASTER_INDEX,PAT_VISIT";
-            if (txtDiagnosis.Text.Length > 0)
-            {
-                sql += join;
-            }
-            if (txtOperation.Text.Length > 0)
-            {
-                sql += join;
-            }
+            // join already holds every table the two code filters need, so it is added once.
+            sql += join;
             sql += " WHERE PAT_MASTER_INDEX.PATIENT_ID=PAT_VISIT.PATIENT_ID AND (PAT_VISIT.EMR_WORD=0 or PAT_VISIT.EMR_WORD=1) ";
             sql += where;
             sql += " ORDER BY PAT_VISIT.DISCHARGE_DATE_TIME ";

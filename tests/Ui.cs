@@ -20,6 +20,9 @@ namespace MRCATALOGWS.Tests
             ManualResetEvent ready = new ManualResetEvent(false);
             Thread thread = new Thread(() =>
             {
+                // An exception in an event handler fails the test that caused it, instead of ending the message loop.
+                Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
+                Application.ThreadException += (s, e) => s_handlerException = e.Exception;
                 s_marshal = new Control();
                 s_marshal.CreateControl();
                 ready.Set();
@@ -32,9 +35,14 @@ namespace MRCATALOGWS.Tests
             return s_marshal;
         }
 
+        private static Exception s_handlerException;
+
         public static void Run(Action action)
         {
             Marshal().Invoke(action);
+            Exception handlerException = s_handlerException;
+            s_handlerException = null;
+            if (handlerException != null) throw new InvalidOperationException("an event handler threw", handlerException);
         }
 
         /// <summary>
