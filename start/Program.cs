@@ -7,8 +7,8 @@ using Npgsql;
 namespace ELBEREX.MRCATALOGWS.Start
 {
     /// <summary>
-    /// The EMR shell's part: sets the logged-in user, then opens the form the shell loads by its name.
-    /// Usage: MRCATALOGWS.Start.exe USER_ID FORM_NAME
+    /// The EMR shell's part: sets the logged-in user, then opens the cataloguing workstation, or the form the shell
+    /// loads by its name. Usage: MRCATALOGWS.Start.exe USER_ID [FORM_NAME]
     /// </summary>
     public static class Program
     {
@@ -16,15 +16,20 @@ namespace ELBEREX.MRCATALOGWS.Start
         public static int Main(string[] args)
         {
             Application.EnableVisualStyles();
-            if (args.Length != 2)
+            if (args.Length < 1 || args.Length > 2)
             {
-                Console.Error.WriteLine("usage: MRCATALOGWS.Start.exe USER_ID FORM_NAME");
+                Console.Error.WriteLine("usage: MRCATALOGWS.Start.exe USER_ID [FORM_NAME]");
                 return 2;
             }
             if (!Login(args[0]))
             {
                 MessageBox.Show("用户 " + args[0] + " 不存在", "登录");
                 return 1;
+            }
+            if (args.Length == 1)
+            {
+                MrCatalogWSModel.LoadMrCatalogWS();
+                return 0;
             }
             Form form = LoadForm(args[1]);
             if (form == null)
