@@ -519,7 +519,7 @@ namespace ELBEREX.MRCATALOGWS
         }
 
         /// <summary>
-        /// Hides every row, then shows nRadom distinct rows picked at random. A count larger than
+        /// Picks nRadom distinct rows at random and hides every other row. A count larger than
         /// the row count leaves the grid untouched. Since nRadom never exceeds the row count, the
         /// picking loop always ends.
         /// </summary>
@@ -530,10 +530,6 @@ namespace ELBEREX.MRCATALOGWS
             // Binding is suspended because a bound row that is the current row cannot be made
             // invisible.
             mydView.BindingContext[mydView.DataSource].SuspendBinding();   //要绑定datagridview才能用
-            foreach (DataGridViewRow dgvr in mydView.Rows)
-            {
-                dgvr.Visible = false;
-            }
             List<int> nSel = new List<int>();
             Random myRandom = new Random();
             int a;
@@ -555,6 +551,13 @@ namespace ELBEREX.MRCATALOGWS
                 }
                 if (!blLike)
                     nSel.Add(a);
+            }
+            // On Mono SuspendBinding keeps the current position (on .NET it clears it, and this
+            // assignment does nothing), so the position goes to a picked row before the others hide.
+            mydView.BindingContext[mydView.DataSource].Position = nSel[0];
+            foreach (DataGridViewRow dgvr in mydView.Rows)
+            {
+                dgvr.Visible = nSel.Contains(dgvr.Index);
             }
             int k;
             foreach (int j in nSel)

@@ -197,8 +197,9 @@ namespace ELBEREX.MRCATALOGWS
                     SqlWhere += @" AND PAT_VISIT.PATIENT_ID=ADT_LOG.PATIENT_ID AND PAT_VISIT.VISIT_ID=ADT_LOG.VISIT_ID"
                          + @" and ADT_LOG.ACTION='D' and ADT_LOG.DEPT_CODE='" + EscapeSql(txtdept_transfer.Tag.ToString().Trim()) + "' ";
                 }
-                // Indicator and count fields go through SqlNumber and are written unquoted.
-                if (txtISCP.Text.Length > 0) SqlWhere += @" AND PAT_VISIT.FIRST_AID_INDICATOR=" + SqlNumber(txtISCP.Text.ToString().Trim()) + "";
+                // Indicator and count fields go through SqlNumber and are written unquoted. The four
+                // coded indicators compare the picked value (Tag), not the text shown for it.
+                if (txtISCP.Text.Length > 0) SqlWhere += @" AND PAT_VISIT.FIRST_AID_INDICATOR=" + SqlNumber(txtISCP.Tag.ToString().Trim()) + "";
                 if (txtMedical_pay_way.Text.Trim().Length > 0)
                 {
                     SqlWhere += " AND PAT_VISIT.MEDICAL_PAY_WAY='" + EscapeSql(txtMedical_pay_way.Tag.ToString().Trim()) + "'";
@@ -209,15 +210,15 @@ namespace ELBEREX.MRCATALOGWS
                 }
                 if (txtHCV_AB_INDICATOR.Text.Trim().Length > 0)
                 {
-                    SqlWhere += @" AND PAT_VISIT.HCV_AB_INDICATOR=" + SqlNumber(txtHCV_AB_INDICATOR.Text.ToString().Trim()) + "";
+                    SqlWhere += @" AND PAT_VISIT.HCV_AB_INDICATOR=" + SqlNumber(txtHCV_AB_INDICATOR.Tag.ToString().Trim()) + "";
                 }
                 if (txtHBSAG_INDICATOR.Text.Trim().Length > 0)
                 {
-                    SqlWhere += @" AND PAT_VISIT.HBSAG_INDICATOR=" + SqlNumber(txtHBSAG_INDICATOR.Text.ToString().Trim()) + "";
+                    SqlWhere += @" AND PAT_VISIT.HBSAG_INDICATOR=" + SqlNumber(txtHBSAG_INDICATOR.Tag.ToString().Trim()) + "";
                 }
                 if (txtHIV_AB_INDICATOR.Text.Trim().Length > 0)
                 {
-                    SqlWhere += @" AND PAT_VISIT.HIV_AB_INDICATOR=" + SqlNumber(txtHIV_AB_INDICATOR.Text.ToString().Trim()) + "";
+                    SqlWhere += @" AND PAT_VISIT.HIV_AB_INDICATOR=" + SqlNumber(txtHIV_AB_INDICATOR.Tag.ToString().Trim()) + "";
                 }
                 if (txtEMER_TREAT_TIMES.Text.Trim().Length > 0)
                 {

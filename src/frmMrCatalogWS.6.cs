@@ -125,9 +125,8 @@ namespace ELBEREX.MRCATALOGWS
                     // message is shown.
                     if (!string.IsNullOrEmpty(saveFileDialog1.FileName))
                     {
-                        // Keeps the part of the path after the last "/". If the path has no "/",
-                        // LastIndexOf returns -1 and the whole name is kept.
-                        string fileName = saveFileDialog1.FileName.Substring(saveFileDialog1.FileName.LastIndexOf("/") + 1, saveFileDialog1.FileName.Length - saveFileDialog1.FileName.LastIndexOf("/") - 1);
+                        // The full path the user chose is kept.
+                        string fileName = saveFileDialog1.FileName;
                         //配置文件名称
                         if (((fileName.IndexOf(".xls") > 0) || (fileName.IndexOf(".XLS") > 0)))
                         {

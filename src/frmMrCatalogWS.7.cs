@@ -403,11 +403,8 @@ namespace ELBEREX.MRCATALOGWS
                         {
                             if (!string.IsNullOrEmpty(saveFileDialog1.FileName))
                             {
-                                // Keeps the text after the last "/". When there is no "/",
-                                // LastIndexOf returns -1 and the whole FileName is kept. For
-                                // example, "D:\out\list" has no "/", so all 11 characters remain.
-                                string strName = saveFileDialog1.FileName.Substring(saveFileDialog1.FileName.LastIndexOf("/") + 1
-                                                                                         , saveFileDialog1.FileName.Length - saveFileDialog1.FileName.LastIndexOf("/") - 1);
+                                // The full path the user chose is kept.
+                                string strName = saveFileDialog1.FileName;
                                 // IndexOf(...) > 0 needs the extension after the first character
                                 // and matches only ".xls" or ".XLS". "list" becomes "list.XLS",
                                 // while "list.Xls" becomes "list.Xls.XLS".
@@ -480,8 +477,8 @@ namespace ELBEREX.MRCATALOGWS
         private void 查阅全院病历toolStripMenuItem_Click(object sender, EventArgs e)
         {
             frmMRView fms = new frmMRView();
-            // frmMRView can close this form through its closefather event, so this form may be
-            // closed by the time ShowDialog returns.
+            // frmMRView can close this form through its closefather event, so this form closes
+            // right after ShowDialog returns.
             fms.closefather += new frmMRView.childclose(closethis);
             fms.ShowDialog();
            
@@ -490,7 +487,8 @@ namespace ELBEREX.MRCATALOGWS
         private void closethis()
         {
             // Called from the child window's event; closing here ends this whole catalog screen.
-            this.Close();
+            // Posted: on Mono a form is not closed while its modal child (still open here) disables it.
+            this.BeginInvoke(new MethodInvoker(this.Close));
         }
 
         private void tsbMrCopySearch_Click(object sender, EventArgs e)

@@ -752,9 +752,8 @@ namespace ELBEREX.MRCATALOGWS
                 {
                     if (!string.IsNullOrEmpty(saveFileDialog1.FileName))
                     {
-                        // Keeps only the text after the last "/"; Windows paths use "\", so
-                        // normally the full path is kept.
-                        string filename = saveFileDialog1.FileName.Substring(saveFileDialog1.FileName.LastIndexOf("/") + 1, saveFileDialog1.FileName.Length - saveFileDialog1.FileName.LastIndexOf("/") - 1);
+                        // The full path the user chose is kept.
+                        string filename = saveFileDialog1.FileName;
                         // Only ".xls" or ".XLS" at a position after the first character counts as
                         // having the extension; mixed case such as ".Xls" gets ".XLS" appended.
                         if (filename.IndexOf(".xls") > 0 || filename.IndexOf(".XLS") > 0)
