@@ -158,7 +158,7 @@ namespace MRCATALOGWS.Tests
             });
         }
 
-        /// <summary>A viewer handler: notes "caption|patient/visit" and closes the viewer.</summary>
+        /// <summary>A viewer handler: notes "form type|caption|patient/visit" and closes the viewer.</summary>
         private static Action<Form> Viewer(List<string> seen)
         {
             return Dialogs.Guard(f => { seen.Add(f.GetType().Name + "|" + f.Text + "|" + EmrSysPubVar.getCurPatientID() + "/" + EmrSysPubVar.getCurPatientVisitID()); f.Close(); });
@@ -175,6 +175,7 @@ namespace MRCATALOGWS.Tests
             });
         }
 
+        /// <summary>The code picker: types the input code and presses 确定.</summary>
         private static Action<Form> Pick(string inputCode)
         {
             return Dialogs.Guard(f => { Ui.Get<TextBox>(f, "txtInput").Text = inputCode; Ui.Get<Button>(f, "btnOK").PerformClick(); });
@@ -359,9 +360,9 @@ namespace MRCATALOGWS.Tests
             // At miremex an earlier visit not signed in is told first, and locate opens after the viewer.
             EmrSysPubVar.setHospitalName("miremex");
             Select("dgvPatientList", 0);
-            Assert.Equal(new[] { "提示：|此患者1990年11月20日 第1次住院 病历还未签收，请先签收", "患者定位|" },
+            Assert.Equal(new[] { "提示：|此患者1990年11月20日 第1次住院 病历还未签收，请先签收", "八甲 - 病案归档评分归档|", "患者定位|" },
                 Ui.Handle(() => Ui.Call(form, "dgvPatientList_KeyDown", Get<DataGridView>("dgvPatientList"), new KeyEventArgs(Keys.Enter)),
-                    Dialogs.OK, Viewer(seen), Dialogs.Cancel).Where(c => !c.Contains("病案归档评分归档")).ToArray());
+                    Dialogs.OK, Viewer(seen), Dialogs.Cancel).ToArray());
             EmrSysPubVar.setHospitalName("");
 
             Tab("tabPage3");
@@ -380,6 +381,7 @@ namespace MRCATALOGWS.Tests
             Setting("20101010G001", "1");
             Assert.Empty(Open());
             Sql("delete from goal_setting_table where settingid = '20101010G001'");
+            settings.Remove("20101010G001");
             Tab("tabPage5");
             Ui.Run(() => { Get<TextBox>("txtINPNOA").Text = "M8A003"; Get<Button>("button9").PerformClick(); });
             Select("dgvCatalogedPatientA", 0);
