@@ -420,7 +420,9 @@ CREATE TABLE mr_borrow (
 CREATE TABLE emr_report_templet_index (
   report_code varchar(20) PRIMARY KEY,
   mr_name varchar(60) NOT NULL,           -- report caption and template file name
-  data_source varchar(40)                 -- the data source's name (EmrSysReportDat.test()), for frmShowReport
+  data_source varchar(40),                -- the data source's name (EmrSysReportDat.test()), for frmShowReport
+  report_sql text                         -- the template's own query, for codes its data source has no rows for;
+                                          -- @START_DATETIME and @END_DATETIME are the period's days ('yyyy-MM-dd')
 );
 
 -- ---------------------------------------------------------------- data the program needs
@@ -432,8 +434,30 @@ INSERT INTO emr_report_templet_index (report_code, mr_name, data_source) VALUES
   ('AP0110', '出院登记本', 'MRCatalogDat'), ('AP0111', '疾病谱统计', 'MRCatalogDat'), ('AP0112', '手术谱统计', 'MRCatalogDat'),
   ('AP0113', '归档工作量统计', 'MRCatalogDat'), ('AP0114', '借阅登记本', 'MRCatalogDat'), ('AP0116', '日出院明细表', 'MrQCWSReportDat'),
   ('AP0132', '未归档病历统计', 'MRCatalogDat'), ('AP0133', '科室未按时返回病历统计', 'MRCatalogDat'),
-  ('AP0134', '科室出院超时未送交病案统计', 'MRCatalogDat'), ('AP040405', '病房日报表', 'MRCatalogDat'),
-  ('AP040406', '病人动态记录', 'MRCatalogDat');
+  ('AP0134', '科室出院超时未送交病案统计', 'MRCatalogDat');
+-- the ward reports come from their templates' queries: admitted, discharged and in hospital at the period's end per department;
+-- the visits admitted or discharged in the period
+INSERT INTO emr_report_templet_index (report_code, mr_name, data_source, report_sql) VALUES
+  ('AP040405', '病房日报表', 'MRCatalogDat',
+   'select coalesce(d.dept_name, v.dept) as "科室", sum(v.admitted) as "入院", sum(v.discharged) as "出院", sum(v.staying) as "在院"
+    from (select dept_admission_to as dept, 1 as admitted, 0 as discharged, 0 as staying from pat_visit
+          where admission_date_time >= cast(@START_DATETIME as date) and admission_date_time < cast(@END_DATETIME as date) + 1
+          union all
+          select dept_discharge_from, 0, 1, 0 from pat_visit
+          where discharge_date_time >= cast(@START_DATETIME as date) and discharge_date_time < cast(@END_DATETIME as date) + 1
+          union all
+          select dept_admission_to, 0, 0, 1 from pat_visit
+          where admission_date_time < cast(@END_DATETIME as date) + 1
+            and (discharge_date_time is null or discharge_date_time >= cast(@END_DATETIME as date) + 1)) v
+    left join dept_dict d on d.dept_code = v.dept group by v.dept, d.dept_name order by v.dept'),
+  ('AP040406', '病人动态记录', 'MRCatalogDat',
+   'select coalesce(d.dept_name, v.dept_discharge_from, v.dept_admission_to) as "科室", m.inp_no as "病案号", m.name as "姓名",
+           to_char(v.admission_date_time, ''yyyy-mm-dd hh24:mi'') as "入院时间", to_char(v.discharge_date_time, ''yyyy-mm-dd hh24:mi'') as "出院时间"
+    from pat_visit v left join pat_master_index m on m.patient_id = v.patient_id
+    left join dept_dict d on d.dept_code = coalesce(v.dept_discharge_from, v.dept_admission_to)
+    where (v.admission_date_time >= cast(@START_DATETIME as date) and v.admission_date_time < cast(@END_DATETIME as date) + 1)
+       or (v.discharge_date_time >= cast(@START_DATETIME as date) and v.discharge_date_time < cast(@END_DATETIME as date) + 1)
+    order by coalesce(v.dept_discharge_from, v.dept_admission_to), v.admission_date_time, m.inp_no');
 
 -- ---------------------------------------------------------------- '' -> NULL on every table (A.3)
 DO $$ DECLARE t text; BEGIN

@@ -177,7 +177,7 @@ namespace ELBEREX.MRCATALOGWS
             return text == null || text == DBNull.Value ? value : text.ToString();
         }
 
-        /// <summary>Writes the first table of the data set to fileName as an Excel (SpreadsheetML) workbook.</summary>
+        /// <summary>Writes the first table of the data set, but its hidden columns, to fileName as an Excel (SpreadsheetML) workbook.</summary>
         public void FunExportToExcel(DataSet ds, string fileName)
         {
             System.Xml.XmlWriterSettings settings = new System.Xml.XmlWriterSettings { Indent = true };
@@ -190,8 +190,9 @@ namespace ELBEREX.MRCATALOGWS
                 xml.WriteAttributeString("Name", ss, "Sheet1");
                 xml.WriteStartElement("Table", ss);
                 DataTable table = ds.Tables[0];
-                WriteExcelRow(xml, ss, table.Columns.Cast<DataColumn>().Select(c => (object)c.ColumnName));
-                foreach (DataRow row in table.Rows) WriteExcelRow(xml, ss, row.ItemArray);
+                DataColumn[] columns = table.Columns.Cast<DataColumn>().Where(c => c.ColumnMapping != MappingType.Hidden).ToArray();
+                WriteExcelRow(xml, ss, columns.Select(c => (object)c.ColumnName));
+                foreach (DataRow row in table.Rows) WriteExcelRow(xml, ss, columns.Select(c => row[c]));
                 xml.WriteEndElement();
                 xml.WriteEndElement();
                 xml.WriteEndElement();
@@ -388,7 +389,8 @@ namespace ELBEREX.MRCATALOGWS
         /// MR_DOCTOR_PART_STATUS, MR_NURSE_PART_STATUS, DISCHARGE_DISPOSITION, AGE, DIAGNOSIS, INHOSPITALDAYS, COMMITMRDAYS
         /// (PAPER_MR_OFFSET_DAYS), DISCHARGEDAYS, DEPT_DISCHARGE_FROM, PAPER_MR_RECEIVE_DATE, NURSESTATUS, MR_BACK_MAN,
         /// CATALOGER, PAPER_MR_RECEIVER, DOCTORSTATUS, then INP_NO, NAME, ADMISSION_DATE_TIME, DISCHARGE_DATE_TIME, DEPT_CODE,
-        /// REQUEST_DOCTOR_ID. AGE, DIAGNOSIS, the day counts, the status texts and DEPT_CODE are empty text for the caller to fill.
+        /// and REQUEST_DOCTOR_ID, which the exports leave out (ColumnMapping Hidden). AGE, DIAGNOSIS, the day counts, the status
+        /// texts and DEPT_CODE are empty text for the caller to fill.
         /// </summary>
         public DataTable getMRQCPatientList(string startDate, string endDate, string mrStatus, string deptCode, string doctorStatus, string nurseStatus, bool nurseFilterOn)
         {
@@ -414,8 +416,16 @@ namespace ELBEREX.MRCATALOGWS
                     break;
             }
             NpgsqlParameter[] period = periodParams(startDate, endDate, deptCode);
-            return DALUse.Query(strSql + " order by v.discharge_date_time, v.patient_id, v.visit_id", period[0], period[1], period[2],
-                new NpgsqlParameter("doctor", partStatus(doctorStatus)), new NpgsqlParameter("nurse", nurseFilterOn ? partStatus(nurseStatus) : -1)).Tables[0];
+            return patientList(strSql + " order by v.discharge_date_time, v.patient_id, v.visit_id", period[0], period[1], period[2],
+                new NpgsqlParameter("doctor", partStatus(doctorStatus)), new NpgsqlParameter("nurse", nurseFilterOn ? partStatus(nurseStatus) : -1));
+        }
+
+        // The patient list of the query, REQUEST_DOCTOR_ID hidden from the exports.
+        private static DataTable patientList(string sql, params NpgsqlParameter[] parameters)
+        {
+            DataTable table = DALUse.Query(sql, parameters).Tables[0];
+            table.Columns["request_doctor_id"].ColumnMapping = MappingType.Hidden;
+            return table;
         }
 
         // A part-status filter "0".."3" as its number; -1 (no filter) for any other text.
@@ -502,7 +512,7 @@ namespace ELBEREX.MRCATALOGWS
                 }
                 strSql += " and " + expr + (part[1] == "包含" ? " like @" : " " + part[1] + " @") + name;
             }
-            return DALUse.Query(strSql + " order by v.discharge_date_time, v.patient_id, v.visit_id", parameters.ToArray()).Tables[0];
+            return patientList(strSql + " order by v.discharge_date_time, v.patient_id, v.visit_id", parameters.ToArray());
         }
 
         /// <summary>

@@ -277,14 +277,16 @@ namespace ELBEREX.MRCATALOGWS
                         // failing row and not the previous one.
                         lastrow = drow;
                         DALUse.ExecuteSql(strSql);
-                        // m_EditedCount goes up once per cell change but down once per saved row.
-                        // m_IsDataChanged is cleared only when the count reaches zero or below.
+                        // Each saved row counts down; once every edited row is saved nothing is
+                        // pending, however many cell changes the rows had (see below).
                         this.m_EditedCount--;
                         if (this.m_EditedCount <= 0)
                         {
                             this.m_IsDataChanged = false;
                         }
                     }
+                    this.m_EditedCount = 0;
+                    this.m_IsDataChanged = false;
                     this.labelControlInfo.Text = string.Concat(new object[] { "保存更新成功. [添加新映射", added, "条；更新临床诊断", modifed, "条]" });
                     // Reloading puts the stored values back in the grid and turns ISNEW/ISEDITED
                     // back to 0. This keeps later saves from repeating these statements.

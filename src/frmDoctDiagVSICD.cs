@@ -212,8 +212,8 @@ namespace ELBEREX.MRCATALOGWS
                     drEdit = dr;
                     DALUse.ExecuteSql(strSql);  // 执行SQL
 
-                    // The counter grows once per cell change but drops only once per saved row.
-                    // The flag is cleared only when the counter reaches zero or below.
+                    // Each saved row counts down; once every edited row is saved nothing is
+                    // pending, however many cell changes the rows had (see below).
                     m_EditedCount--;
                     if (m_EditedCount <= 0)
                     {
@@ -221,6 +221,8 @@ namespace ELBEREX.MRCATALOGWS
                     }
                 }
 
+                m_EditedCount = 0;
+                m_IsDataChanged = false;
                 labelControlInfo.Text = "保存更新成功. [添加新映射" + iCountInsert + "条；更新临床诊断" + iCountUpdate + "条]";
                 // Reloading resets ISNEW and ISEDITED to 0 and sets ORIGINAL to the names just
                 // saved, so a second save does not repeat these statements.

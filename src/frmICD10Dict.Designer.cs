@@ -57,6 +57,7 @@ namespace ELBEREX.MRCATALOGWS
             this.dgvICD10.Size = new System.Drawing.Size(497, 394);
             this.dgvICD10.TabIndex = 2;
             this.dgvICD10.DoubleClick += new System.EventHandler(this.dgvICD10_DoubleClick);
+            this.dgvICD10.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(PaintFlagCell);
             this.dgvICD10.SelectionChanged += new System.EventHandler(this.dgvICD10_SelectionChanged);
             // 
             // label2

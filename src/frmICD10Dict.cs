@@ -160,6 +160,21 @@ namespace ELBEREX.MRCATALOGWS
             }
         }
 
+        /// <summary>
+        /// Paints a flag column's check box ticked for a stored 1 and empty for 0 (Mono ticks a check-box cell only for a bool
+        /// value, and the flags stay integers for the code that reads them). frmOperationDict's grid uses it too.
+        /// </summary>
+        internal static void PaintFlagCell(object sender, DataGridViewCellPaintingEventArgs e)
+        {
+            DataGridView grid = (DataGridView)sender;
+            if (e.RowIndex < 0 || e.ColumnIndex < 0 || !(grid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) || e.Value is bool)
+                return;
+            e.Paint(e.ClipBounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.ContentForeground);
+            CheckBoxRenderer.DrawCheckBox(e.Graphics, new System.Drawing.Point(e.CellBounds.X + (e.CellBounds.Width - 13) / 2, e.CellBounds.Y + (e.CellBounds.Height - 13) / 2),
+                Convert.ToString(e.Value) == "1" ? System.Windows.Forms.VisualStyles.CheckBoxState.CheckedNormal : System.Windows.Forms.VisualStyles.CheckBoxState.UncheckedNormal);
+            e.Handled = true;
+        }
+
         private void dgvICD10_DoubleClick(object sender, EventArgs e)
         {
             if (this.dgvICD10.SelectedRows.Count > 0)

@@ -399,15 +399,14 @@ namespace ELBEREX.MRCATALOGWS
                 }
                 if (txtAge1A.Text.Length > 0)
                 {
-                    // MONTHS_BETWEEN/12 is the age at admission in years with its fraction, so a
-                    // patient counts as n from the n-th birthday on. The displayed AGE comes from
-                    // GetAge, in whole years, so the upper bound below can differ from it.
-                    SqlWhere += " AND MONTHS_BETWEEN(PAT_VISIT.ADMISSION_DATE_TIME,PAT_MASTER_INDEX.DATE_OF_BIRTH)/12 >=" + SqlNumber(txtAge1A.Text);
+                    // Both bounds compare the age at admission in whole years, the AGE that GetAge
+                    // shows: a patient counts as n from the n-th birthday to the next.
+                    SqlWhere += " AND TRUNC(MONTHS_BETWEEN(PAT_VISIT.ADMISSION_DATE_TIME,PAT_MASTER_INDEX.DATE_OF_BIRTH)/12) >=" + SqlNumber(txtAge1A.Text);
                 }
 
                 if (txtAge2A.Text.Length > 0)
                 {
-                    SqlWhere += " AND MONTHS_BETWEEN(PAT_VISIT.ADMISSION_DATE_TIME,PAT_MASTER_INDEX.DATE_OF_BIRTH)/12 <=" + SqlNumber(txtAge2A.Text);
+                    SqlWhere += " AND TRUNC(MONTHS_BETWEEN(PAT_VISIT.ADMISSION_DATE_TIME,PAT_MASTER_INDEX.DATE_OF_BIRTH)/12) <=" + SqlNumber(txtAge2A.Text);
                 }
                 if (mTxtDischarge1A.Text.Length > 0 && !mTxtDischarge1A.Text.Equals("    -  -"))
                     SqlWhere += @" AND  (PAT_VISIT.DISCHARGE_DATE_TIME >=" + DBCustomFunctionUse.ToDate(EscapeSql(mTxtDischarge1A.Text + " 00:00:00"),false,false) + ") ";

@@ -263,8 +263,10 @@ namespace ELBEREX.MRCATALOGWS
             if (ISShowFullSearch())
             {
                 // Exactly one of tabPage2 and tabPage5 is kept, depending on the full-text search
-                // setting.
+                // setting. The count both searches write goes with the kept page.
                 tabCtrlEmr.TabPages.Remove(tabPage2);
+                tabPage5.Controls.Add(lblTotal3);
+                lblTotal3.Location = new Point(button6.Right + 6, button6.Top + 5);
             }
             else
             {

@@ -1200,7 +1200,8 @@ namespace ELBEREX.MRCATALOGWS
             }
             if (this.blTwoBack)
             {
-                this.Size = new Size(469, 510);
+                // One row more: the rows anchored to the bottom move down below the second sign-in row.
+                this.Height += this.txtPAPER_MR_RECEIVE_DATE.Top - this.txtCATALOG_DATE.Top;
                 this.label16.Visible = true;
                 this.label17.Visible = true;
                 txtMR_BACK_MAN1.Visible = true;

@@ -271,6 +271,7 @@ namespace ELBEREX.MRCATALOGWS
             this.dgvICD10.Size = new Size(0x1e9, 0x181);
             this.dgvICD10.TabIndex = 0x12;
             this.dgvICD10.DoubleClick += new EventHandler(this.dgvICD10_DoubleClick);
+            this.dgvICD10.CellPainting += new DataGridViewCellPaintingEventHandler(frmICD10Dict.PaintFlagCell);
             this.dgvICD10.SelectionChanged += new EventHandler(this.dgvICD10_SelectionChanged);
             this.ckdSynchron.Location = new Point(0x120, 12);
             this.ckdSynchron.Name = "ckdSynchron";

@@ -78,7 +78,7 @@ namespace ELBEREX.MRCATALOGWS
         private void frmSelectPat_Load(object sender, EventArgs e)
         {
             string inpNo = MRCatalogDAL.GetInpLocation() ? "b.inp_no" : "a.inp_no";
-            string sql = "select b.patient_id as 病人ID, b.visit_id as 住院次, a.name as 姓名, " + inpNo + " as 病案号,"
+            string sql = "select b.patient_id as \"病人ID\", b.visit_id as 住院次, a.name as 姓名, " + inpNo + " as 病案号,"
                 + " b.admission_date_time as 入院日期, b.discharge_date_time as 出院日期, d.dept_name as 科室"
                 + " from pat_master_index a join pat_visit b on a.patient_id = b.patient_id"
                 + " left join dept_dict d on d.dept_code = b.dept_discharge_from where ";

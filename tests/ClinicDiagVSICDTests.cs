@@ -264,6 +264,7 @@ namespace MRCATALOGWS.Tests
                 DataRow row = Control<GridView>("gridViewClinicDiag").GetDataRow(0);
                 Assert.Equal(Unmapped, row["DIAGNOSIS_CODE"]);
                 Assert.Equal("1", row["ISNEW"].ToString());
+                EditCell("gridControlClinicDiag", "CLINIC_DIAGNOSIS_NAME", 0, "肺");
                 EditCell("gridControlClinicDiag", "CLINIC_DIAGNOSIS_NAME", 0, "肺炎");
                 Assert.Equal("FY", Control<GridView>("gridViewClinicDiag").GetDataRow(0)["INPUT_CODE"]);
                 Click("ssBtnSave");
@@ -273,6 +274,8 @@ namespace MRCATALOGWS.Tests
             });
             Assert.Equal(1, Count("emr_clinic_diagnosis", "diagnosis_code = 'T03.901' and clinic_diagnosis_name = '肺炎' and input_code = 'FY'"));
             Assert.Equal(new[] { "肺炎" }, Rows("gridViewClinicDiag", "CLINIC_DIAGNOSIS_NAME").ToArray());
+            // Saved twice-edited, nothing is pending: the next code asks nothing.
+            Assert.Empty(Ui.Answer(() => FocusCode(Mapped)));
         }
 
         [Fact]

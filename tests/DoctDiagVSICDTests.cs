@@ -153,6 +153,7 @@ namespace MRCATALOGWS.Tests
             Ui.Run(() =>
             {
                 Click("sBtnAddNewRow");
+                EditCell("gcDoctClinicDiag", "CLINIC_DIAGNOSIS_NAME", 0, "肺");
                 EditCell("gcDoctClinicDiag", "CLINIC_DIAGNOSIS_NAME", 0, "肺炎");
                 Assert.Equal("FY", Control<GridView>("gvDoctClinicDiag").GetDataRow(0)["INPUT_CODE"]);
                 Click("ssBtnSave");
@@ -161,6 +162,8 @@ namespace MRCATALOGWS.Tests
                 Assert.Equal("数据未做任何修改！", Control<LabelControl>("labelControlInfo").Text);
             });
             Assert.Equal(1, Count("diagnosis_code = 'T01.901' and clinic_diagnosis_name = '肺炎' and input_code = 'FY' and status = 0"));
+            // Saved twice-edited, nothing is pending: the next code asks nothing.
+            Assert.Empty(Ui.Answer(() => FocusCode(Confirmed)));
         }
 
         [Fact]
@@ -228,6 +231,7 @@ namespace MRCATALOGWS.Tests
             Ui.Run(() =>
             {
                 Click("sBtnAddNewRow");
+                EditCell("gcDoctClinicDiag", "CLINIC_DIAGNOSIS_NAME", 0, "肺");
                 EditCell("gcDoctClinicDiag", "CLINIC_DIAGNOSIS_NAME", 0, "肺炎");
             });
             List<string> dialogs = Ui.Answer(() => form.Close(), DialogResult.Yes);

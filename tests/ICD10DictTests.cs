@@ -78,6 +78,7 @@ namespace MRCATALOGWS.Tests
         {
             Assert.Equal("共1条", Search("测试甲"));
             Assert.Equal("共2条", Search("T04.90"));
+            Assert.Equal("000|111", Ui.Ticks(Control<DataGridView>("dgvICD10"), "STD_INDICATOR", "CONFIRMED_INDICATOR", "SYNCHRON"));
             Assert.Equal("共1条", Search("T04.90", true));
             Ui.Run(() =>
             {

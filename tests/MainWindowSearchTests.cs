@@ -222,6 +222,13 @@ namespace MRCATALOGWS.Tests
                 ("txtNEXT_OF_KIN", "乙亲", "M8B_2"), ("txtALERGY_DRUGS", "青霉", "M8B_1"), ("txtEMER_TREAT_TIMES", "2", "M8B_1"), ("txtInhospitaldays", "3", "M8B_2"),
                 ("txtAge1A", "41", "M8B_1"), ("txtAge2A", "12", "M8B_2"), ("txtdiagnosisdescA", "肺炎", "M8B_1"), ("txtPARTURITION_BLOODB", "300", "M8B_1"),
                 ("txtPARTURITION_BLOODE", "300", ""));
+            // Both age bounds compare the whole years shown (41岁), and the count shows on the page.
+            w.Type("txtAge1A", "41");
+            w.Type("txtAge2A", "41");
+            Assert.Equal(Found("M8B_1"), Search());
+            Assert.True(w.Get<Label>("lblTotal3").Visible);
+            w.Type("txtAge1A", "");
+            w.Type("txtAge2A", "");
             Ui.Run(() => w.Get<CheckBox>("chkWomanA").Checked = true);
             Assert.Equal(Found("M8B_2"), Search());
             Ui.Run(() => w.Get<CheckBox>("chkWomanA").Checked = false);
@@ -337,7 +344,7 @@ namespace MRCATALOGWS.Tests
             Assert.Equal(new[] { "|患者列表为空,请执行查询" }, w.Click("btnExportXML", Dialogs.OK));
             w.List("1992-03-01", "1992-03-31");
             Assert.Equal("共 1 份", w.Text("lblTotal1"));
-            string[] expected = { "住院号|姓名|入院日期|出院日期|科室|request_doctor_id", "M8B003|检索丙|1992-03-05 08:00:00|1992-03-20 10:00:00|检索内科|" };
+            string[] expected = { "住院号|姓名|入院日期|出院日期|科室", "M8B003|检索丙|1992-03-05 08:00:00|1992-03-20 10:00:00|检索内科" };
             string file = Pick.File("list.xls"), file2 = Pick.File("list2.xls");
             Assert.Equal(new[] { "Save As|" }, w.Click("btnExportXML", Pick.SaveAs(file)));
             Assert.Equal(expected, Pick.Excel(file));

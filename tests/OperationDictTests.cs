@@ -72,6 +72,7 @@ namespace MRCATALOGWS.Tests
             Assert.Equal(DALUse.GetCount("select count(*) from operation_dict").ToString(), Control<Label>("lblTotal").Text);
             Assert.Equal("共1条", Search("测试切除"));
             Assert.Equal("共2条", Search("T06.90"));
+            Assert.Equal("000|101", Ui.Ticks(Control<DataGridView>("dgvICD10"), "STD_INDICATOR", "CONFIRMED_INDICATOR", "SYNCHRON"));
             Assert.Equal("共1条", Search("T06.90", true));
             Select("T06.902");
             Assert.Equal("测试缝合术", Control<TextBox>("txtName").Text);

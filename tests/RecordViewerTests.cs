@@ -82,6 +82,7 @@ namespace MRCATALOGWS.Tests
             Sql("delete from emr_copy_dict where copy_name like 'V5复印%'");
             Sql("delete from users_vs_app_special_role where user_id = 'V5_U'");
             Sql("delete from users where user_id = 'V5_U'");
+            Sql("delete from emr_menu_dict where menu_name = 'toolStripButtonPrint'");
             foreach (string setting in Settings)
                 Sql("delete from goal_setting_table where settingid = '" + setting + "'");
         }
@@ -233,8 +234,13 @@ namespace MRCATALOGWS.Tests
         {
             Open("V5_1");
             Assert.False(Button("toolStripButtonPrint").Available);
-            Assert.Equal(new[] { "病案首页 - 打印预览|" },
-                Ui.Answer(() => Ui.Call(view, "toolStripButtonPrint_Click", view, EventArgs.Empty), DialogResult.Cancel).ToArray());
+            Quiet(() => view.Close());
+            // A role row of the station shows the button.
+            EmrSysPubVar.setStationName("MRCATALOG");
+            Sql("insert into emr_menu_dict (application, menu_name, visible) values ('MRCATALOG', 'toolStripButtonPrint', 1)");
+            Open("V5_1");
+            Assert.True(Button("toolStripButtonPrint").Available);
+            Assert.Equal(new[] { "病案首页 - 打印预览|" }, Ui.Answer(() => Button("toolStripButtonPrint").PerformClick(), DialogResult.Cancel).ToArray());
         }
 
         // ---- V5, V6, L6 grading

@@ -196,12 +196,18 @@ namespace MRCATALOGWS.Tests
                 Show("AP0134", new MRCatalogDat(), Period("1990-03-01", "1990-03-31")));
         }
 
-        [Theory]
-        [InlineData("AP040405", "病房日报表")]
-        [InlineData("AP040406", "病人动态记录")]
-        public void WardReportsHaveNoDataFromTheModule(string code, string caption)
+        [Fact]
+        public void WardReportsComeFromTheirTemplatesQueries()
         {
-            Assert.Equal(new[] { caption, "1990-03-01 至 1990-03-31", "" }, Show(code, new MRCatalogDat(), Period("1990-03-01", "1990-03-31")));
+            DALUse.ExecuteSql("update pat_visit set dept_admission_to = dept_discharge_from where patient_id like 'RPT\\_%'");
+            // RPT_2 leaves on 03-06, RPT_3 and RPT_4 later: in hospital at the end of 03-05.
+            Assert.Equal(new[] { "病房日报表", "1990-03-01 至 1990-03-05", "", "科室|入院|出院|在院", "报表内科|2|1|1", "报表外科|2|0|2" },
+                Show("AP040405", new MRCatalogDat(), Period("1990-03-01", "1990-03-05")));
+            ELBEREX.MedReportWS.frmShowReport viewer = new ELBEREX.MedReportWS.frmShowReport();
+            viewer.FunSetAppCode("AP040406");
+            Assert.Equal(new[] { "病人动态记录", "1990-03-06 至 1990-03-07", "", "科室|病案号|姓名|入院时间|出院时间",
+                "报表内科|RPT002|乙二|1990-03-02 08:00|1990-03-06 11:00", "报表外科|RPT003|丙三|1990-03-03 08:00|1990-03-06 15:00",
+                "报表外科|RPT004|丁四|1990-03-04 08:00|1990-03-07 08:00" }, Show(viewer, Period("1990-03-06", "1990-03-07")));
         }
 
         [Fact]

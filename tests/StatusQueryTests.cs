@@ -119,6 +119,10 @@ namespace MRCATALOGWS.Tests
             Setting("20100709W001", "MRCATALOGWS");
             Open();
             Assert.True(Shows("btnCancelReceive") && Shows("btnSign") && Shows("txtINP_NO_ALIAS") && Shows("txtMR_BACK_MAN1") && Shows("txtMR_BACK_DATE_TIME1"));
+            // Every field shows whole, none over another.
+            List<Control> shown = form.Controls.Cast<Control>().Where(c => c.Visible && !(c is GroupBox)).ToList();
+            Assert.All(shown, c => Assert.True(c.Right <= form.ClientSize.Width && c.Bottom <= form.ClientSize.Height, c.Name));
+            Assert.DoesNotContain(shown, c => shown.Any(o => o != c && o.Bounds.IntersectsWith(c.Bounds)));
             Assert.True(Ui.Get<RadioButton>(form, "rbtnId").Checked);
         }
 
@@ -271,6 +275,7 @@ namespace MRCATALOGWS.Tests
             return Guard(f =>
             {
                 DataGridView grid = Ui.Get<DataGridView>(f, "dgvPatient");
+                Assert.Equal("病人ID", grid.Columns[0].HeaderText);
                 listed.Clear();
                 listed.AddRange(grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + "|" + r.Cells[1].Value));
                 grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells[1].Value) == visit).Cells[0];

@@ -111,5 +111,29 @@ namespace MRCATALOGWS.Tests
             }
             throw new MissingMethodException(owner.GetType().Name, method);
         }
+
+        /// <summary>What the grid paints in the check boxes of those columns: a row's cells as 1 (ticked) or 0, rows apart by "|".</summary>
+        public static string Ticks(DataGridView grid, params string[] columns)
+        {
+            string ticks = null;
+            Run(() =>
+            {
+                using (System.Drawing.Bitmap shot = new System.Drawing.Bitmap(grid.Width, grid.Height))
+                {
+                    grid.DrawToBitmap(shot, new System.Drawing.Rectangle(0, 0, grid.Width, grid.Height));
+                    ticks = string.Join("|", grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => string.Concat(columns.Select(c =>
+                    {
+                        // The inside of the box, at the middle of the cell, is white unless ticked.
+                        System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns[c].Index, r.Index, false);
+                        int dark = 0;
+                        for (int x = -4; x <= 4; x++)
+                            for (int y = -4; y <= 4; y++)
+                                if (shot.GetPixel(cell.X + cell.Width / 2 + x, cell.Y + cell.Height / 2 + y).GetBrightness() < 0.5) dark++;
+                        return dark > 3 ? "1" : "0";
+                    }))));
+                }
+            });
+            return ticks;
+        }
     }
 }

@@ -150,7 +150,7 @@ namespace ELBEREX.EmrSysCom
         }
 
         /// <summary>
-        /// Hides the menu items (by Name, at every level) that the logged-in user may not see, per EMR_MENU_DICT of the
+        /// Shows or hides the menu items (by Name, at every level) as the logged-in user may see them, per EMR_MENU_DICT of the
         /// station's application: see LoadToolButtonByRole.
         /// </summary>
         public static void LoadMenuByRole(MenuStrip menu)
@@ -159,10 +159,11 @@ namespace ELBEREX.EmrSysCom
         }
 
         /// <summary>
-        /// Hides the toolbar items (by Name, drop-down items included) that the logged-in user may not see. An item named in
+        /// Shows or hides the toolbar items (by Name, drop-down items included) as the logged-in user may see them. An item named in
         /// EMR_MENU_DICT for the station's application may be seen when its VISIBLE is 1 and either no
         /// EMR_MENU_VS_APP_SPECIAL_ROLE row names it, or one with VISIBLE 1 names it for a role of the user
-        /// (USERS_VS_APP_SPECIAL_ROLE) or for no role. Other items stay as designed; none is made visible.
+        /// (USERS_VS_APP_SPECIAL_ROLE) or for no role; it is shown when it may be seen and hidden when not. Other items stay as
+        /// designed.
         /// </summary>
         public static void LoadToolButtonByRole(ToolStrip bar)
         {
@@ -181,17 +182,17 @@ namespace ELBEREX.EmrSysCom
             {
                 allowed[row["menu_name"].ToString()] = Convert.ToInt32(row["allowed"]) == 1;
             }
-            if (allowed.Count > 0) HideItems(bar.Items, allowed);
+            if (allowed.Count > 0) ShowItems(bar.Items, allowed);
         }
 
-        private static void HideItems(ToolStripItemCollection items, Dictionary<string, bool> allowed)
+        private static void ShowItems(ToolStripItemCollection items, Dictionary<string, bool> allowed)
         {
             foreach (ToolStripItem item in items)
             {
                 bool visible;
-                if (!string.IsNullOrEmpty(item.Name) && allowed.TryGetValue(item.Name, out visible) && !visible) item.Visible = false;
+                if (!string.IsNullOrEmpty(item.Name) && allowed.TryGetValue(item.Name, out visible)) item.Visible = visible;
                 ToolStripDropDownItem dropDown = item as ToolStripDropDownItem;
-                if (dropDown != null && dropDown.HasDropDownItems) HideItems(dropDown.DropDownItems, allowed);
+                if (dropDown != null && dropDown.HasDropDownItems) ShowItems(dropDown.DropDownItems, allowed);
             }
         }
     }

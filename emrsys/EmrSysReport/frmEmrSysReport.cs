@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Linq;
 using System.Windows.Forms;
 using ELBEREX.EmrSysDAL;
 using Npgsql;
@@ -11,9 +12,9 @@ using Npgsql;
 namespace ELBEREX.EmrSysReport
 {
     /// <summary>
-    /// The report window: shows the report of a code with the rows and the header block its data source gives, under the
-    /// caption and the condition, and prints it after a preview. setReportInfo and setReportDatInterFace may come in either
-    /// order; the report is made when the window is shown.
+    /// The report window: shows the report of a code with the rows and the header block its data source gives (the rows of
+    /// the template's own query when the data source has none), under the caption and the condition, and prints it after a
+    /// preview. setReportInfo and setReportDatInterFace may come in either order; the report is made when the window is shown.
     /// </summary>
     public class frmEmrSysReport : Form
     {
@@ -127,7 +128,7 @@ namespace ELBEREX.EmrSysReport
             if (!m_dat.getReportParam(m_strReportCode, ref htParam, index))
                 return false;
             htParam["REPORT_CODE"] = m_strReportCode;
-            m_dtReport = m_dat.fillReportDataTable(htParam);
+            m_dtReport = m_dat.fillReportDataTable(htParam) ?? fillTempletDataTable(htParam);
             DataTable micro = m_dat.fillReportMicroDataTable(htParam);
 
             Text = lblCaption.Text = Convert.ToString(htParam["SHOW_CAPTION"] ?? index.strMR_NAME);
@@ -148,6 +149,28 @@ namespace ELBEREX.EmrSysReport
             lblMicro.Text = string.Join("    ", items.ToArray());
             dgvReport.DataSource = m_dtReport;
             return true;
+        }
+
+        /// <summary>
+        /// The rows of the template's own query (EMR_REPORT_TEMPLET_INDEX.REPORT_SQL), for a code its data source has none for:
+        /// the period as @START_DATETIME and @END_DATETIME, the query's column names as the first row, every value as text.
+        /// Null when the template has no query.
+        /// </summary>
+        private DataTable fillTempletDataTable(Hashtable htParam)
+        {
+            object sql = DALUse.GetSingle("select report_sql from emr_report_templet_index where report_code = @code",
+                new NpgsqlParameter("code", m_strReportCode));
+            if (sql == null || sql == DBNull.Value)
+                return null;
+            DataTable rows = DALUse.Query(sql.ToString(), new NpgsqlParameter("START_DATETIME", Convert.ToString(htParam["START_DATETIME"])),
+                new NpgsqlParameter("END_DATETIME", Convert.ToString(htParam["END_DATETIME"]))).Tables[0];
+            DataTable report = new DataTable();
+            for (int i = 1; i <= rows.Columns.Count; i++)
+                report.Columns.Add(i.ToString(), typeof(string));
+            report.Rows.Add(rows.Columns.Cast<DataColumn>().Select(c => (object)c.ColumnName).ToArray());
+            foreach (DataRow row in rows.Rows)
+                report.Rows.Add(row.ItemArray.Select(v => (object)Convert.ToString(v)).ToArray());
+            return report;
         }
 
         // Each column as wide as its cells, once they are shown.
