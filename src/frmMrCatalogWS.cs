@@ -613,11 +613,11 @@ namespace ELBEREX.MRCATALOGWS
                             }
                         }
                         // Setting 20101125G001 also controls the XML export button. Here it opens
-                        // the viewer for the located row.
+                        // the viewer for the located row, when a row was found.
                         if (MRCatalogDAL.CommonJudge("20101125G001"))
                         {
 
-                            if (dgvPatientList.CurrentRow.Index > -1)
+                            if (nIndex > 0 && dgvPatientList.CurrentRow.Index > -1)
                             {
                                 this.dgvPatientList_DoubleClick(sender, e);
                             }

@@ -48,6 +48,8 @@ namespace ELBEREX.MRCATALOGWS
             {
                 string strInNo = string.Empty;
                 string strVisitNo = string.Empty;
+                // Cleared when the coding check fails, so that the row is not archived.
+                bool blCoded = true;
                 // Both cells are read before the check flag, so a row with a null PATIENT_ID or
                 // VISIT_ID throws here and stops the batch.
                 strInNo = dgv.Cells["PATIENT_ID"].Value.ToString();
@@ -72,8 +74,9 @@ namespace ELBEREX.MRCATALOGWS
                             if (ds.Tables[0].Rows.Count < 1)
                             {
                                 MessageBox.Show("首页诊断名为'" + dr["DIAGNOSIS_DESC"].ToString() + "'的编码为空，请编码，编码员签名失败!");
-                                // The break only leaves this diagnosis loop; control still falls
-                                // through to the archive step for this same row.
+                                // The break leaves this diagnosis loop; blCoded keeps the row out
+                                // of the archive step.
+                                blCoded = false;
                                 break;
                             }
                             else
@@ -93,12 +96,14 @@ namespace ELBEREX.MRCATALOGWS
                                     if (nCount < 1)
                                     {
                                         MessageBox.Show("首页诊断名为'" + dr["DIAGNOSIS_DESC"].ToString() + "'的编码在编码库中不存在，请重新编码，编码员签名失败!");
+                                        blCoded = false;
                                         break;
                                     }
                                 }
                                 else
                                 {
                                     MessageBox.Show("首页诊断名为'" + dr["DIAGNOSIS_DESC"].ToString() + "'的编码为空，请编码，编码员签名失败!");
+                                    blCoded = false;
                                     break;
                                 }
                             }
@@ -107,7 +112,7 @@ namespace ELBEREX.MRCATALOGWS
                 }
 
                 //归档
-                if (Convert.ToInt32(dgv.Cells["ReceiveCheck"].Value.ToString()) == 1)
+                if (blCoded && Convert.ToInt32(dgv.Cells["ReceiveCheck"].Value.ToString()) == 1)
                 {
                     // The receive date is taken from the database server's own now-function rather
                     // than the local clock, so every workstation stamps the same time source.
@@ -121,11 +126,11 @@ namespace ELBEREX.MRCATALOGWS
                         //归档病人信息写回HIS
                         EmrSysWebservices.EmrSysWebservicesUse.myEmrToHis(strInNo, strVisitNo.ToString(), "1");
                         // The count goes up only after both the update and the write-back succeed;
-                        // any exception in either is swallowed and the row is left uncounted.
+                        // any exception in either is shown and the row is left uncounted.
                         record++;
                     }
-                    catch
-                    { }
+                    catch (Exception ex)
+                    { MessageBox.Show("病人" + strInNo + "归档失败：" + ex.Message); }
                 }
             }
             // The list is reloaded after the loop, so archived rows drop out or refresh before the
@@ -158,7 +163,7 @@ namespace ELBEREX.MRCATALOGWS
                         }
                         catch (Exception ex)
                         {
-                            ex.ToString();
+                            MessageBox.Show("写回HIS失败：" + ex.Message);
                         }
                     }
                     break;
@@ -178,7 +183,7 @@ namespace ELBEREX.MRCATALOGWS
                             EmrSysWebservices.EmrSysWebservicesUse.myEmrToHis(dgvCatalogedPatient.SelectedRows[0].Cells["PATIENT_ID_CATALOGED"].Value.ToString(), dgvCatalogedPatient.SelectedRows[0].Cells["VISIT_ID_CATALOGED"].Value.ToString(), "1");
                         }
                         catch (Exception ex)
-                        { ex.ToString(); }
+                        { MessageBox.Show("写回HIS失败：" + ex.Message); }
                     }
                     break;
             }

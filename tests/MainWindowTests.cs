@@ -62,6 +62,7 @@ namespace MRCATALOGWS.Tests
             foreach (string table in new[] { "pat_visit", "diagnosis", "diagnostic_category" })
                 His("delete from " + table + " where patient_id like 'M8A\\_%'");
             Sql("delete from dept_dict where dept_code like 'M8AD%'");
+            Sql("delete from diagnosis_dict where diagnosis_code like 'M8A.%'");
             Sql("delete from user_dept where user_id = 'M8A_U'");
             Sql("delete from users_vs_app_special_role where user_id = 'M8A_U'");
             Sql("delete from users where user_id = 'M8A_U'");
@@ -423,6 +424,19 @@ namespace MRCATALOGWS.Tests
         }
 
         [Fact]
+        public void M9_LocateOpensTheViewerOnlyForTheMatchWhenTheSettingIsOn()
+        {
+            List<string> seen = new List<string>();
+            Setting("20101125G001", "1");
+            OpenMarch();
+            Assert.Equal(new[] { "患者定位|", "|没有找到【PATIENT_ID=M8A_3】的记录！" }, Click("toolButton患者查找", Locate(1, "M8A_3"), Dialogs.OK).ToArray());
+            Search(1);
+            Assert.Equal(new[] { "患者定位|", "|没有找到【PATIENT_ID=M8A_9】的记录！" }, Click("toolButton患者查找", Locate(1, "M8A_9"), Dialogs.OK).ToArray());
+            Assert.Equal(2, Click("toolButton患者查找", Locate(1, "M8A_3"), Viewer(seen)).Count);
+            Assert.Equal(new[] { "M8A_3/1" }, seen.Select(s => s.Split('|').Last()).ToArray());
+        }
+
+        [Fact]
         public void M10_TicksFollowTheSelectionTheCellClicksAndTheInvertButton()
         {
             OpenMarch();
@@ -482,8 +496,14 @@ namespace MRCATALOGWS.Tests
             OpenMarch();
             Search(2);
             Select("dgvPatientList", 0);
-            Assert.Equal(new[] { "提示信息|是否进行批量归档选择的病历?", "|首页诊断名为'八号胃炎'的编码为空，请编码，编码员签名失败!", "|共归档成功 1 份病历" },
+            // Uncoded, the record is not archived; coded, it is.
+            Assert.Equal(new[] { "提示信息|是否进行批量归档选择的病历?", "|首页诊断名为'八号胃炎'的编码为空，请编码，编码员签名失败!", "|共归档成功 0 份病历" },
                 Click("toolButton批量归档", Dialogs.Yes, Dialogs.OK, Dialogs.OK).ToArray());
+            Assert.Equal(new[] { "M8A_2|1" }, Visits());
+            Sql("insert into diagnosis_dict (diagnosis_code, diagnosis_name) values ('M8A.1', '八号胃炎')");
+            Sql("insert into diagnostic_category (patient_id, visit_id, diagnosis_type, diagnosis_no, diagnosis_code) values ('M8A_2', 1, '3', 1, 'M8A.1')");
+            Select("dgvPatientList", 0);
+            Assert.Equal(new[] { "提示信息|是否进行批量归档选择的病历?", "|共归档成功 1 份病历" }, Click("toolButton批量归档", Dialogs.Yes, Dialogs.OK).ToArray());
             Assert.Empty(Visits());
             Assert.Equal(1, Count("select count(*) from pat_visit where patient_id = 'M8A_2' and paper_mr_receiver = '八号编码员' and paper_mr_receive_date > localtimestamp - interval '1 minute'"));
             Assert.Equal(1, HisCount("select count(*) from pat_visit where patient_id = 'M8A_2' and paper_mr_receiver = '八号编码员' and mr_back_man = '签收员' and paper_mr_receive_date is not null"));
