@@ -26,6 +26,7 @@ namespace ELBEREX.MRCATALOGWS
             string strSqlListAdd = "";
             bool blOper = false;
             bool blDiag = false;
+            bool blBLDiag = false;
             bool blDiag_Desc = false;
             decimal age1, age2;
             //生成查询条件
@@ -98,19 +99,19 @@ namespace ELBEREX.MRCATALOGWS
                 // table to be added to the FROM list.
                 strWhere2 += " AND (DIAGNOSTIC_CATEGORY.PATIENT_ID=PAT_VISIT.PATIENT_ID";
                 strWhere2 += " AND  DIAGNOSTIC_CATEGORY.VISIT_ID = PAT_VISIT.VISIT_ID";
-                // Type '3' is matched here and type '8' in the next block. When both are filled
-                // in, both conditions apply to the same joined row.
+                // Type '3' is matched here and type '8' in the next block, on its own joined row
+                // (BL_CATEGORY), so both can be filled in.
                 strWhere2 += " AND DIAGNOSTIC_CATEGORY.DIAGNOSIS_TYPE ='3'";
                 strWhere2 = strWhere2 + " AND DIAGNOSTIC_CATEGORY.DIAGNOSIS_CODE ='" + EscapeSqlText(txtDiagnose.Tag.ToString()) + "')";
                 blDiag = true;
             }
             if (txtBLDiagnose.Text.Length > 0)
             {
-                strWhere2 += " AND (DIAGNOSTIC_CATEGORY.PATIENT_ID=PAT_VISIT.PATIENT_ID";
-                strWhere2 += " AND  DIAGNOSTIC_CATEGORY.VISIT_ID = PAT_VISIT.VISIT_ID";
-                strWhere2 += " AND DIAGNOSTIC_CATEGORY.DIAGNOSIS_TYPE ='8'";
-                strWhere2 = strWhere2 + " AND DIAGNOSTIC_CATEGORY.DIAGNOSIS_CODE ='" + EscapeSqlText(txtBLDiagnose.Tag.ToString()) + "')";
-                blDiag = true;
+                strWhere2 += " AND (BL_CATEGORY.PATIENT_ID=PAT_VISIT.PATIENT_ID";
+                strWhere2 += " AND  BL_CATEGORY.VISIT_ID = PAT_VISIT.VISIT_ID";
+                strWhere2 += " AND BL_CATEGORY.DIAGNOSIS_TYPE ='8'";
+                strWhere2 = strWhere2 + " AND BL_CATEGORY.DIAGNOSIS_CODE ='" + EscapeSqlText(txtBLDiagnose.Tag.ToString()) + "')";
+                blBLDiag = true;
             }
             if (txtdiagnosisdesc.Text.Length > 0)
             {
@@ -168,8 +169,11 @@ namespace ELBEREX.MRCATALOGWS
                 strSqlListAdd += ",OPERATION";
             if (blDiag)
                 strSqlListAdd += ",DIAGNOSTIC_CATEGORY";
+            if (blBLDiag)
+                strSqlListAdd += ",DIAGNOSTIC_CATEGORY BL_CATEGORY";
             //生成查询条件结束
-            if (strWhere2.Length == 0)
+            // The alternate search's diagnosis text (strWhere) is a condition too.
+            if (strWhere2.Length == 0 && strWhere.Length == 0)
             {
                 MessageBox.Show("请输入查询条件!");
             }

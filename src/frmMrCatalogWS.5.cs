@@ -335,7 +335,7 @@ namespace ELBEREX.MRCATALOGWS
                 {
                     // Categorised diagnoses are matched by DIAGNOSIS_TYPE, and each entered type
                     // gets its own EXISTS. isDocTable is set even though the subquery uses its own
-                    // alias.
+                    // alias; the table it adds is joined to the visit below.
                     mDocWhere += " AND EXISTS(select PATIENT_ID from DIAGNOSTIC_CATEGORY f where f.PATIENT_ID=a.PATIENT_ID AND f.VISIT_ID=a.VISIT_ID and f.DIAGNOSIS_TYPE ='1' and DIAGNOSIS_CODE ='" + EscapeSql(txtDiagnosisJ.Tag.ToString()) + "')";
                     isDocTable = true;
                 }
@@ -492,10 +492,11 @@ namespace ELBEREX.MRCATALOGWS
 
 
                 // Join tables are appended only after every condition is built, because the flags
-                // can be set at any point above.
+                // can be set at any point above. Each is joined to the visit by PATIENT_ID and
+                // VISIT_ID, as the conditions above join theirs.
                 if (isOperTable) mADTWhere += ",OPERATION";
-                if (isDocTable) mADTWhere += ",DIAGNOSTIC_CATEGORY";
-                if (isCompTable) mADTWhere += ",DIAG_COMPARING";
+                if (isDocTable) { mADTWhere += ",DIAGNOSTIC_CATEGORY"; SqlWhere += " AND DIAGNOSTIC_CATEGORY.PATIENT_ID=PAT_VISIT.PATIENT_ID AND DIAGNOSTIC_CATEGORY.VISIT_ID=PAT_VISIT.VISIT_ID"; }
+                if (isCompTable) { mADTWhere += ",DIAG_COMPARING"; SqlWhere += " AND DIAG_COMPARING.PATIENT_ID=PAT_VISIT.PATIENT_ID AND DIAG_COMPARING.VISIT_ID=PAT_VISIT.VISIT_ID"; }
 
                 DataSet ds = mMRCatalogDAL.getCatalogedPatientA(SqlWhere, mADTWhere, mDocWhere);
                 // Results are applied only to an initialised DataSet with at least one table.

@@ -91,6 +91,11 @@ namespace ELBEREX.MRCATALOGWS
             txtPARTURITION_BLOODB.Text = "";
             txtPARTURITION_BLOODE.Text = "";
             txtOPERATOR.Text = "";
+            txtANESTHESIA_DOCTOR.Text = "";
+            txtdept_transfer.Text = "";
+            txtBIRTH_PLACE.Text = "";
+            txtCITIZENSHIP.Text = "";
+            txtInhospitaldays.Text = "";
             txtOPERATING_DATEB.Text = "";
             txtOPERATING_DATEE.Text = "";
             comDiagnoseAResult.Text="";

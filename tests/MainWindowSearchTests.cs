@@ -165,6 +165,28 @@ namespace MRCATALOGWS.Tests
         }
 
         [Fact]
+        public void M18_TheMainAndThePathologyDiagnosisEachMatchTheirOwnCodedRow()
+        {
+            Open("tabPage2");
+            // The main diagnosis box has no picker: its name and code are set as a picker sets them.
+            Ui.Run(() => { w.Get<TextBox>("txtDiagnose").Text = "检索胃炎"; w.Get<TextBox>("txtDiagnose").Tag = "T08.002"; });
+            w.Click("btnDiagnose", Pick.Code("T08.002"));
+            Assert.Equal(Found("M8B_2"), Search());
+            // As the first diagnosis too (its DIAGNOSIS row is the list's own main diagnosis).
+            Ui.Run(() => w.Get<CheckBox>("chkFirstDiag").Checked = true);
+            Assert.Equal(Found("M8B_2"), Search());
+        }
+
+        [Fact]
+        public void M18_AlternateSearchRunsOnTheDiagnosisTextAlone()
+        {
+            MainWindow.Setting("20100929G001");
+            Open("tabPage2");
+            w.Type("txtdiagnosisdesc", "检索肺炎");
+            Assert.Equal(Found("M8B_1"), Search());
+        }
+
+        [Fact]
         public void M27_M28_M30_Tab2ExportsPrintsAndFlagsCopiesOfTheFoundVisits()
         {
             MainWindow.Setting("20100926G001");
@@ -285,8 +307,7 @@ namespace MRCATALOGWS.Tests
             // 清空 empties the fields, the ticks and the treatment result, but leaves some boxes (as written).
             Ui.Run(() => w.Get<ComboBox>("comDiagnoseAResult").Text = "治愈");
             FillAndClear("tabPage5", "button8", "chkManA", "chkWomanA", "chkFirstDiagA");
-            Assert.Equal(new[] { "txtANESTHESIA_DOCTOR", "txtBIRTH_PLACE", "txtCITIZENSHIP", "txtInhospitaldays", "txtNAME_PHONETICA", "txtReceiveDate1A",
-                "txtReceiveDate2A", "txtdept_transfer" }, w.Filled("tabPage5").OrderBy(n => n, StringComparer.Ordinal));
+            Assert.Equal(new[] { "txtNAME_PHONETICA", "txtReceiveDate1A", "txtReceiveDate2A" }, w.Filled("tabPage5").OrderBy(n => n, StringComparer.Ordinal));
             Assert.Equal("", w.Text("comDiagnoseAResult"));
         }
 
