@@ -49,6 +49,7 @@ namespace ELBEREX.MRCATALOGWS
                     txt.Text = user.m_strName;
                     txt.Tag = user.m_strDBUser;
                 }
+                user.Dispose();
             }
         }
        
@@ -195,6 +196,7 @@ namespace ELBEREX.MRCATALOGWS
                     txtDATE_OF_CONTROL_QUALITYB.Text = Convert.ToDateTime(time).ToString("yyyy-MM-dd");
                     txtDATE_OF_CONTROL_QUALITYB.Tag = time;
                 }
+                frmTimeSel1.Dispose();
             }
         }
         #endregion
@@ -215,6 +217,7 @@ namespace ELBEREX.MRCATALOGWS
                     txtOPERATING_DATEB.Text = Convert.ToDateTime(time).ToString("yyyy-MM-dd");
                     txtOPERATING_DATEB.Tag = time;
                 }
+                frmTimeSel1.Dispose();
             }
          
         }
@@ -230,6 +233,7 @@ namespace ELBEREX.MRCATALOGWS
                     txtOPERATING_DATEE.Text = Convert.ToDateTime(time).ToString("yyyy-MM-dd");
                     txtOPERATING_DATEE.Tag = time;
                 }
+                frmTimeSel1.Dispose();
             }
          
         }
@@ -245,6 +249,7 @@ namespace ELBEREX.MRCATALOGWS
                     txtDATE_OF_CONTROL_QUALITYE.Text = Convert.ToDateTime(time).ToString("yyyy-MM-dd");
                     txtDATE_OF_CONTROL_QUALITYE.Tag = time;
                 }
+                frmTimeSel1.Dispose();
             }
         }
         
