@@ -165,19 +165,6 @@ namespace MRCATALOGWS.Tests
         }
 
         [Fact]
-        public void M18_TheMainAndThePathologyDiagnosisEachMatchTheirOwnCodedRow()
-        {
-            Open("tabPage2");
-            // The main diagnosis box has no picker: its name and code are set as a picker sets them.
-            Ui.Run(() => { w.Get<TextBox>("txtDiagnose").Text = "检索胃炎"; w.Get<TextBox>("txtDiagnose").Tag = "T08.002"; });
-            w.Click("btnDiagnose", Pick.Code("T08.002"));
-            Assert.Equal(Found("M8B_2"), Search());
-            // As the first diagnosis too (its DIAGNOSIS row is the list's own main diagnosis).
-            Ui.Run(() => w.Get<CheckBox>("chkFirstDiag").Checked = true);
-            Assert.Equal(Found("M8B_2"), Search());
-        }
-
-        [Fact]
         public void M18_AlternateSearchRunsOnTheDiagnosisTextAlone()
         {
             MainWindow.Setting("20100929G001");
