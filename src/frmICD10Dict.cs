@@ -95,16 +95,16 @@ namespace ELBEREX.MRCATALOGWS
                     // reflects the new filter. An empty input gives like '%%', which keeps every
                     // row whose column is not null. SYNCHRON=0 limits the list to entries not yet
                     // synchronised.
-                    this.objDataTableDict.DefaultView.RowFilter = "DIAGNOSIS_NAME like '%" + this.txtInput.Text + "%' and SYNCHRON=0 ";
+                    this.objDataTableDict.DefaultView.RowFilter = "DIAGNOSIS_NAME like '%" + frmCodeInput.EscapeLike(this.txtInput.Text) + "%' and SYNCHRON=0 ";
                     if (this.dgvICD10.RowCount==0)
-                        this.objDataTableDict.DefaultView.RowFilter = "DIAGNOSIS_CODE like '%" + this.txtInput.Text + "%' and SYNCHRON=0 ";
+                        this.objDataTableDict.DefaultView.RowFilter = "DIAGNOSIS_CODE like '%" + frmCodeInput.EscapeLike(this.txtInput.Text) + "%' and SYNCHRON=0 ";
                     this.lblTotal.Text = "共"+this.dgvICD10.RowCount.ToString()+"条";
                 }
                 else
                 {
-                    this.objDataTableDict.DefaultView.RowFilter = "DIAGNOSIS_NAME like '%" + this.txtInput.Text + "%'";
+                    this.objDataTableDict.DefaultView.RowFilter = "DIAGNOSIS_NAME like '%" + frmCodeInput.EscapeLike(this.txtInput.Text) + "%'";
                     if (this.dgvICD10.RowCount == 0)
-                        this.objDataTableDict.DefaultView.RowFilter = "DIAGNOSIS_CODE like '%" + this.txtInput.Text + "%'";
+                        this.objDataTableDict.DefaultView.RowFilter = "DIAGNOSIS_CODE like '%" + frmCodeInput.EscapeLike(this.txtInput.Text) + "%'";
                     this.lblTotal.Text = "共" + this.dgvICD10.RowCount.ToString() + "条";
                 }
 
@@ -117,17 +117,17 @@ namespace ELBEREX.MRCATALOGWS
             {
                 // Same name-then-code search as pressing Enter in the input box; it is also called
                 // after each reload to reapply the current search to the new table.
-                this.objDataTableDict.DefaultView.RowFilter = "DIAGNOSIS_NAME like '%" + this.txtInput.Text + "%' and SYNCHRON=0 ";
+                this.objDataTableDict.DefaultView.RowFilter = "DIAGNOSIS_NAME like '%" + frmCodeInput.EscapeLike(this.txtInput.Text) + "%' and SYNCHRON=0 ";
                 if (this.dgvICD10.RowCount == 0)
-                    this.objDataTableDict.DefaultView.RowFilter = "DIAGNOSIS_CODE like '%" + this.txtInput.Text + "%' and SYNCHRON=0 ";
+                    this.objDataTableDict.DefaultView.RowFilter = "DIAGNOSIS_CODE like '%" + frmCodeInput.EscapeLike(this.txtInput.Text) + "%' and SYNCHRON=0 ";
                 this.lblTotal.Text = "共" + this.dgvICD10.RowCount.ToString() + "条";
 
             }
             else
             {
-                this.objDataTableDict.DefaultView.RowFilter = "DIAGNOSIS_NAME like '%" + this.txtInput.Text + "%' ";
+                this.objDataTableDict.DefaultView.RowFilter = "DIAGNOSIS_NAME like '%" + frmCodeInput.EscapeLike(this.txtInput.Text) + "%' ";
                 if (this.dgvICD10.RowCount == 0)
-                    this.objDataTableDict.DefaultView.RowFilter = "DIAGNOSIS_CODE like '%" + this.txtInput.Text + "%' ";
+                    this.objDataTableDict.DefaultView.RowFilter = "DIAGNOSIS_CODE like '%" + frmCodeInput.EscapeLike(this.txtInput.Text) + "%' ";
                 this.lblTotal.Text = "共" + this.dgvICD10.RowCount.ToString() + "条";
             }
         }
@@ -144,6 +144,8 @@ namespace ELBEREX.MRCATALOGWS
                 this.btnSearch_Click(sender, e);
                 ELBEREX.EmrSysCom.EMRSysDictDAL.initEmrDict();
             }
+            // Closing a dialog shown modally does not dispose it.
+            objfrmICD10DictEdit.Dispose();
         }
 
         private void dgvICD10_SelectionChanged(object sender, EventArgs e)
@@ -188,10 +190,13 @@ namespace ELBEREX.MRCATALOGWS
 
                 if (objfrmICD10DictEdit.ShowDialog() == DialogResult.OK)
                 {
-                    // After an edit the table is reloaded and the current search is reapplied.
+                    // After an edit the table is reloaded, the current search is reapplied and the
+                    // shared dictionaries are refreshed.
                     this.fillRecord();
                     this.btnSearch_Click(sender, e);
+                    ELBEREX.EmrSysCom.EMRSysDictDAL.initEmrDict();
                 }
+                objfrmICD10DictEdit.Dispose();
             }
         }
 

@@ -92,6 +92,8 @@ namespace ELBEREX.MRCATALOGWS
                 this.btnSearch_Click(sender, e);
                 EMRSysDictDAL.initEmrDict();
             }
+            // Closing a dialog shown modally does not dispose it.
+            edit.Dispose();
         }
 
         private void btnSearch_Click(object sender, EventArgs e)
@@ -100,22 +102,22 @@ namespace ELBEREX.MRCATALOGWS
             {
                 // The name filter is tried first; only when it leaves the grid empty is the code
                 // filter applied instead, so a text matching both fields shows name hits only.
-                // Single quotes are doubled because RowFilter uses quoted string literals.
-                this.objDataTableDict.DefaultView.RowFilter = "OPERATION_NAME like '%" + this.txtInput.Text.Replace("'", "''") + "%' and SYNCHRON=0 ";
+                // The text is escaped for a quoted LIKE literal: quotes doubled, [ ] * % bracketed.
+                this.objDataTableDict.DefaultView.RowFilter = "OPERATION_NAME like '%" + frmCodeInput.EscapeLike(this.txtInput.Text) + "%' and SYNCHRON=0 ";
                 // RowCount reflects the new filter at once because the grid is bound to this
                 // table's DefaultView.
                 if (this.dgvICD10.RowCount == 0)
                 {
-                    this.objDataTableDict.DefaultView.RowFilter = "OPERATION_CODE like '%" + this.txtInput.Text.Replace("'", "''") + "%' and SYNCHRON=0 ";
+                    this.objDataTableDict.DefaultView.RowFilter = "OPERATION_CODE like '%" + frmCodeInput.EscapeLike(this.txtInput.Text) + "%' and SYNCHRON=0 ";
                 }
                 this.lblTotal.Text = "共" + this.dgvICD10.RowCount.ToString() + "条";
             }
             else
             {
-                this.objDataTableDict.DefaultView.RowFilter = "OPERATION_NAME like '%" + this.txtInput.Text.Replace("'", "''") + "%'";
+                this.objDataTableDict.DefaultView.RowFilter = "OPERATION_NAME like '%" + frmCodeInput.EscapeLike(this.txtInput.Text) + "%'";
                 if (this.dgvICD10.RowCount == 0)
                 {
-                    this.objDataTableDict.DefaultView.RowFilter = "OPERATION_CODE like '%" + this.txtInput.Text.Replace("'", "''") + "%'";
+                    this.objDataTableDict.DefaultView.RowFilter = "OPERATION_CODE like '%" + frmCodeInput.EscapeLike(this.txtInput.Text) + "%'";
                 }
                 this.lblTotal.Text = "共" + this.dgvICD10.RowCount.ToString() + "条";
             }
@@ -133,10 +135,12 @@ namespace ELBEREX.MRCATALOGWS
                 edit.setDiagnosisItem(row.Cells["OPERATION_CODE"].Value.ToString(), row.Cells["OPERATION_NAME"].Value.ToString(), row.Cells["INPUT_CODE"].Value.ToString(), Convert.ToInt32(row.Cells["CONFIRMED_INDICATOR"].Value.ToString()));
                 if (edit.ShowDialog() == DialogResult.OK)
                 {
-                    // Unlike new and delete, editing does not reload the shared dictionaries.
+                    // As after new and delete, the shared dictionaries are reloaded too.
                     this.fillRecord();
                     this.btnSearch_Click(sender, e);
+                    EMRSysDictDAL.initEmrDict();
                 }
+                edit.Dispose();
             }
         }
 

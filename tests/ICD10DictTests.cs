@@ -92,6 +92,20 @@ namespace MRCATALOGWS.Tests
         }
 
         [Fact]
+        public void SearchTakesQuotesAndBracketsAsTyped()
+        {
+            Ui.Run(() => Control<TextBox>("txtInput").Text = "'s病[回肠]");   // the search after the add reload (find 12)
+            Ui.Handle(() => Control<Button>("btnNew").PerformClick(), editor => Fill(editor, "T04.903", "测试克罗恩's病[回肠]", "CSKLESB"));
+            Assert.Equal("共1条", Control<Label>("lblTotal").Text);
+            Ui.Run(() =>
+            {
+                Control<TextBox>("txtInput").Text = "恩'";
+                Ui.Call(form, "txtInput_KeyDown", Control<TextBox>("txtInput"), new KeyEventArgs(Keys.Enter));
+            });
+            Assert.Equal("共1条", Control<Label>("lblTotal").Text);
+        }
+
+        [Fact]
         public void ANewDiagnosisIsAddedAndLogged()
         {
             Search("T04.90");

@@ -90,6 +90,14 @@ namespace MRCATALOGWS.Tests
         }
 
         [Fact]
+        public void SearchTakesBracketsAsTyped()
+        {
+            Ui.Run(() => Control<TextBox>("txtInput").Text = "术[腹腔镜]");
+            Ui.Handle(() => Control<Button>("btnNew").PerformClick(), editor => Fill(editor, "T06.903", "测试阑尾切除术[腹腔镜]", "CSLWQCS"));
+            Assert.Equal("共1条", Control<Label>("lblTotal").Text);
+        }
+
+        [Fact]
         public void DoubleClickEditsTheOperation()
         {
             Select("T06.901");

@@ -118,7 +118,7 @@ namespace ELBEREX.EmrSysCom
             return filter.ToString();
         }
 
-        private static string EscapeLike(string text)
+        public static string EscapeLike(string text)
         {
             StringBuilder s = new StringBuilder();
             foreach (char c in text)
