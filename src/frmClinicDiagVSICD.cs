@@ -128,6 +128,10 @@ namespace ELBEREX.MRCATALOGWS
             return value == null ? "" : value.Replace("'", "''");
         }
 
+        /// <summary>
+        /// The code label shows the placeholder only while no edits are pending; else it keeps the
+        /// code of the unsaved rows, so the row change that the new list brings asks to save them.
+        /// </summary>
         private void comboBoxICDSelector_SelectedIndexChanged(object sender, EventArgs e)
         {
             string strSql = string.Empty;
@@ -136,7 +140,8 @@ namespace ELBEREX.MRCATALOGWS
             {
                 strSql = @"select DIAGNOSIS_CODE,DIAGNOSIS_NAME,INPUT_CODE from DIAGNOSIS_DICT";
                 dtICD = DALUse.Query(strSql).Tables[0];
-                lblCtrlICDCode.Text = "无";
+                if (m_EditedCount < 1)
+                    lblCtrlICDCode.Text = "无";
 
                 this.gridCtrlICD.DataSource = dtICD.DefaultView;
 
@@ -150,7 +155,8 @@ namespace ELBEREX.MRCATALOGWS
                 // names, which would otherwise repeat the code.
                 strSql = @"select distinct a.DIAGNOSIS_CODE,a.DIAGNOSIS_NAME,a.INPUT_CODE  from DIAGNOSIS_DICT a,emr_clinic_diagnosis b where a.DIAGNOSIS_CODE = b.DIAGNOSIS_CODE";
                 dtICD = DALUse.Query(strSql).Tables[0];
-                lblCtrlICDCode.Text = "无";
+                if (m_EditedCount < 1)
+                    lblCtrlICDCode.Text = "无";
 
                 this.gridCtrlICD.DataSource = dtICD.DefaultView;
 
@@ -161,7 +167,8 @@ namespace ELBEREX.MRCATALOGWS
                 // The left join keeps only codes that have no row in emr_clinic_diagnosis.
                 strSql = @"select distinct a.DIAGNOSIS_CODE,a.DIAGNOSIS_NAME,a.INPUT_CODE from DIAGNOSIS_DICT a left join emr_clinic_diagnosis b on a.DIAGNOSIS_CODE = b.DIAGNOSIS_CODE where b.DIAGNOSIS_CODE is null";
                 dtICD = DALUse.Query(strSql).Tables[0];
-                lblCtrlICDCode.Text = "无";
+                if (m_EditedCount < 1)
+                    lblCtrlICDCode.Text = "无";
 
                 this.gridCtrlICD.DataSource = dtICD.DefaultView;
 
@@ -277,6 +284,11 @@ namespace ELBEREX.MRCATALOGWS
                         // failing row and not the previous one.
                         lastrow = drow;
                         DALUse.ExecuteSql(strSql);
+                        // A saved row is stored as it stands, so a save after a later row failed
+                        // does not write it again.
+                        drow["ISNEW"] = 0;
+                        drow["ISEDITED"] = 0;
+                        drow["ORIGINAL_CLINIC_DIAGNOSIS_NAME"] = drow["CLINIC_DIAGNOSIS_NAME"].ToString().Trim();
                         // Each saved row counts down; once every edited row is saved nothing is
                         // pending, however many cell changes the rows had (see below).
                         this.m_EditedCount--;
@@ -314,7 +326,7 @@ namespace ELBEREX.MRCATALOGWS
         /// <summary>
         /// Needs exactly one selected row. A new row that was never saved is only dropped from the
         /// grid. A stored row needs a confirmation, is deleted in the database by its original
-        /// name, and then the grid is reloaded.
+        /// name, and then the grid is reloaded unless other rows hold unsaved edits.
         /// </summary>
         private void sBtnDelete_Click(object sender, EventArgs e)
         {
@@ -359,7 +371,12 @@ namespace ELBEREX.MRCATALOGWS
                 }
                 this.gridViewClinicDiag.DeleteSelectedRows();
                 this.labelControlInfo.Text = "已删除记录：" + showInfo;
-                LoadClinicDiagData(this.lblCtrlICDCode.Text);
+                // A reload would drop the other rows' unsaved edits; while some are pending, the
+                // deleted row only leaves the table.
+                if (m_EditedCount < 1)
+                    LoadClinicDiagData(this.lblCtrlICDCode.Text);
+                else
+                    dtClinicDiag.AcceptChanges();
             }
             catch (Exception exp)
             {
@@ -698,10 +715,9 @@ namespace ELBEREX.MRCATALOGWS
                 foreach (DataRow done in doneBasicRows)
                     dtDocClinicDiag_Basic.Rows.Remove(done);
             }
-            catch (Exception)
+            catch (Exception exp)
             {
-
-
+                MessageBox.Show(exp.Message, "临床诊断确认出错");
             }
         }
 

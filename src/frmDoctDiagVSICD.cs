@@ -211,6 +211,11 @@ namespace ELBEREX.MRCATALOGWS
                     // stops at the failing row.
                     drEdit = dr;
                     DALUse.ExecuteSql(strSql);  // 执行SQL
+                    // A saved row is stored as it stands, so a save after a later row failed does
+                    // not write it again.
+                    dr["ISNEW"] = 0;
+                    dr["ISEDITED"] = 0;
+                    dr["ORIGINAL_CLINIC_DIAGNOSIS_NAME"] = dr["CLINIC_DIAGNOSIS_NAME"].ToString().Trim();
 
                     // Each saved row counts down; once every edited row is saved nothing is
                     // pending, however many cell changes the rows had (see below).
@@ -320,10 +325,20 @@ namespace ELBEREX.MRCATALOGWS
                 labelControlInfo.Text = "已删除记录：" + infoCaption;
 
                 // Reloading also re-enables or disables the delete button from the new row count.
-                LoadDoctClinicDiagData(lblCtrlICDCode.Text);
+                // It would drop the other rows' unsaved edits; while some are pending, the deleted
+                // row only leaves the table.
+                if (m_EditedCount < 1)
+                {
+                    LoadDoctClinicDiagData(lblCtrlICDCode.Text);
+                }
+                else
+                {
+                    dtDoctClinicDiag.AcceptChanges();
+                }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                labelControlInfo.Text = ex.Message;
             }
         }
 
@@ -372,8 +387,7 @@ namespace ELBEREX.MRCATALOGWS
 
         private void frmDoctDiagVSICD_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Set on any counted edit and cleared only when the counter drops to zero during a
-            // save.
+            // Set on any counted edit and cleared by a save that writes every edited row.
             if (m_IsDataChanged)  // 如果数据发生过修改
             {
                 if (MessageBox.Show("数据已经被编辑过，是否保存？\n点“是”保存数据", "数据改变提示",

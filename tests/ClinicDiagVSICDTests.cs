@@ -254,6 +254,55 @@ namespace MRCATALOGWS.Tests
         }
 
         [Fact]
+        public void ChangingTheIcdListWithUnsavedEditsStillAsksToSave()
+        {
+            Open();
+            FocusCode(Mapped);
+            Ui.Run(() => EditCell("gridControlClinicDiag", "CLINIC_DIAGNOSIS_NAME", 0, "确认浅表胃炎"));
+            List<string> dialogs = Ui.Answer(() => Control<ComboBox>("comboBoxICDSelector").SelectedIndex = 2, DialogResult.Yes);
+            Assert.Equal("数据变更提示|ICD编码为：[T03.902]的数据已被编辑，是否保存？", Assert.Single(dialogs));
+            Assert.Equal(1, Count("emr_clinic_diagnosis", "diagnosis_code = 'T03.902' and clinic_diagnosis_name = '确认浅表胃炎'"));
+        }
+
+        [Fact]
+        public void DeletingAStoredRowKeepsTheOtherRowsUnsavedEdits()
+        {
+            DALUse.ExecuteSql("insert into emr_clinic_diagnosis (clinic_diagnosis_name, diagnosis_code, input_code) values ('确认慢性胃炎', 'T03.902', 'QRMXWY')");
+            Open();
+            FocusCode(Mapped);
+            int kept = Rows("gridViewClinicDiag", "CLINIC_DIAGNOSIS_NAME").IndexOf("确认胃炎");
+            Ui.Run(() =>
+            {
+                EditCell("gridControlClinicDiag", "CLINIC_DIAGNOSIS_NAME", kept, "确认浅表胃炎");
+                Control<GridView>("gridViewClinicDiag").FocusedRowHandle = 1 - kept;
+            });
+            Assert.Single(Ui.Answer(() => Click("sBtnDelete"), DialogResult.Yes));
+            Ui.Run(() => Click("ssBtnSave"));
+            Assert.Equal(new[] { "确认浅表胃炎" }, Rows("gridViewClinicDiag", "CLINIC_DIAGNOSIS_NAME").ToArray());
+            Assert.Equal(1, Count("emr_clinic_diagnosis", "diagnosis_code = 'T03.902' and clinic_diagnosis_name = '确认浅表胃炎'"));
+            Assert.Equal(1, Count("emr_clinic_diagnosis", "diagnosis_code = 'T03.902'"));
+        }
+
+        [Fact]
+        public void SavingAgainAfterAFailedRowWritesOnlyTheRowsLeft()
+        {
+            Open();
+            FocusCode(Mapped);
+            List<string> dialogs = Ui.Answer(() =>
+            {
+                Click("sBtnAddNewRow");
+                EditCell("gridControlClinicDiag", "CLINIC_DIAGNOSIS_NAME", 1, "确认急性胃炎");
+                Click("sBtnAddNewRow");
+                EditCell("gridControlClinicDiag", "CLINIC_DIAGNOSIS_NAME", 2, "确认胃炎");   // already stored
+                Click("ssBtnSave");
+                EditCell("gridControlClinicDiag", "CLINIC_DIAGNOSIS_NAME", 2, "确认慢性胃炎");
+                Click("ssBtnSave");
+            }, DialogResult.OK, DialogResult.OK);
+            Assert.StartsWith("保存临床诊断异常|已经存在该记录", Assert.Single(dialogs));
+            Assert.Equal(3, Count("emr_clinic_diagnosis", "diagnosis_code = 'T03.902'"));
+        }
+
+        [Fact]
         public void AnAddedNameGetsItsPinyinAndIsSaved()
         {
             Open();
@@ -414,6 +463,16 @@ namespace MRCATALOGWS.Tests
             Assert.Equal(1, Count("emr_clinic_diagnosis", "diagnosis_code = 'T03.902'"));   // already there: not copied again
             Assert.Equal(2, Count("emr_doct_clinic_diagnosis", "status = 1 and clinic_diagnosis_name in ('医生肠炎', '确认胃炎') and diagnosis_code like 'T03.9%'"));
             Assert.Equal(1, Count("emr_doct_clinic_diagnosis", "status = 0 and diagnosis_code like 'T03.9%'"));
+        }
+
+        [Fact]
+        public void Tab3ReportsAConfirmationTheDatabaseRefuses()
+        {
+            OpenConfirmTab();
+            Ui.Run(() => EditCell("gcDocDiagnosis", "DOC_DIAGNOSIS_INPUT", DocRow("医生肠炎"), new string('Y', 41)));   // input_code holds 40
+            List<string> dialogs = Ui.Answer(() => Click("ssbtDiagnosis"), DialogResult.OK);
+            Assert.StartsWith("临床诊断确认出错|", Assert.Single(dialogs));
+            Assert.Equal(0, Count("emr_clinic_diagnosis", "diagnosis_code = 'T03.903' and clinic_diagnosis_name = '医生肠炎'"));
         }
 
         [Fact]

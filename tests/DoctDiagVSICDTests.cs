@@ -195,6 +195,44 @@ namespace MRCATALOGWS.Tests
         }
 
         [Fact]
+        public void SavingAgainAfterAFailedRowWritesOnlyTheRowsLeft()
+        {
+            Open();
+            FocusCode(Unconfirmed);
+            List<string> dialogs = Ui.Answer(() =>
+            {
+                Click("sBtnAddNewRow");
+                EditCell("gcDoctClinicDiag", "CLINIC_DIAGNOSIS_NAME", 1, "医生急性肠炎");
+                Click("sBtnAddNewRow");
+                EditCell("gcDoctClinicDiag", "CLINIC_DIAGNOSIS_NAME", 2, "医生肠炎");   // already stored
+                Click("ssBtnSave");
+                EditCell("gcDoctClinicDiag", "CLINIC_DIAGNOSIS_NAME", 2, "医生慢性肠炎");
+                Click("ssBtnSave");
+            }, DialogResult.OK, DialogResult.OK);
+            Assert.StartsWith("保存临床诊断异常|", Assert.Single(dialogs));
+            Assert.Equal(3, Count("diagnosis_code = 'T01.903'"));
+        }
+
+        [Fact]
+        public void DeletingAStoredRowKeepsTheOtherRowsUnsavedEdits()
+        {
+            DALUse.ExecuteSql("insert into emr_doct_clinic_diagnosis (clinic_diagnosis_name, diagnosis_code, input_code) values ('医生慢性肠炎', 'T01.903', 'YSMXCY')");
+            Open();
+            FocusCode(Unconfirmed);
+            int kept = Codes("gvDoctClinicDiag", "CLINIC_DIAGNOSIS_NAME").IndexOf("医生肠炎");
+            Ui.Run(() =>
+            {
+                EditCell("gcDoctClinicDiag", "CLINIC_DIAGNOSIS_NAME", kept, "医生结肠炎");
+                Control<GridView>("gvDoctClinicDiag").FocusedRowHandle = 1 - kept;
+            });
+            Assert.Single(Ui.Answer(() => Click("sBtnDelete"), DialogResult.Yes));
+            Ui.Run(() => Click("ssBtnSave"));
+            Assert.Equal(new[] { "医生结肠炎" }, Codes("gvDoctClinicDiag", "CLINIC_DIAGNOSIS_NAME").ToArray());
+            Assert.Equal(1, Count("diagnosis_code = 'T01.903' and clinic_diagnosis_name = '医生结肠炎'"));
+            Assert.Equal(1, Count("diagnosis_code = 'T01.903'"));
+        }
+
+        [Fact]
         public void AnInputCodeWithoutANameIsRefused()
         {
             Open();
