@@ -526,11 +526,11 @@ namespace ELBEREX.MRCATALOGWS
                     {
                         if (m_nVisitID > 1)
                         {
-                            // Counts earlier visits of the same patient that already have a
-                            // catalog date; the message is shown when that count is above zero. It
+                            // Counts earlier visits of the same patient that have no catalog
+                            // date yet; the message is shown when that count is above zero. It
                             // only runs for the station name matched above and for visits after
                             // the first.
-                            strSql = "select count(*) from pat_visit where patient_id='" + SqlText(m_strPatientID) + "' and visit_id<" + m_nVisitID.ToString() + " and catalog_date is not null";
+                            strSql = "select count(*) from pat_visit where patient_id='" + SqlText(m_strPatientID) + "' and visit_id<" + m_nVisitID.ToString() + " and catalog_date is null";
                             int i = 0;
                             object obj = DALUse.GetSingle(strSql);
                             if (obj != null) i = Convert.ToInt32(obj.ToString());

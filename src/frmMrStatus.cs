@@ -702,6 +702,13 @@ namespace ELBEREX.MRCATALOGWS
             txtPAPER_MR_RECEIVER.Text = "";
             txtMR_BACK_MAN1.Text = "";
             txtMR_BACK_DATE_TIME1.Text = "";
+            txtMR_DOCTOR_PART_STATUS.Text = "";
+            txtMR_NURSE_PART_STATUS.Text = "";
+            this.m_strPatientId = "";
+            this.txtPatId.Text = "";
+            this.txtVisitId.Text = "";
+            this.txtName.Text = "";
+            this.txtInpNo.Text = "";
 
             string strSQL = string.Empty;                   
             if (!this.mInpLocation)

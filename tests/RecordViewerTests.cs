@@ -397,6 +397,22 @@ namespace MRCATALOGWS.Tests
         }
 
         [Fact]
+        public void V8_SignOffAtTheStationWarnsOfAnEarlierVisitNotCatalogued()
+        {
+            // V5_2's visit 1 is signed in and not catalogued; its visit 2 is signed off.
+            Sql("insert into pat_visit (patient_id, visit_id, admission_date_time, discharge_date_time, mr_back_date_time) values"
+                + " ('V5_2', 2, localtimestamp - interval '3 days', localtimestamp - interval '2 days', localtimestamp)");
+            EmrSysPubVar.setStationName("示例乙单位");
+            try
+            {
+                Quiet(() => { view = new frmCatalogEMRView(); view.setPatientInfo("V5_2", 2, "病历乙"); view.Show(); });
+                Assert.Equal(new[] { "提示|编码员已经审核过诊断等编码,编码员签名?", "|请注意，该病人之前住院的有没有编目的情况，请查找编目！" },
+                    Click("toolButton签名", DialogResult.Yes, DialogResult.OK).ToArray());
+            }
+            finally { EmrSysPubVar.setStationName(""); }
+        }
+
+        [Fact]
         public void V8_SignOffClosesTheViewerWithTheSwitch()
         {
             Setting("20101125G001");

@@ -164,6 +164,18 @@ namespace MRCATALOGWS.Tests
         }
 
         [Fact]
+        public void ST2_AVisitWithoutPartStatusesShowsNoneAfterAnotherPatient()
+        {
+            Sql("insert into pat_master_index (patient_id, inp_no, name) values ('I6_4', 'I6004', 'I6状态丁')");
+            Sql("insert into pat_visit (patient_id, visit_id, dept_admission_to, admission_date_time, discharge_date_time) values"
+                + " ('I6_4', 1, 'I6D1', '2024-03-01 08:00', '2024-03-05 10:00')");
+            Open();
+            Assert.Empty(Query("rbtnId", "I6_1"));
+            Assert.Empty(Query("rbtnId", "I6_4"));
+            Assert.Equal("I6状态丁|I6004|I6_4|1|||未签收|未编目|未归档|否||", Status());
+        }
+
+        [Fact]
         public void ST2_SP1_SeveralVisitsAreChosenInTheVisitChooser()
         {
             Setting("20100709W001", "MRCATALOGWS");
