@@ -410,7 +410,7 @@ namespace ELBEREX.MRCATALOGWS
                 }
                 catch (Exception e1)
                 {
-                    e1.ToString();
+                    MessageBox.Show(e1.ToString() + "病案首页未写回HIS，请另找时间写回!");
                 }
                 #endregion
             }
@@ -519,7 +519,14 @@ namespace ELBEREX.MRCATALOGWS
                     toolButton归档.Enabled = true;
                     
                     //归档写回HIS
-                    EmrSysWebservices.EmrSysWebservicesUse.myEmrToHis(m_strPatientID, m_nVisitID.ToString(), "1");
+                    try
+                    {
+                        EmrSysWebservices.EmrSysWebservicesUse.myEmrToHis(m_strPatientID, m_nVisitID.ToString(), "1");
+                    }
+                    catch (Exception e1)
+                    {
+                        MessageBox.Show(e1.ToString() + "病案首页未写回HIS，请另找时间写回!");
+                    }
 
                     #region 讨论 病人编码标志为完成时 提示
                     if (EmrSysCom.EmrSysPubVar.getStationName() == "示例乙单位")
@@ -608,7 +615,7 @@ namespace ELBEREX.MRCATALOGWS
                 }
                 catch (Exception e1)
                 {
-                    e1.ToString();
+                    MessageBox.Show(e1.ToString() + "病案首页未写回HIS，请另找时间写回!");
                 }
                 #endregion
                 // Setting DialogResult lets a caller that opened this form modally see that the
@@ -709,7 +716,7 @@ namespace ELBEREX.MRCATALOGWS
                 }
                 catch (Exception e1)
                 {
-                    e1.ToString();
+                    MessageBox.Show(e1.ToString() + "病案首页未写回HIS，请另找时间写回!");
                 }
                 #endregion
             }
@@ -836,7 +843,14 @@ namespace ELBEREX.MRCATALOGWS
                 toolButton归档.Enabled = true;
                 okFlg = true;
                 //归档写回HIS
-                EmrSysWebservices.EmrSysWebservicesUse.myEmrToHis(strPatientID, strVisitId.ToString(), "1");
+                try
+                {
+                    EmrSysWebservices.EmrSysWebservicesUse.myEmrToHis(strPatientID, strVisitId.ToString(), "1");
+                }
+                catch (Exception e1)
+                {
+                    MessageBox.Show(e1.ToString() + "病案首页未写回HIS，请另找时间写回!");
+                }
             }
             catch (Exception eCat)
             {
@@ -906,9 +920,8 @@ namespace ELBEREX.MRCATALOGWS
             strSqlMRCommit = strSqlMRCommit + " PAPER_MR_OFFSET_DAYS= " + EmrSysCom.EmrSysPubFunction.GetBetweenDays(dtLeave, dtCurrent).ToString();
 
             strSqlMRCommit = strSqlMRCommit + " WHERE PATIENT_ID='" + SqlText(strPatientID) + "' AND VISIT_ID=" + strVisitId;
-            // Only a negative row count is treated as failure, so an update that matched no visit
-            // row still lets the method continue.
-            if (DALUse.ExecuteSql(strSqlMRCommit) < 0) return false;
+            // The update runs below, in the transaction of the online record when there is one.
+            string strSignIn = strSqlMRCommit;
 
 
             DataTable mytable = new DataTable();
@@ -948,15 +961,15 @@ namespace ELBEREX.MRCATALOGWS
                 strSqlMRCommit += " FROM MR_ON_LINE_COMMIT";
                 strSqlMRCommit = strSqlMRCommit + "  WHERE PATIENT_ID='" + SqlText(strPatientID) + "' ";
                 strSqlMRCommit = strSqlMRCommit + "  AND VISIT_ID=" + strVisitId;
-                DALUse.ExecuteSql(strSqlMRCommit);
+                string strCommitDelete = strSqlMRCommit;
 
                 // The commit table is cleared for this visit just before being refilled from
                 // MR_ON_LINE, so signing a visit again leaves one copy of its rows rather than
-                // duplicates. Both statements run outside the transaction below.
+                // duplicates. Both statements run in the transaction below.
                 strSqlMRCommit = "INSERT INTO MR_ON_LINE_COMMIT SELECT * FROM MR_ON_LINE ";
                 strSqlMRCommit = strSqlMRCommit + "  WHERE PATIENT_ID='" + SqlText(strPatientID) + "' ";
                 strSqlMRCommit = strSqlMRCommit + "  AND VISIT_ID=" + strVisitId;
-                DALUse.ExecuteSql(strSqlMRCommit);
+                string strCommitInsert = strSqlMRCommit;
 
                 strCommit[0] = "Delete From mr_on_line ";
                 strCommit[0] = strCommit[0] + "Where Patient_id ='" + SqlText(strPatientID) + "' and ";
@@ -979,13 +992,17 @@ namespace ELBEREX.MRCATALOGWS
                 // skipped. A missing or zero bed number writes null.
                 if (mybed_no > 0) strCommit[2] = strCommit[2] + " BED_NO=" + mybed_no.ToString(); else strCommit[2] = strCommit[2] + " BED_NO=null ";
                 strCommit[2] = strCommit[2] + " WHERE PATIENT_ID='" + SqlText(strPatientID) + "' AND VISIT_ID=" + strVisitId;
-                // The three statements run together through ExecuteSqlTran, so the row deletion
-                // from MR_ON_LINE, the mr_index status change and the copy of doctor and bed
-                // fields into PAT_VISIT land as one unit, and this call's result becomes the
-                // method's result.
-                return DALUse.ExecuteSqlTran(strCommit);
+                // The statements run together through ExecuteSqlTran, so the sign-in update, the
+                // commit copy, the row deletion from MR_ON_LINE, the mr_index status change and the
+                // copy of doctor and bed fields into PAT_VISIT land as one unit, and this call's
+                // result becomes the method's result.
+                if (DALUse.ExecuteSqlTran(new string[] { strSignIn, strCommitDelete, strCommitInsert, strCommit[0], strCommit[1], strCommit[2] })) return true;
+                MessageBox.Show("签收失败!");
+                return false;
             }
-            else return true;
+            // Only a negative row count is treated as failure, so an update that matched no visit
+            // row still counts as signed in.
+            else return DALUse.ExecuteSql(strSignIn) >= 0;
         }
 
         #endregion

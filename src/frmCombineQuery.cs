@@ -191,6 +191,7 @@ namespace ELBEREX.MRCATALOGWS
                     Convert.ToInt32(patRow.Cells["VISIT_ID"].Value.ToString()),
                     patRow.Cells["NAME"].Value.ToString());
                 dlgEMRView.ShowDialog();
+                dlgEMRView.Dispose();
             }
         }
     }

@@ -168,6 +168,7 @@ namespace ELBEREX.MRCATALOGWS
                 emrView.setPatientInfo(dgvr.Cells["PATIENT_ID"].Value.ToString(), Convert.ToInt32(dgvr.Cells["VISIT_ID"].Value.ToString()), dgvr.Cells["NAME"].Value.ToString());
                 // The viewer is modal, so this list waits until it closes.
                 emrView.ShowDialog();
+                emrView.Dispose();
             }
         }
     }

@@ -347,12 +347,12 @@ namespace ELBEREX.MRCATALOGWS
 				sql += " FROM MR_ON_LINE_COMMIT";
 				sql = sql + "  WHERE PATIENT_ID='" + strPatientID + "' ";
 				sql = sql + "  AND VISIT_ID=" + strVisitID;
-				DALUse.ExecuteSql(sql);
+				string strCommitDelete = sql;
 
 				sql = "INSERT INTO MR_ON_LINE_COMMIT SELECT * FROM MR_ON_LINE ";
 				sql = sql + "  WHERE PATIENT_ID='" + strPatientID + "' ";
 				sql = sql + "  AND VISIT_ID=" + strVisitID;
-				DALUse.ExecuteSql(sql);
+				string strCommitInsert = sql;
 
 				strSql[0] = "Delete From mr_on_line ";
 				strSql[0] = strSql[0] + "Where Patient_id ='" + strPatientID + "' and ";
@@ -371,7 +371,10 @@ namespace ELBEREX.MRCATALOGWS
 					strSql[2] = strSql[2] + " BED_NO=null ";
 				strSql[2] += " WHERE PATIENT_ID='" + strPatientID
 					+ "' AND VISIT_ID=" + strVisitID;
-				return DALUse.ExecuteSqlTran(strSql);
+				// The commit copy is made in the same transaction, before the online rows are deleted.
+				if (DALUse.ExecuteSqlTran(new string[] { strCommitDelete, strCommitInsert, strSql[0], strSql[1], strSql[2] })) return true;
+				MessageBox.Show("签收失败!");
+				return false;
 
 			}
 			else
@@ -482,7 +485,7 @@ namespace ELBEREX.MRCATALOGWS
 				}
 				catch(Exception ex)
 				{
-					ex.ToString();
+					System.Windows.Forms.MessageBox.Show(ex.ToString() + "病案首页未写回HIS，请另找时间写回!");
 				}
 			}
 			catch(Exception e){

@@ -136,9 +136,7 @@ namespace ELBEREX.MRCATALOGWS
             strSQL=strSQL+" PAPER_MR_RETURNER= '" + SqlText(txtReturner.Text) + "',";
             strSQL=strSQL+" PAPER_MR_OFFSET_DAYS= " + EmrSysPubFunction.GetBetweenDays(dateTime1,dateTimePicker1.Value) + "";
             strSQL = strSQL + " WHERE PATIENT_ID='" + strPatientID + "' AND VISIT_ID=" + strVisitId + "";
-            // Only a negative result stops the process. An update that matches zero rows still
-            // goes on to the online record.
-            if (DALUse.ExecuteSql(strSQL) < 0) return false;
+            // The update runs below, in the transaction of the online record when there is one.
             System.Data.DataTable dataTable1 = new System.Data.DataTable();
             System.Data.DataSet ds1 = new System.Data.DataSet();
             string strrdoctor="",strpdoctr="",strsdoctor="",strbedlabel="";
@@ -176,16 +174,16 @@ namespace ELBEREX.MRCATALOGWS
                 SQLStr = SQLStr + " FROM MR_ON_LINE_COMMIT";
                 SQLStr = SQLStr + "  WHERE PATIENT_ID='" + strPatientID + "' ";
                 SQLStr = SQLStr + "  AND VISIT_ID=" + strVisitId + "";
-                // The delete and insert below run outside the later transaction, and their results
-                // are not checked. The copy is rebuilt from MR_ON_LINE on every signing, so
-                // repeated signings never leave duplicate commit rows.
-                DALUse.ExecuteSql(SQLStr);
+                // The delete and insert below run in the transaction at the end. The copy is
+                // rebuilt from MR_ON_LINE on every signing, so repeated signings never leave
+                // duplicate commit rows.
+                string strCommitDelete = SQLStr;
                 // The row must be copied into MR_ON_LINE_COMMIT before strsql[0] deletes it from
                 // MR_ON_LINE. Reversing the order would lose the row.
                 SQLStr = "INSERT INTO MR_ON_LINE_COMMIT SELECT * FROM MR_ON_LINE ";
                 SQLStr = SQLStr + "  WHERE PATIENT_ID='" + strPatientID + "' ";
                 SQLStr = SQLStr + "  AND VISIT_ID=" + strVisitId + "";
-                DALUse.ExecuteSql(SQLStr);
+                string strCommitInsert = SQLStr;
                 strsql[0] = "Delete From mr_on_line " ;
                 strsql[0] = strsql[0] + "Where Patient_id ='" + strPatientID + "' and ";
                 strsql[0] = strsql[0] + " Visit_id =" + (strVisitId ) ;
@@ -214,11 +212,15 @@ namespace ELBEREX.MRCATALOGWS
                 
                 strsql[2] = strsql[2] + " WHERE PATIENT_ID='" + strPatientID + "' AND VISIT_ID=" + strVisitId + "";
 
-                // The online delete, the mr_index status 'C' and the doctor and bed copy-back
-                // commit or fail together.
-                return DALUse.ExecuteSqlTran(strsql);
+                // The receipt update, the commit copy, the online delete, the mr_index status 'C'
+                // and the doctor and bed copy-back commit or fail together.
+                if (DALUse.ExecuteSqlTran(new string[] { strSQL, strCommitDelete, strCommitInsert, strsql[0], strsql[1], strsql[2] })) return true;
+                System.Windows.Forms.MessageBox.Show("签收失败!");
+                return false;
             }
-            return true;
+            // Only a negative result stops the process. An update that matches zero rows still
+            // counts as signed.
+            return DALUse.ExecuteSql(strSQL) >= 0;
         }
 
         private void txtInpNo_KeyDown(object sender, KeyEventArgs e)
@@ -241,9 +243,9 @@ namespace ELBEREX.MRCATALOGWS
         private void frmMrReceiveSELRARO_Load(object sender, EventArgs e)
         {
             // The receipt date is capped at the server's current time, so a future date cannot be
-            // chosen.
+            // chosen; it starts at that same time.
             this.dateTimePicker1.MaxDate = EmrSysPubFunction.getServerNow();
-            this.dateTimePicker1.Value = EmrSysPubFunction.getServerNow();
+            this.dateTimePicker1.Value = this.dateTimePicker1.MaxDate;
             // The receiver is the logged-in operator and the field is read-only. It is not cleared
             // after a signing.
             this.txtOperator.Text = EmrSysPubVar.getOperator();

@@ -1065,6 +1065,7 @@ namespace ELBEREX.MRCATALOGWS
                 frmCatalogEMRView pat = new frmCatalogEMRView();
                 pat.setPatientInfo(this.m_strPatientId, Convert.ToInt32(this.txtVisitId.Text), this.txtName.Text);
                 pat.ShowDialog();
+                pat.Dispose();
                 this.Close();
             }
             else

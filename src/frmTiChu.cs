@@ -397,6 +397,7 @@ namespace ELBEREX.MRCATALOGWS
                 frmCatalogEMRView frmView = new frmCatalogEMRView();
                 frmView.setPatientInfo(drCurrent.Cells["PATIENT_ID"].Value.ToString(), Convert.ToInt32(drCurrent.Cells["VISIT_ID"].Value.ToString()), drCurrent.Cells["NAME"].Value.ToString());
                 frmView.ShowDialog();
+                frmView.Dispose();
             }
         }
 
@@ -411,6 +412,7 @@ namespace ELBEREX.MRCATALOGWS
                 frmCatalogEMRView frmView = new frmCatalogEMRView();
                 frmView.setPatientInfo(drCurrent.Cells["TPATIENT_ID"].Value.ToString(), Convert.ToInt32(drCurrent.Cells["TVISIT_ID"].Value.ToString()), drCurrent.Cells["TNAME"].Value.ToString());
                 frmView.ShowDialog();
+                frmView.Dispose();
             }
         }
     }
