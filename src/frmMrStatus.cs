@@ -702,6 +702,13 @@ namespace ELBEREX.MRCATALOGWS
             txtPAPER_MR_RECEIVER.Text = "";
             txtMR_BACK_MAN1.Text = "";
             txtMR_BACK_DATE_TIME1.Text = "";
+            txtMR_DOCTOR_PART_STATUS.Text = "";
+            txtMR_NURSE_PART_STATUS.Text = "";
+            this.m_strPatientId = "";
+            this.txtPatId.Text = "";
+            this.txtVisitId.Text = "";
+            this.txtName.Text = "";
+            this.txtInpNo.Text = "";
 
             string strSQL = string.Empty;                   
             if (!this.mInpLocation)
@@ -1058,6 +1065,7 @@ namespace ELBEREX.MRCATALOGWS
                 frmCatalogEMRView pat = new frmCatalogEMRView();
                 pat.setPatientInfo(this.m_strPatientId, Convert.ToInt32(this.txtVisitId.Text), this.txtName.Text);
                 pat.ShowDialog();
+                pat.Dispose();
                 this.Close();
             }
             else
