@@ -1095,6 +1095,12 @@ namespace ELBEREX.MRCATALOGWS
 
         private void btnCancelReceive_Click(object sender, EventArgs e)
         {
+            // With no visit found its SQL would lack the visit number.
+            if (this.txtPatId.Text.Length < 1 || this.txtVisitId.Text.Length < 1)
+            {
+                MessageBox.Show("未查询出该病历,请重新确认查询！");
+                return;
+            }
             string strSql = "";
             if (!IsCancelLog())
             {

@@ -217,6 +217,7 @@ namespace MRCATALOGWS.Tests
         {
             Setting("20100316W001", "MRCATALOG");
             Open();
+            Assert.Equal(new[] { "|未查询出该病历,请重新确认查询！" }, Click("btnCancelReceive", DialogResult.OK).ToArray());
             Query("rbtnId", "I6_1");
             Assert.Equal(new[] { "提示：|确实要取消该患者的病历签收？" }, Click("btnCancelReceive", DialogResult.Cancel).ToArray());
             Assert.Equal(1, Count("select count(*) from pat_visit where patient_id = 'I6_1' and mr_back_date_time is not null"));
