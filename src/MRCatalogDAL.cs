@@ -17,7 +17,7 @@ namespace ELBEREX.MRCATALOGWS
         {
         }
 
-        // ---------------------------------------------------------------- record viewer and copy flags (GAPS §5.1, §5.2, §5.7)
+        // ---------------------------------------------------------------- record viewer and copy flags
 
         /// <summary>A feature switch: true when the GOAL_SETTING_TABLE row of that SETTINGID holds "1"; absent, false.</summary>
         public static bool CommonJudge(string settingId)
@@ -107,7 +107,7 @@ namespace ELBEREX.MRCATALOGWS
             return value != null && int.TryParse(value.ToString().Trim(), out flag) ? flag : 1;
         }
 
-        // ---------------------------------------------------------------- lists of the main window (GAPS §5.3-5.5)
+        // ---------------------------------------------------------------- lists of the main window
 
         /// <summary>
         /// The records signed back (MR_BACK_DATE_TIME) in the period and not archived yet: the columns of getMRQCPatientList.
@@ -214,7 +214,7 @@ namespace ELBEREX.MRCATALOGWS
             xml.WriteEndElement();
         }
 
-        // ---------------------------------------------------------------- report data (MRCatalogDat, GAPS §5.6)
+        // ---------------------------------------------------------------- report data (MRCatalogDat)
 
         // A period of days as the reports and lists take it: from the start day's midnight up to the end of the end day;
         // the department code, "" for all.
@@ -435,7 +435,7 @@ namespace ELBEREX.MRCATALOGWS
             return int.TryParse(status, out n) && n >= 0 && n <= 3 ? n : -1;
         }
 
-        // ---------------------------------------------------------------- the module's smaller windows (GAPS §6)
+        // ---------------------------------------------------------------- the module's smaller windows
 
         // The columns and the visits of the patient list (getMRQCPatientList, getMRQCPatientListByCondition): PAT_VISIT v
         // with PAT_MASTER_INDEX m.

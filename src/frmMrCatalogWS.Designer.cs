@@ -3,7 +3,7 @@ namespace ELBEREX.MRCATALOGWS
     partial class frmMrCatalogWS
     {
         // `components` is declared in frmMrCatalogWS.cs; dgvPatientList, its declared columns, saveFileDialog1 and the
-        // quality-control/operation-date boxes are declared in frmMrCatalogWS.7.cs. They are created here, not declared.
+        // quality-control/operation-date boxes are declared in frmMrCatalogWS.PickersAndShortcuts.cs. They are created here, not declared.
 
         /// <summary>
         /// Clean up any resources being used.
