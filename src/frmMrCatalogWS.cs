@@ -70,22 +70,20 @@ namespace ELBEREX.MRCATALOGWS
             objProgress.Refresh();
             objProgress.setRange(0, objPatientTable.Rows.Count);
             int nProgressStep = 1;
-            string strDateOfBirth;
+            string strCellValue;
             foreach (System.Data.DataRow tempRow in objPatientTable.Rows)
             {
                 objProgress.setPos(nProgressStep);
                 // Each row makes a separate diagnosis lookup, so load time grows with the number
                 // of rows.
-                tempRow["DIAGNOSIS"] = EmrSysPubFunction.getPatientClinicDiagnose(tempRow["PATIENT_ID"].ToString(), Convert.ToInt32((tempRow["VISIT_ID"].ToString())));
-                // strDateOfBirth is only a scratch string here. The birth date read into it is
-                // overwritten before it is ever used.
-                strDateOfBirth = tempRow["DATE_OF_BIRTH"].ToString();
+                tempRow["DIAGNOSIS"] = EmrSysPubFunction.getPatientClinicDiagnose(tempRow["PATIENT_ID"].ToString(), Convert.ToInt32(tempRow["VISIT_ID"].ToString()));
+                strCellValue = tempRow["DATE_OF_BIRTH"].ToString();
                 // Discharged rows get both their stay length and the days since discharge, counted
                 // to the server clock rather than the local one.
                 if (tempRow["DISCHARGE_DATE_TIME"] != System.DBNull.Value)
                 {
-                    strDateOfBirth = tempRow["DISCHARGE_DATE_TIME"].ToString();
-                    if (strDateOfBirth.Length > 0)
+                    strCellValue = tempRow["DISCHARGE_DATE_TIME"].ToString();
+                    if (strCellValue.Length > 0)
                     {
                         tempRow["InHospitalDays"] = EmrSysPubFunction.GetBetweenDays(Convert.ToDateTime(tempRow["ADMISSION_DATE_TIME"].ToString()), Convert.ToDateTime(tempRow["DISCHARGE_DATE_TIME"].ToString()));
                         tempRow["DischargeDays"] = EmrSysPubFunction.GetBetweenDays(Convert.ToDateTime(tempRow["DISCHARGE_DATE_TIME"].ToString()), EmrSysPubFunction.getServerNow());
@@ -95,10 +93,10 @@ namespace ELBEREX.MRCATALOGWS
                     tempRow["InHospitalDays"] = EmrSysPubFunction.GetBetweenDays(Convert.ToDateTime(tempRow["ADMISSION_DATE_TIME"].ToString()), EmrSysPubFunction.getServerNow());
                 // Status codes 0 to 3 map to write, complete, QC and submit. Any other non-empty
                 // code shows as unknown. An empty status leaves the column unchanged.
-                strDateOfBirth = tempRow["MR_NURSE_PART_STATUS"].ToString();
-                if (strDateOfBirth.Length > 0)
+                strCellValue = tempRow["MR_NURSE_PART_STATUS"].ToString();
+                if (strCellValue.Length > 0)
                 {
-                    switch (strDateOfBirth)
+                    switch (strCellValue)
                     {
                         case "0":
                             tempRow["nursestatus"] = "书写";
@@ -117,10 +115,10 @@ namespace ELBEREX.MRCATALOGWS
                             break;
                     }
                 }
-                strDateOfBirth = tempRow["mr_doctor_part_status"].ToString();
-                if (strDateOfBirth.Length > 0)
+                strCellValue = tempRow["mr_doctor_part_status"].ToString();
+                if (strCellValue.Length > 0)
                 {
-                    switch (strDateOfBirth)
+                    switch (strCellValue)
                     {
                         case "0":
                             tempRow["doctorstatus"] = "书写";
@@ -209,8 +207,7 @@ namespace ELBEREX.MRCATALOGWS
         /// <param name="e"></param>
         private void frmMrCatalogWS_Load(object sender, EventArgs e)
         {
-            string userid = EmrSysPubVar.getUserID();
-            if (IsDelAllFuntion(userid))
+            if (IsDelAllFuntion(EmrSysPubVar.getUserID()))
             {
                 // Users with role 056 see only the menu strip with its top menus hidden, and the
                 // form then opens the whole-hospital record view for them.
@@ -588,8 +585,7 @@ namespace ELBEREX.MRCATALOGWS
                 {
                     if (objPatientLocate.m_strName == "INP_NO")
                     {
-                        string strvalue = objPatientLocate.m_strValue;
-                        if (INP_NO_TW(strvalue))
+                        if (INP_NO_TW(objPatientLocate.m_strValue))
                         {
                             MessageBox.Show("病案号重复,请修改病案号!");
                             return;
@@ -598,7 +594,7 @@ namespace ELBEREX.MRCATALOGWS
                 }
 
                 int nIndex = 0;
-                switch (tabCtrlEmr.SelectedTab.Name.ToString())
+                switch (tabCtrlEmr.SelectedTab.Name)
                 {
                     case "tabPage1":
                         dgvPatientList.Focus();
