@@ -146,7 +146,7 @@ namespace ELBEREX.MRCATALOGWS
                 // matches the picked operation code held in Tag.
                 if (IsShowSearch())
                 {
-                    strWhere2 = strWhere2 + " AND OPERATION.OPERATION_DESC  like '%" + EscapeSqlText(txtOper.Text.ToString()) + "%')";
+                    strWhere2 = strWhere2 + " AND OPERATION.OPERATION_DESC  like '%" + EscapeSqlText(txtOper.Text) + "%')";
                 }
                 else
                 {
@@ -383,9 +383,7 @@ namespace ELBEREX.MRCATALOGWS
             frmTimeSel dlg = new frmTimeSel();
             if (dlg.ShowDialog() == DialogResult.OK)
             {//晚于
-                string d = dlg.m_timeSel;
-
-                mTxtDischarge1.Text = d;
+                mTxtDischarge1.Text = dlg.m_timeSel;
             }
             else
             {
@@ -399,8 +397,7 @@ namespace ELBEREX.MRCATALOGWS
             frmTimeSel dlg = new frmTimeSel();
             if (dlg.ShowDialog() == DialogResult.OK)
             {//早于
-                string d = dlg.m_timeSel;
-                mTxtDischarge2.Text = d;
+                mTxtDischarge2.Text = dlg.m_timeSel;
             }
             else
                 mTxtDischarge2.Text = "";
@@ -412,8 +409,7 @@ namespace ELBEREX.MRCATALOGWS
             frmTimeSel dlg = new frmTimeSel();
             if (dlg.ShowDialog() == DialogResult.OK)
             {//晚于
-                string d = dlg.m_timeSel;
-                mTxtBirth1.Text = d;
+                mTxtBirth1.Text = dlg.m_timeSel;
             }
             else
             {
@@ -427,8 +423,7 @@ namespace ELBEREX.MRCATALOGWS
             frmTimeSel dlg = new frmTimeSel();
             if (dlg.ShowDialog() == DialogResult.OK)
             {//早于
-                string d = dlg.m_timeSel;
-                mTxtBirth2.Text = d;
+                mTxtBirth2.Text = dlg.m_timeSel;
             }
             else
                 mTxtBirth2.Text = "";
@@ -536,25 +531,23 @@ namespace ELBEREX.MRCATALOGWS
             mydView.BindingContext[mydView.DataSource].SuspendBinding();   //要绑定datagridview才能用
             List<int> nSel = new List<int>();
             Random myRandom = new Random();
-            int a;
-            bool blLike;
+            int nPick;
+            bool blPicked;
             while (nSel.Count < nRadom)
             {
-                a = myRandom.Next(0, mydView.Rows.Count);
-                blLike = false;
-                int i;
+                nPick = myRandom.Next(0, mydView.Rows.Count);
+                blPicked = false;
                 // This rejects an index already picked, so no row is counted twice.
                 foreach (int j in nSel)
                 {
-                    i = j;
-                    if (i == a)
+                    if (j == nPick)
                     {
-                        blLike = true;
+                        blPicked = true;
                         break;
                     }
                 }
-                if (!blLike)
-                    nSel.Add(a);
+                if (!blPicked)
+                    nSel.Add(nPick);
             }
             // On Mono SuspendBinding keeps the current position (on .NET it clears it, and this
             // assignment does nothing), so the position goes to a picked row before the others hide.
@@ -563,11 +556,9 @@ namespace ELBEREX.MRCATALOGWS
             {
                 dgvr.Visible = nSel.Contains(dgvr.Index);
             }
-            int k;
             foreach (int j in nSel)
             {
-                k = j;
-                mydView.Rows[k].Visible = true;
+                mydView.Rows[j].Visible = true;
             }
             mydView.BindingContext[mydView.DataSource].ResumeBinding();   //要绑定datagridview才能用
         }
@@ -723,7 +714,7 @@ namespace ELBEREX.MRCATALOGWS
             // The time chosen in the dialog replaces the server time read above; cancelling the
             // dialog stops the whole run.
             sTime = Convert.ToDateTime(frmGetTime.dtpTime.Text);//获得界面时间点
-            int nTemp = 0;
+            int nSignedCount = 0;
             string sSqlSel;
             string sPatientId, sVisitId, sSqlUpate;//更新操作
             DateTime dtDisTime;
@@ -873,12 +864,12 @@ namespace ELBEREX.MRCATALOGWS
                     }
                     // Records with no online entry are still counted once PAT_VISIT has been
                     // updated.
-                    nTemp++;
+                    nSignedCount++;
                 }
             }
             // The list is reloaded so that signed-off records drop out of it.
             fillPatientListDatasetValue();//更新未归档列表
-            MessageBox.Show("共审签成功 " + nTemp.ToString() + " 份病历");
+            MessageBox.Show("共审签成功 " + nSignedCount.ToString() + " 份病历");
 
         }
 
