@@ -28,47 +28,47 @@ namespace ELBEREX.MRCATALOGWS
             if (MessageBox.Show("是否进行批量归档选择的病历?", "提示信息", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) return;
             string sql = "";
             DateTime serverTime = EmrSysPubFunction.getServerNow();
-            int record = 0;
+            int nArchivedCount = 0;
 
             // The setting's value switches on the diagnosis-code check before archiving: any value
             // above zero enables it, while a missing row or zero skips the check.
-            string strCount = "select settingvalue from goal_setting_table where settingid='20100930G001'";
-            int resCount = 0;
-            object objCount = DALUse.GetSingle(strCount);
-            if (objCount != null)
+            string strSqlCodeCheck = "select settingvalue from goal_setting_table where settingid='20100930G001'";
+            int nCodeCheck = 0;
+            object objCodeCheck = DALUse.GetSingle(strSqlCodeCheck);
+            if (objCodeCheck != null)
             {
                 // Convert.ToInt32 throws on a non-numeric setting value, which aborts the whole
                 // batch before any row is archived.
-                resCount = Convert.ToInt32(objCount.ToString());
+                nCodeCheck = Convert.ToInt32(objCodeCheck.ToString());
             } 
 
             // Every grid row is visited, not only the ticked ones; the ReceiveCheck test further
             // down decides which rows are written.
             foreach (DataGridViewRow dgv in dgvPatientList.Rows)
             {
-                string strInNo = string.Empty;
+                string strPatientId = string.Empty;
                 string strVisitNo = string.Empty;
                 // Cleared when the coding check fails, so that the row is not archived.
                 bool blCoded = true;
                 // Both cells are read before the check flag, so a row with a null PATIENT_ID or
                 // VISIT_ID throws here and stops the batch.
-                strInNo = dgv.Cells["PATIENT_ID"].Value.ToString();
+                strPatientId = dgv.Cells["PATIENT_ID"].Value.ToString();
                 strVisitNo = dgv.Cells["VISIT_ID"].Value.ToString();
-                if (resCount > 0)
+                if (nCodeCheck > 0)
                 {
                     //归档前先判断该病历所有首页诊断是否在编码库中存在
-                    string strSql = "SELECT PATIENT_ID,VISIT_ID,DIAGNOSIS_TYPE,DIAGNOSIS_NO,'' as diagnosis_type_name,DIAGNOSIS_DESC,'' as code1,'' as code2,TREAT_RESULT,TREAT_DAYS,OPER_TREAT_INDICATOR,to_char(DIAGNOSIS_DATE,'yyyy-mm-dd') as DIAGNOSIS_DATE  FROM DIAGNOSIS WHERE PATIENT_ID='" + EscapeSqlLiteral(strInNo) + "' AND VISIT_ID='" + EscapeSqlLiteral(strVisitNo) + "'";
+                    string strSql = "SELECT PATIENT_ID,VISIT_ID,DIAGNOSIS_TYPE,DIAGNOSIS_NO,'' as diagnosis_type_name,DIAGNOSIS_DESC,'' as code1,'' as code2,TREAT_RESULT,TREAT_DAYS,OPER_TREAT_INDICATOR,to_char(DIAGNOSIS_DATE,'yyyy-mm-dd') as DIAGNOSIS_DATE  FROM DIAGNOSIS WHERE PATIENT_ID='" + EscapeSqlLiteral(strPatientId) + "' AND VISIT_ID='" + EscapeSqlLiteral(strVisitNo) + "'";
                     strSql += " ORDER BY DIAGNOSIS_TYPE,DIAGNOSIS_NO";
                     // Diagnoses are ordered by type then number, so the first failing diagnosis
                     // reported is the earliest one on the front sheet.
-                    DataTable curTable = DALUse.Query(strSql).Tables[0];
+                    DataTable dtDiagnosis = DALUse.Query(strSql).Tables[0];
                     // A visit with no front-sheet diagnoses passes the check with nothing to
                     // verify.
-                    if (curTable.Rows.Count > 0)
+                    if (dtDiagnosis.Rows.Count > 0)
                     {
-                        foreach (DataRow dr in curTable.Rows)
+                        foreach (DataRow dr in dtDiagnosis.Rows)
                         {
-                            DataSet ds = getDiagnosisCode(strInNo, strVisitNo.ToString(), dr["diagnosis_type"].ToString(), dr["diagnosis_no"].ToString());
+                            DataSet ds = getDiagnosisCode(strPatientId, strVisitNo, dr["diagnosis_type"].ToString(), dr["diagnosis_no"].ToString());
                             // No coding row for this diagnosis: the user is told and the loop
                             // stops at the first failure.
                             if (ds.Tables[0].Rows.Count < 1)
@@ -116,7 +116,7 @@ namespace ELBEREX.MRCATALOGWS
                 {
                     // The receive date is taken from the database server's own now-function rather
                     // than the local clock, so every workstation stamps the same time source.
-                    sql = "UPDATE PAT_VISIT SET PAPER_MR_RECEIVE_DATE=" + DBCustomFunctionUse.ServerNowFunctionName() + ",PAPER_MR_RECEIVER='" + EscapeSqlLiteral(EmrSysPubVar.getOperator()) + "' WHERE PATIENT_ID='" + EscapeSqlLiteral(strInNo) + "' AND VISIT_ID='" + EscapeSqlLiteral(strVisitNo) + "'";
+                    sql = "UPDATE PAT_VISIT SET PAPER_MR_RECEIVE_DATE=" + DBCustomFunctionUse.ServerNowFunctionName() + ",PAPER_MR_RECEIVER='" + EscapeSqlLiteral(EmrSysPubVar.getOperator()) + "' WHERE PATIENT_ID='" + EscapeSqlLiteral(strPatientId) + "' AND VISIT_ID='" + EscapeSqlLiteral(strVisitNo) + "'";
                     try
                     {
                         // The database update runs before the call back to the hospital system, so
@@ -124,19 +124,19 @@ namespace ELBEREX.MRCATALOGWS
                         // counted.
                         DALUse.ExecuteSql(sql);
                         //归档病人信息写回HIS
-                        EmrSysWebservices.EmrSysWebservicesUse.myEmrToHis(strInNo, strVisitNo.ToString(), "1");
+                        EmrSysWebservices.EmrSysWebservicesUse.myEmrToHis(strPatientId, strVisitNo, "1");
                         // The count goes up only after both the update and the write-back succeed;
                         // any exception in either is shown and the row is left uncounted.
-                        record++;
+                        nArchivedCount++;
                     }
                     catch (Exception ex)
-                    { MessageBox.Show("病人" + strInNo + "归档失败：" + ex.Message); }
+                    { MessageBox.Show("病人" + strPatientId + "归档失败：" + ex.Message); }
                 }
             }
             // The list is reloaded after the loop, so archived rows drop out or refresh before the
             // total is shown.
             fillPatientListDatasetValue();
-            MessageBox.Show("共归档成功 " + record.ToString() + " 份病历");
+            MessageBox.Show("共归档成功 " + nArchivedCount.ToString() + " 份病历");
         }
 
         //归档病人信息写回HIS
@@ -213,10 +213,10 @@ namespace ELBEREX.MRCATALOGWS
                 fLoadProgressForm.setRange(0, dt.Rows.Count);
                 // The position starts at 1 and is set before each row is processed, so the bar
                 // reaches dt.Rows.Count on the last row.
-                int record = 1;
+                int nProgressStep = 1;
                 foreach (DataRow dr in dt.Rows)
                 {
-                    fLoadProgressForm.setPos(record);
+                    fLoadProgressForm.setPos(nProgressStep);
                     dr["DIAGNOSIS"] = EmrSysPubFunction.getPatientClinicDiagnose(dr["PATIENT_ID"].ToString(), Convert.ToInt32(dr["VISIT_ID"].ToString()));//临床诊断
                     string strResult = dr["DATE_OF_BIRTH"].ToString();
                     // Age is only computed when a birth date exists; the admission date is parsed
@@ -279,7 +279,7 @@ namespace ELBEREX.MRCATALOGWS
                     // DEPT_CODE is overwritten with the department name from the discharge
                     // department, so the column shows a name, not a code.
                     dr["DEPT_CODE"] = EmrSysPubFunction.getDeptName(dr["DEPT_DISCHARGE_FROM"].ToString(), false);
-                    record++;
+                    nProgressStep++;
                 }
                 // An empty result unbinds the grid instead of binding an empty view.
                 if (dt.Rows.Count > 0)
@@ -492,10 +492,10 @@ namespace ELBEREX.MRCATALOGWS
             fLoadProgressForm.setTipText("正在处理患者信息,请稍候...");
             fLoadProgressForm.Refresh();
             fLoadProgressForm.setRange(0, dt.Rows.Count);
-            int record = 1;
+            int nProgressStep = 1;
             foreach (DataRow dr in dt.Rows)
             {
-                fLoadProgressForm.setPos(record);
+                fLoadProgressForm.setPos(nProgressStep);
                 dr["DIAGNOSIS"] = EmrSysPubFunction.getPatientClinicDiagnose(dr["PATIENT_ID"].ToString(), Convert.ToInt32(dr["VISIT_ID"].ToString()));//临床诊断
                 string strResult = dr["DATE_OF_BIRTH"].ToString();
                 // Here the day counts come from GetBetweenDays, not TimeSpan.Days as in the filter
@@ -549,7 +549,7 @@ namespace ELBEREX.MRCATALOGWS
                     }
                 }
                 dr["DEPT_CODE"] = EmrSysPubFunction.getDeptName(dr["DEPT_DISCHARGE_FROM"].ToString(), false);
-                record++;
+                nProgressStep++;
             }
             // Unlike the filter query, the grid is bound even when no rows come back.
             dgvPatientList.DataSource = dt.DefaultView;
@@ -586,28 +586,28 @@ namespace ELBEREX.MRCATALOGWS
                     dt.Columns.Add(new DataColumn(col.ToString(), typeof(String)));
                     col = col + 1;
                 }
-                int record = 0;
-                while (record < dgvCatalogedPatient.Rows.Count)
+                int nRow = 0;
+                while (nRow < dgvCatalogedPatient.Rows.Count)
                 {
-                    DataGridViewRow dr = dgvCatalogedPatient.Rows[record];
-                    DataRow curTable = dt.NewRow();
-                    curTable[0] = dr.Cells["dataGridViewTextBoxColumn1"].Value.ToString();//序号
+                    DataGridViewRow dr = dgvCatalogedPatient.Rows[nRow];
+                    DataRow drPrint = dt.NewRow();
+                    drPrint[0] = dr.Cells["dataGridViewTextBoxColumn1"].Value.ToString();//序号
                     // The discharge and admission cells must parse as dates; an empty cell throws
                     // and stops the print.
-                    curTable[1] = Convert.ToDateTime(dr.Cells["dataGridViewTextBoxColumn13"].Value.ToString()).ToString("yyyy年MM月dd日");//出院日期
-                    curTable[2] = dr.Cells["dataGridViewTextBoxColumn3"].Value.ToString();//住院号
-                    curTable[3] = dr.Cells["VISIT_ID_CATALOGED"].Value.ToString();//住院次数
-                    curTable[4] = dr.Cells["NAME_CATALOGED"].Value.ToString();//姓名
-                    curTable[5] = dr.Cells["dataGridViewTextBoxColumn5"].Value.ToString();//科室
-                    curTable[6] = dr.Cells["dataGridViewTextBoxColumn6"].Value.ToString();//责任医师
-                    curTable[7] = dr.Cells["charge_type2"].Value.ToString();//付费类型
-                    curTable[8] = Convert.ToDateTime(dr.Cells["dataGridViewTextBoxColumn8"].Value.ToString()).ToString("yyyy年MM月dd日");//入院日期
-                    curTable[9] = dr.Cells["dataGridViewTextBoxColumn9"].Value.ToString();//住院天数
-                    curTable[10] = dr.Cells["dataGridViewTextBoxColumn10"].Value.ToString();//出院天数
-                    curTable[11] = dr.Cells["DIAGNOSIS_DESC"].Value.ToString();//诊断
-                    curTable[12] = dr.Cells["TREAT_RESULT"].Value.ToString();//疗效
-                    dt.Rows.Add(curTable);
-                    record++;
+                    drPrint[1] = Convert.ToDateTime(dr.Cells["dataGridViewTextBoxColumn13"].Value.ToString()).ToString("yyyy年MM月dd日");//出院日期
+                    drPrint[2] = dr.Cells["dataGridViewTextBoxColumn3"].Value.ToString();//住院号
+                    drPrint[3] = dr.Cells["VISIT_ID_CATALOGED"].Value.ToString();//住院次数
+                    drPrint[4] = dr.Cells["NAME_CATALOGED"].Value.ToString();//姓名
+                    drPrint[5] = dr.Cells["dataGridViewTextBoxColumn5"].Value.ToString();//科室
+                    drPrint[6] = dr.Cells["dataGridViewTextBoxColumn6"].Value.ToString();//责任医师
+                    drPrint[7] = dr.Cells["charge_type2"].Value.ToString();//付费类型
+                    drPrint[8] = Convert.ToDateTime(dr.Cells["dataGridViewTextBoxColumn8"].Value.ToString()).ToString("yyyy年MM月dd日");//入院日期
+                    drPrint[9] = dr.Cells["dataGridViewTextBoxColumn9"].Value.ToString();//住院天数
+                    drPrint[10] = dr.Cells["dataGridViewTextBoxColumn10"].Value.ToString();//出院天数
+                    drPrint[11] = dr.Cells["DIAGNOSIS_DESC"].Value.ToString();//诊断
+                    drPrint[12] = dr.Cells["TREAT_RESULT"].Value.ToString();//疗效
+                    dt.Rows.Add(drPrint);
+                    nRow++;
                 }
                 frmPrint fPrint = new frmPrint();
                 fPrint.Print("归档病历查询导出", dtCondition, dt);
@@ -620,8 +620,7 @@ namespace ELBEREX.MRCATALOGWS
             frmTimeSel pfrmTimeSel = new frmTimeSel();
             if (pfrmTimeSel.ShowDialog() == DialogResult.OK)
             {
-                string strTimeSel = pfrmTimeSel.m_longTimeSel;
-                txtReceiveDate1.Text = strTimeSel;
+                txtReceiveDate1.Text = pfrmTimeSel.m_longTimeSel;
             }
             else
             {
@@ -636,8 +635,7 @@ namespace ELBEREX.MRCATALOGWS
             frmTimeSel pfrmTimeSel = new frmTimeSel();
             if (pfrmTimeSel.ShowDialog() == DialogResult.OK)
             {
-                string strTimeSel = pfrmTimeSel.m_longTimeSel;
-                txtReceiveDate2.Text = strTimeSel;
+                txtReceiveDate2.Text = pfrmTimeSel.m_longTimeSel;
             }
             else
             {
@@ -657,14 +655,14 @@ namespace ELBEREX.MRCATALOGWS
             fLoadProgressForm.setTipText("正在提取患者信息,请稍候...");
             fLoadProgressForm.Show();
             fLoadProgressForm.Refresh();
-            DataTable dt = mMRCatalogDAL.getCallBackList(dtpBackStart.Text.ToString(), dtpBackEnd.Text.ToString());
+            DataTable dt = mMRCatalogDAL.getCallBackList(dtpBackStart.Text, dtpBackEnd.Text);
             fLoadProgressForm.setTipText("正在处理患者信息,请稍候...");
             fLoadProgressForm.Refresh();
             fLoadProgressForm.setRange(0, dt.Rows.Count);
-            int record = 1;
+            int nProgressStep = 1;
             foreach (DataRow dr in dt.Rows)
             {
-                fLoadProgressForm.setPos(record);
+                fLoadProgressForm.setPos(nProgressStep);
                 dr["DIAGNOSIS"] = EmrSysPubFunction.getPatientClinicDiagnose(dr["PATIENT_ID"].ToString(), Convert.ToInt32(dr["VISIT_ID"].ToString()));//临床诊断
                 string strResult = dr["DATE_OF_BIRTH"].ToString();
                 // Stay length starts as now minus admission and becomes discharge minus admission
@@ -714,7 +712,7 @@ namespace ELBEREX.MRCATALOGWS
                     }
                 }
                 dr["DEPT_CODE"] = EmrSysPubFunction.getDeptName(dr["DEPT_DISCHARGE_FROM"].ToString(), false);
-                record++;
+                nProgressStep++;
             }
             dgvCallBackList.DataSource = dt.DefaultView;
             lblCount.Text = "共 " + dt.Rows.Count.ToString() + " 份";
