@@ -142,18 +142,18 @@ namespace ELBEREX.MRCATALOGWS
         /// </summary>
         bool  IS_COPY()
         {
-            bool ff = false;
+            bool b = false;
             string strSql = "select SETTINGVALUE from GOAL_SETTING_TABLE  where SETTINGID='20100926G001'";
             object obj = DALUse.GetSingle(strSql);
             if (obj != null)
             {
                 if (obj.ToString().Trim() == "1")
                 {
-                    ff = true;
+                    b = true;
                 }
             }
 
-            return ff;
+            return b;
         }
         /// <summary>
         /// Mirror of the set-copy handler: clears IS_COPY for the first selected row and resets its
@@ -230,8 +230,7 @@ namespace ELBEREX.MRCATALOGWS
             frmTimeSel ft = new frmTimeSel();
             if (ft.ShowDialog() == DialogResult.OK)
             {
-                string strTime = ft.m_timeSel;
-                mTxtDischarge1A.Text=strTime;
+                mTxtDischarge1A.Text=ft.m_timeSel;
 
 
             }
@@ -246,8 +245,7 @@ namespace ELBEREX.MRCATALOGWS
             frmTimeSel ft = new frmTimeSel();
             if (ft.ShowDialog() == DialogResult.OK)
             {
-                string strTime = ft.m_timeSel;
-                mTxtDischarge2A.Text=strTime;
+                mTxtDischarge2A.Text=ft.m_timeSel;
 
 
             }
@@ -315,8 +313,7 @@ namespace ELBEREX.MRCATALOGWS
             frmTimeSel ft = new frmTimeSel();
             if (ft.ShowDialog() == DialogResult.OK)
             {
-                string strTime = ft.m_timeSel;
-                mTxtBirth1A.Text=strTime;
+                mTxtBirth1A.Text=ft.m_timeSel;
 
 
             }
@@ -332,8 +329,7 @@ namespace ELBEREX.MRCATALOGWS
             frmTimeSel ft = new frmTimeSel();
             if (ft.ShowDialog() == DialogResult.OK)
             {
-                string strTime = ft.m_timeSel;
-                mTxtBirth2A.Text=strTime;
+                mTxtBirth2A.Text=ft.m_timeSel;
 
 
             }
@@ -347,8 +343,7 @@ namespace ELBEREX.MRCATALOGWS
             {
                 // Receipt dates take m_longTimeSel, unlike the discharge and birth boxes, which
                 // take m_timeSel.
-                string strTim = ft.m_longTimeSel;
-                txtReceiveDate1A.Text = strTim;
+                txtReceiveDate1A.Text = ft.m_longTimeSel;
             }
             else
             {
@@ -362,8 +357,7 @@ namespace ELBEREX.MRCATALOGWS
             frmTimeSel ft = new frmTimeSel();
             if (ft.ShowDialog() == DialogResult.OK)
             {
-                string strTim1 = ft.m_longTimeSel;
-                txtReceiveDate2A.Text = strTim1;
+                txtReceiveDate2A.Text = ft.m_longTimeSel;
             }
 
             else
