@@ -36,9 +36,9 @@ namespace ELBEREX.MRCATALOGWS
 
         /// <summary>
         /// Builds three fragments for getCatalogedPatientA. SqlWhere holds plain conditions on
-        /// PAT_VISIT and PAT_MASTER_INDEX. mADTWhere holds extra FROM tables, each starting with a
+        /// PAT_VISIT and PAT_MASTER_INDEX. strSqlListAdd holds extra FROM tables, each starting with a
         /// comma. mDocWhere holds EXISTS subqueries tied to the outer alias "a". A condition that
-        /// names a joined table must have that table added to mADTWhere, or the statement fails.
+        /// names a joined table must have that table added to strSqlListAdd, or the statement fails.
         /// </summary>
         private void button9_Click(object sender, System.EventArgs e)
         {
@@ -47,9 +47,9 @@ namespace ELBEREX.MRCATALOGWS
                 // clause. Left empty, it adds no filter.
                 string SqlWhere = "";
                 string mDocWhere = "";
-                string mADTWhere = "";
+                string strSqlListAdd = "";
                 // These flags record which joined tables the conditions use, so each table is
-                // appended to mADTWhere once, after all conditions are built.
+                // appended to strSqlListAdd once, after all conditions are built.
                 bool isDocTable = false;
                 bool isCompTable = false;
                 bool isOperTable = false;
@@ -89,66 +89,66 @@ namespace ELBEREX.MRCATALOGWS
 
                 if (txtOCCUPATION.Text.Length > 0)
                 {
-                    SqlWhere += "  AND PAT_VISIT.OCCUPATION like '%" + EscapeSql(txtOCCUPATION.Text.ToString().Trim()) + "%' ";
+                    SqlWhere += "  AND PAT_VISIT.OCCUPATION like '%" + EscapeSql(txtOCCUPATION.Text.Trim()) + "%' ";
                 }
                 if (txtBIRTH_PLACE.Text.Trim().Length > 0)
                 {
-                    SqlWhere += " AND PAT_MASTER_INDEX.BIRTH_PLACE like '%" + EscapeSql(txtBIRTH_PLACE.Text.ToString().Trim()) + "%' ";
+                    SqlWhere += " AND PAT_MASTER_INDEX.BIRTH_PLACE like '%" + EscapeSql(txtBIRTH_PLACE.Text.Trim()) + "%' ";
                 }
                 if (txtNATION.Text.Length > 0)
                 {
-                    SqlWhere += " AND PAT_MASTER_INDEX.NATION like '%" + EscapeSql(txtNATION.Text.ToString().Trim()) + "%' ";
+                    SqlWhere += " AND PAT_MASTER_INDEX.NATION like '%" + EscapeSql(txtNATION.Text.Trim()) + "%' ";
                 }
                 if (txtCITIZENSHIP.Text.Length > 0)
                 {
-                    SqlWhere += " AND PAT_MASTER_INDEX.CITIZENSHIP like '%" + EscapeSql(txtCITIZENSHIP.Text.ToString().Trim()) + "%' ";
+                    SqlWhere += " AND PAT_MASTER_INDEX.CITIZENSHIP like '%" + EscapeSql(txtCITIZENSHIP.Text.Trim()) + "%' ";
                 }
                 if (txtID_NO.Text.Length > 0)
                 {
-                    SqlWhere += " AND PAT_MASTER_INDEX.ID_NO like '%" + EscapeSql(txtID_NO.Text.ToString().Trim()) + "%' ";
+                    SqlWhere += " AND PAT_MASTER_INDEX.ID_NO like '%" + EscapeSql(txtID_NO.Text.Trim()) + "%' ";
                 }
                 if (txtSERVICE_AGENCY.Text.Length > 0)
                 {
-                    SqlWhere += " AND PAT_VISIT.SERVICE_AGENCY like '%" + EscapeSql(txtSERVICE_AGENCY.Text.ToString().Trim()) + "%' ";
+                    SqlWhere += " AND PAT_VISIT.SERVICE_AGENCY like '%" + EscapeSql(txtSERVICE_AGENCY.Text.Trim()) + "%' ";
                 }
                 if (txtPHONE_NUMBER_BUSINESS.Text.Length > 0)
                 {
-                    SqlWhere += " AND PAT_MASTER_INDEX.PHONE_NUMBER_BUSINESS like '%" + EscapeSql(txtPHONE_NUMBER_BUSINESS.Text.ToString().Trim()) + "%' ";
+                    SqlWhere += " AND PAT_MASTER_INDEX.PHONE_NUMBER_BUSINESS like '%" + EscapeSql(txtPHONE_NUMBER_BUSINESS.Text.Trim()) + "%' ";
                 }
                 if (txtZIP_CODE.Text.Length > 0)
                 {
-                    SqlWhere += " AND PAT_MASTER_INDEX.ZIP_CODE like '%" + EscapeSql(txtZIP_CODE.Text.ToString().Trim()) + "%' ";
+                    SqlWhere += " AND PAT_MASTER_INDEX.ZIP_CODE like '%" + EscapeSql(txtZIP_CODE.Text.Trim()) + "%' ";
                 }
                 if (txtMAILING_ADDRESS.Text.Length > 0)
                 {
-                    SqlWhere += " AND PAT_MASTER_INDEX.MAILING_ADDRESS like '%" + EscapeSql(txtMAILING_ADDRESS.Text.ToString().Trim()) + "%' ";
+                    SqlWhere += " AND PAT_MASTER_INDEX.MAILING_ADDRESS like '%" + EscapeSql(txtMAILING_ADDRESS.Text.Trim()) + "%' ";
                 }
                 if (txtMail_ZIP_CODE.Text.Length > 0)
                 {
-                    SqlWhere += " AND PAT_MASTER_INDEX.ZIP_CODE like '%" + EscapeSql(txtMail_ZIP_CODE.Text.ToString().Trim()) + "%' ";
+                    SqlWhere += " AND PAT_MASTER_INDEX.ZIP_CODE like '%" + EscapeSql(txtMail_ZIP_CODE.Text.Trim()) + "%' ";
                 }
                 if (txtNEXT_OF_KIN.Text.Length > 0)
                 {
                     // Next-of-kin fields match if either the master record or the visit record
                     // contains the text. The OR is bracketed so it cannot swallow the other AND
                     // conditions.
-                    SqlWhere += " AND (PAT_MASTER_INDEX.NEXT_OF_KIN like '%" + EscapeSql(txtNEXT_OF_KIN.Text.ToString().Trim()) + "%'"
-                             + " or  PAT_VISIT.NEXT_OF_KIN like '%" + EscapeSql(txtNEXT_OF_KIN.Text.ToString().Trim()) + "%' )";
+                    SqlWhere += " AND (PAT_MASTER_INDEX.NEXT_OF_KIN like '%" + EscapeSql(txtNEXT_OF_KIN.Text.Trim()) + "%'"
+                             + " or  PAT_VISIT.NEXT_OF_KIN like '%" + EscapeSql(txtNEXT_OF_KIN.Text.Trim()) + "%' )";
                 }
                 if (txtRELATIONSHIP.Text.Length > 0)
                 {
-                    SqlWhere += " AND (PAT_MASTER_INDEX.RELATIONSHIP like '%" + EscapeSql(txtRELATIONSHIP.Text.ToString().Trim()) +
-                        "%' or PAT_VISIT.RELATIONSHIP like '%" + EscapeSql(txtRELATIONSHIP.Text.ToString().Trim()) + "%') ";
+                    SqlWhere += " AND (PAT_MASTER_INDEX.RELATIONSHIP like '%" + EscapeSql(txtRELATIONSHIP.Text.Trim()) +
+                        "%' or PAT_VISIT.RELATIONSHIP like '%" + EscapeSql(txtRELATIONSHIP.Text.Trim()) + "%') ";
                 }
                 if (txtNEXT_OF_KIN_ADDR.Text.Length > 0)
                 {
-                    SqlWhere += " AND (PAT_MASTER_INDEX.NEXT_OF_KIN_ADDR like '%" + EscapeSql(txtNEXT_OF_KIN_ADDR.Text.ToString().Trim()) + "%' " +
-                       "or PAT_VISIT.NEXT_OF_KIN_ADDR like '%" + EscapeSql(txtNEXT_OF_KIN_ADDR.Text.ToString().Trim()) + "%') ";
+                    SqlWhere += " AND (PAT_MASTER_INDEX.NEXT_OF_KIN_ADDR like '%" + EscapeSql(txtNEXT_OF_KIN_ADDR.Text.Trim()) + "%' " +
+                       "or PAT_VISIT.NEXT_OF_KIN_ADDR like '%" + EscapeSql(txtNEXT_OF_KIN_ADDR.Text.Trim()) + "%') ";
                 }
                 if (txtNEXT_OF_KIN_PHONE.Text.Length > 0)
                 {
-                    SqlWhere += " AND (PAT_MASTER_INDEX.NEXT_OF_KIN_PHONE like '%" + EscapeSql(txtNEXT_OF_KIN_PHONE.Text.ToString().Trim()) + "%' " +
-                       @"or PAT_VISIT.NEXT_OF_KIN_PHONE like '%" + EscapeSql(txtNEXT_OF_KIN_PHONE.Text.ToString().Trim()) + "%')";
+                    SqlWhere += " AND (PAT_MASTER_INDEX.NEXT_OF_KIN_PHONE like '%" + EscapeSql(txtNEXT_OF_KIN_PHONE.Text.Trim()) + "%' " +
+                       @"or PAT_VISIT.NEXT_OF_KIN_PHONE like '%" + EscapeSql(txtNEXT_OF_KIN_PHONE.Text.Trim()) + "%')";
                 }
 
                 // "    -  -" is the text of an untouched date mask. A date is applied only when it
@@ -190,10 +190,10 @@ namespace ELBEREX.MRCATALOGWS
                     SqlWhere += " AND PAT_VISIT.BLOOD_TYPE='" + EscapeSql(txtBLOOD_TYPE.Tag.ToString().Trim()) + "'";
                 }
                 // A transfer department filter joins ADT_LOG. The join conditions go here and the
-                // table name goes into mADTWhere.
+                // table name goes into strSqlListAdd.
                 if (txtdept_transfer.Text.Length > 0)
                 {
-                    mADTWhere += ",ADT_LOG ";
+                    strSqlListAdd += ",ADT_LOG ";
                     SqlWhere += @" AND PAT_VISIT.PATIENT_ID=ADT_LOG.PATIENT_ID AND PAT_VISIT.VISIT_ID=ADT_LOG.VISIT_ID"
                          + @" and ADT_LOG.ACTION='D' and ADT_LOG.DEPT_CODE='" + EscapeSql(txtdept_transfer.Tag.ToString().Trim()) + "' ";
                 }
@@ -206,7 +206,7 @@ namespace ELBEREX.MRCATALOGWS
                 }
                 if (txtALERGY_DRUGS.Text.Trim().Length > 0)
                 {
-                    SqlWhere += " AND PAT_VISIT.ALERGY_DRUGS like '%" + EscapeSql(txtALERGY_DRUGS.Text.ToString().Trim()) + "%'";
+                    SqlWhere += " AND PAT_VISIT.ALERGY_DRUGS like '%" + EscapeSql(txtALERGY_DRUGS.Text.Trim()) + "%'";
                 }
                 if (txtHCV_AB_INDICATOR.Text.Trim().Length > 0)
                 {
@@ -222,65 +222,65 @@ namespace ELBEREX.MRCATALOGWS
                 }
                 if (txtEMER_TREAT_TIMES.Text.Trim().Length > 0)
                 {
-                    SqlWhere += " AND PAT_VISIT.EMER_TREAT_TIMES=" + SqlNumber(txtEMER_TREAT_TIMES.Text.ToString().Trim()) + "";
+                    SqlWhere += " AND PAT_VISIT.EMER_TREAT_TIMES=" + SqlNumber(txtEMER_TREAT_TIMES.Text.Trim()) + "";
                 }
                 if (txtESC_EMER_TIMES.Text.Trim().Length > 0)
                 {
-                    SqlWhere += @" AND PAT_VISIT.ESC_EMER_TIMES=" + SqlNumber(txtESC_EMER_TIMES.Text.ToString().Trim()) + "";
+                    SqlWhere += @" AND PAT_VISIT.ESC_EMER_TIMES=" + SqlNumber(txtESC_EMER_TIMES.Text.Trim()) + "";
                 }
 
                 if (txtDIRECTOR.Text.Trim().Length > 0)
                 {
-                    SqlWhere += @" AND PAT_VISIT.DIRECTOR='" + EscapeSql(txtDIRECTOR.Text.ToString().Trim()) + "'";
+                    SqlWhere += @" AND PAT_VISIT.DIRECTOR='" + EscapeSql(txtDIRECTOR.Text.Trim()) + "'";
                 }
                 if (txtCHIEF_DOCTOR.Text.Trim().Length > 0)
                 {
-                    SqlWhere += @" AND PAT_VISIT.CHIEF_DOCTOR='" + EscapeSql(txtCHIEF_DOCTOR.Text.ToString().Trim()) + "'";
+                    SqlWhere += @" AND PAT_VISIT.CHIEF_DOCTOR='" + EscapeSql(txtCHIEF_DOCTOR.Text.Trim()) + "'";
                 }
                 if (txtATTENDING_DOCTOR.Text.Trim().Length > 0)
                 {
-                    SqlWhere += " AND PAT_VISIT.ATTENDING_DOCTOR='" + EscapeSql(txtATTENDING_DOCTOR.Text.ToString().Trim()) + "'";
+                    SqlWhere += " AND PAT_VISIT.ATTENDING_DOCTOR='" + EscapeSql(txtATTENDING_DOCTOR.Text.Trim()) + "'";
                 }
                 if (txtADVANCED_STUDIES_DOCTOR.Text.Trim().Length > 0)
                 {
-                    SqlWhere += " AND PAT_VISIT.ADVANCED_STUDIES_DOCTOR='" + EscapeSql(txtADVANCED_STUDIES_DOCTOR.Text.ToString().Trim()) + "'";
+                    SqlWhere += " AND PAT_VISIT.ADVANCED_STUDIES_DOCTOR='" + EscapeSql(txtADVANCED_STUDIES_DOCTOR.Text.Trim()) + "'";
                 }
                 if (txtPRACTICE_DOCTOR_OF_GRADUATE.Text.Trim().Length > 0)
                 {
-                    SqlWhere += " AND PAT_VISIT.PRACTICE_DOCTOR_OF_GRADUATE='" + EscapeSql(txtPRACTICE_DOCTOR_OF_GRADUATE.Text.ToString().Trim()) + "'";
+                    SqlWhere += " AND PAT_VISIT.PRACTICE_DOCTOR_OF_GRADUATE='" + EscapeSql(txtPRACTICE_DOCTOR_OF_GRADUATE.Text.Trim()) + "'";
                 }
                 if (txtPRACTICE_DOCTOR.Text.Trim().Length > 0)
                 {
-                    SqlWhere += @" AND PAT_VISIT.PRACTICE_DOCTOR='" + EscapeSql(txtPRACTICE_DOCTOR.Text.ToString().Trim()) + "'";
+                    SqlWhere += @" AND PAT_VISIT.PRACTICE_DOCTOR='" + EscapeSql(txtPRACTICE_DOCTOR.Text.Trim()) + "'";
                 }
                 if (txtDOCTOR_IN_CHARGE.Text.Trim().Length > 0)
                 {
-                    SqlWhere += @" AND PAT_VISIT.DOCTOR_IN_CHARGE='" + EscapeSql(txtDOCTOR_IN_CHARGE.Text.ToString().Trim()) + "'";
+                    SqlWhere += @" AND PAT_VISIT.DOCTOR_IN_CHARGE='" + EscapeSql(txtDOCTOR_IN_CHARGE.Text.Trim()) + "'";
                 }
                 if (txtCATALOGER.Text.Trim().Length > 0)
                 {
-                    SqlWhere += @" AND PAT_VISIT.CATALOGER='" + EscapeSql(txtCATALOGER.Text.ToString().Trim()) + "'";
+                    SqlWhere += @" AND PAT_VISIT.CATALOGER='" + EscapeSql(txtCATALOGER.Text.Trim()) + "'";
                 }
                 if (txtMR_QUALITY.Text.Trim().Length > 0)
                 {
-                    SqlWhere += @" AND PAT_VISIT.MR_QUALITY='" + EscapeSql(txtMR_QUALITY.Text.ToString().Trim()) + "'";
+                    SqlWhere += @" AND PAT_VISIT.MR_QUALITY='" + EscapeSql(txtMR_QUALITY.Text.Trim()) + "'";
                 }
                 if (txtDOCTOR_OF_CONTROL_QUALITY.Text.Trim().Length > 0)
                 {
-                    SqlWhere += @" AND PAT_VISIT.DOCTOR_OF_CONTROL_QUALITY='" + EscapeSql(txtDOCTOR_OF_CONTROL_QUALITY.Text.ToString().Trim()) + "'";
+                    SqlWhere += @" AND PAT_VISIT.DOCTOR_OF_CONTROL_QUALITY='" + EscapeSql(txtDOCTOR_OF_CONTROL_QUALITY.Text.Trim()) + "'";
                 }
                 if (txtNURSE_OF_CONTROL_QUALITY.Text.Trim().Length > 0)
                 {
-                    SqlWhere += " AND PAT_VISIT.NURSE_OF_CONTROL_QUALITY='" + EscapeSql(txtNURSE_OF_CONTROL_QUALITY.Text.ToString().Trim()) + "'";
+                    SqlWhere += " AND PAT_VISIT.NURSE_OF_CONTROL_QUALITY='" + EscapeSql(txtNURSE_OF_CONTROL_QUALITY.Text.Trim()) + "'";
                 }
                 if (txtDATE_OF_CONTROL_QUALITYB.Text.Trim().Length > 0)
                 {
-                    SqlWhere += @" AND  (PAT_VISIT.DATE_OF_CONTROL_QUALITY >=" + DBCustomFunctionUse.ToDate(EscapeSql(txtDATE_OF_CONTROL_QUALITYB.Text.ToString().Trim() + " 00:00:00"),false,false) + ") ";
+                    SqlWhere += @" AND  (PAT_VISIT.DATE_OF_CONTROL_QUALITY >=" + DBCustomFunctionUse.ToDate(EscapeSql(txtDATE_OF_CONTROL_QUALITYB.Text.Trim() + " 00:00:00"),false,false) + ") ";
 
                 }
                 if (txtDATE_OF_CONTROL_QUALITYE.Text.Trim().Length > 0)
                 {
-                    SqlWhere += @" AND  (PAT_VISIT.DATE_OF_CONTROL_QUALITY <=" + DBCustomFunctionUse.ToDate(EscapeSql(txtDATE_OF_CONTROL_QUALITYE.Text.ToString().Trim() + " 00:00:00"),false,false) + ") ";
+                    SqlWhere += @" AND  (PAT_VISIT.DATE_OF_CONTROL_QUALITY <=" + DBCustomFunctionUse.ToDate(EscapeSql(txtDATE_OF_CONTROL_QUALITYE.Text.Trim() + " 00:00:00"),false,false) + ") ";
                 }
                 if (txtOPERATOR.Text.Trim() != "")
                 {
@@ -359,27 +359,27 @@ namespace ELBEREX.MRCATALOGWS
                 {
                     // Comparison groups are matched on DIAG_CORRESPONDENCE using the Text value,
                     // not the Tag.
-                    mDocWhere += @" AND EXISTS(select PATIENT_ID from DIAG_COMPARING f where f.PATIENT_ID=a.PATIENT_ID AND f.VISIT_ID=a.VISIT_ID and f.DIAG_COMPARE_GROUP ='1' and f.DIAG_CORRESPONDENCE ='" + EscapeSql(txtDIAG_COMPARE_GROUP1.Text.ToString()) + "')";
+                    mDocWhere += @" AND EXISTS(select PATIENT_ID from DIAG_COMPARING f where f.PATIENT_ID=a.PATIENT_ID AND f.VISIT_ID=a.VISIT_ID and f.DIAG_COMPARE_GROUP ='1' and f.DIAG_CORRESPONDENCE ='" + EscapeSql(txtDIAG_COMPARE_GROUP1.Text) + "')";
                     isCompTable = true;
                 }
                 if (txtDIAG_COMPARE_GROUP2.Text.Trim().Length > 0)
                 {
-                    mDocWhere += @" AND EXISTS(select PATIENT_ID from DIAG_COMPARING f where f.PATIENT_ID=a.PATIENT_ID AND f.VISIT_ID=a.VISIT_ID and f.DIAG_COMPARE_GROUP ='2' and f.DIAG_CORRESPONDENCE ='" + EscapeSql(txtDIAG_COMPARE_GROUP2.Text.ToString()) + "')";
+                    mDocWhere += @" AND EXISTS(select PATIENT_ID from DIAG_COMPARING f where f.PATIENT_ID=a.PATIENT_ID AND f.VISIT_ID=a.VISIT_ID and f.DIAG_COMPARE_GROUP ='2' and f.DIAG_CORRESPONDENCE ='" + EscapeSql(txtDIAG_COMPARE_GROUP2.Text) + "')";
                     isCompTable = true;
                 }
                 if (txtDIAG_COMPARE_GROUP3.Text.Trim().Length > 0)
                 {
-                    mDocWhere += @" AND EXISTS(select PATIENT_ID from DIAG_COMPARING f where f.PATIENT_ID=a.PATIENT_ID AND f.VISIT_ID=a.VISIT_ID and f.DIAG_COMPARE_GROUP ='3' and f.DIAG_CORRESPONDENCE ='" + EscapeSql(txtDIAG_COMPARE_GROUP3.Text.ToString()) + "')";
+                    mDocWhere += @" AND EXISTS(select PATIENT_ID from DIAG_COMPARING f where f.PATIENT_ID=a.PATIENT_ID AND f.VISIT_ID=a.VISIT_ID and f.DIAG_COMPARE_GROUP ='3' and f.DIAG_CORRESPONDENCE ='" + EscapeSql(txtDIAG_COMPARE_GROUP3.Text) + "')";
                     isCompTable = true;
                 }
                 if (txtDIAG_COMPARE_GROUP5.Text.Trim().Length > 0)
                 {
-                    mDocWhere += @" AND EXISTS(select PATIENT_ID from DIAG_COMPARING f where f.PATIENT_ID=a.PATIENT_ID AND f.VISIT_ID=a.VISIT_ID and f.DIAG_COMPARE_GROUP ='4' and f.DIAG_CORRESPONDENCE ='" + EscapeSql(txtDIAG_COMPARE_GROUP5.Text.ToString()) + "')";
+                    mDocWhere += @" AND EXISTS(select PATIENT_ID from DIAG_COMPARING f where f.PATIENT_ID=a.PATIENT_ID AND f.VISIT_ID=a.VISIT_ID and f.DIAG_COMPARE_GROUP ='4' and f.DIAG_CORRESPONDENCE ='" + EscapeSql(txtDIAG_COMPARE_GROUP5.Text) + "')";
                     isCompTable = true;
                 }
                 if (txtDIAG_COMPARE_GROUP6.Text.Trim().Length > 0)
                 {
-                    mDocWhere += @" AND EXISTS(select PATIENT_ID from DIAG_COMPARING f where f.PATIENT_ID=a.PATIENT_ID AND f.VISIT_ID=a.VISIT_ID and f.DIAG_COMPARE_GROUP ='6' and f.DIAG_CORRESPONDENCE ='" + EscapeSql(txtDIAG_COMPARE_GROUP6.Text.ToString()) + "')";
+                    mDocWhere += @" AND EXISTS(select PATIENT_ID from DIAG_COMPARING f where f.PATIENT_ID=a.PATIENT_ID AND f.VISIT_ID=a.VISIT_ID and f.DIAG_COMPARE_GROUP ='6' and f.DIAG_CORRESPONDENCE ='" + EscapeSql(txtDIAG_COMPARE_GROUP6.Text) + "')";
                     isCompTable = true;
                 }
 
@@ -437,11 +437,11 @@ namespace ELBEREX.MRCATALOGWS
                         if (chkFirstDiagA.Checked)
                         {
                             // DIAGNOSIS_NO=1 restricts the match to the first diagnosis of type 3.
-                            mDocWhere += " AND EXISTS(select f.PATIENT_ID from DIAGNOSTIC_CATEGORY f,DIAGNOSIS g where f.PATIENT_ID=g.PATIENT_ID AND f.VISIT_ID=g.VISIT_ID and f.DIAGNOSIS_TYPE=g.DIAGNOSIS_TYPE and f.DIAGNOSIS_NO=g.DIAGNOSIS_NO and f.PATIENT_ID=a.PATIENT_ID AND f.VISIT_ID=a.VISIT_ID and f.DIAGNOSIS_TYPE ='3' and f.DIAGNOSIS_NO=1 and f.DIAGNOSIS_CODE ='" + EscapeSql(txtDiagnoseA.Tag.ToString().Trim()) + "' and g.TREAT_RESULT='" + EscapeSql(comDiagnoseAResult.Text.ToString().Trim()) + "')";
+                            mDocWhere += " AND EXISTS(select f.PATIENT_ID from DIAGNOSTIC_CATEGORY f,DIAGNOSIS g where f.PATIENT_ID=g.PATIENT_ID AND f.VISIT_ID=g.VISIT_ID and f.DIAGNOSIS_TYPE=g.DIAGNOSIS_TYPE and f.DIAGNOSIS_NO=g.DIAGNOSIS_NO and f.PATIENT_ID=a.PATIENT_ID AND f.VISIT_ID=a.VISIT_ID and f.DIAGNOSIS_TYPE ='3' and f.DIAGNOSIS_NO=1 and f.DIAGNOSIS_CODE ='" + EscapeSql(txtDiagnoseA.Tag.ToString().Trim()) + "' and g.TREAT_RESULT='" + EscapeSql(comDiagnoseAResult.Text.Trim()) + "')";
                         }
                         else
                         {
-                            mDocWhere += " AND EXISTS(select f.PATIENT_ID from DIAGNOSTIC_CATEGORY f,DIAGNOSIS g where f.PATIENT_ID=g.PATIENT_ID AND f.VISIT_ID=g.VISIT_ID and f.DIAGNOSIS_TYPE=g.DIAGNOSIS_TYPE and f.DIAGNOSIS_NO=g.DIAGNOSIS_NO and f.PATIENT_ID=a.PATIENT_ID AND f.VISIT_ID=a.VISIT_ID and f.DIAGNOSIS_TYPE ='3' and f.DIAGNOSIS_CODE ='" + EscapeSql(txtDiagnoseA.Tag.ToString().Trim()) + "' and g.TREAT_RESULT='" + EscapeSql(comDiagnoseAResult.Text.ToString().Trim()) + "')";
+                            mDocWhere += " AND EXISTS(select f.PATIENT_ID from DIAGNOSTIC_CATEGORY f,DIAGNOSIS g where f.PATIENT_ID=g.PATIENT_ID AND f.VISIT_ID=g.VISIT_ID and f.DIAGNOSIS_TYPE=g.DIAGNOSIS_TYPE and f.DIAGNOSIS_NO=g.DIAGNOSIS_NO and f.PATIENT_ID=a.PATIENT_ID AND f.VISIT_ID=a.VISIT_ID and f.DIAGNOSIS_TYPE ='3' and f.DIAGNOSIS_CODE ='" + EscapeSql(txtDiagnoseA.Tag.ToString().Trim()) + "' and g.TREAT_RESULT='" + EscapeSql(comDiagnoseAResult.Text.Trim()) + "')";
                         }
                     }
                 }
@@ -472,7 +472,7 @@ namespace ELBEREX.MRCATALOGWS
                     // matching operations can then appear more than once.
                     SqlWhere += @" AND (  OPERATION.PATIENT_ID = PAT_VISIT.PATIENT_ID";
                     SqlWhere += @" AND  OPERATION.VISIT_ID = PAT_VISIT.VISIT_ID";
-                    SqlWhere += @" AND OPERATION.OPERATION_DESC  like '%" + EscapeSql(txtOperA.Text.ToString()) + "%')";
+                    SqlWhere += @" AND OPERATION.OPERATION_DESC  like '%" + EscapeSql(txtOperA.Text) + "%')";
                     isOperTable = true;
                 }
                 //出生日期
@@ -494,26 +494,26 @@ namespace ELBEREX.MRCATALOGWS
                 // Join tables are appended only after every condition is built, because the flags
                 // can be set at any point above. Each is joined to the visit by PATIENT_ID and
                 // VISIT_ID, as the conditions above join theirs.
-                if (isOperTable) mADTWhere += ",OPERATION";
-                if (isDocTable) { mADTWhere += ",DIAGNOSTIC_CATEGORY"; SqlWhere += " AND DIAGNOSTIC_CATEGORY.PATIENT_ID=PAT_VISIT.PATIENT_ID AND DIAGNOSTIC_CATEGORY.VISIT_ID=PAT_VISIT.VISIT_ID"; }
-                if (isCompTable) { mADTWhere += ",DIAG_COMPARING"; SqlWhere += " AND DIAG_COMPARING.PATIENT_ID=PAT_VISIT.PATIENT_ID AND DIAG_COMPARING.VISIT_ID=PAT_VISIT.VISIT_ID"; }
+                if (isOperTable) strSqlListAdd += ",OPERATION";
+                if (isDocTable) { strSqlListAdd += ",DIAGNOSTIC_CATEGORY"; SqlWhere += " AND DIAGNOSTIC_CATEGORY.PATIENT_ID=PAT_VISIT.PATIENT_ID AND DIAGNOSTIC_CATEGORY.VISIT_ID=PAT_VISIT.VISIT_ID"; }
+                if (isCompTable) { strSqlListAdd += ",DIAG_COMPARING"; SqlWhere += " AND DIAG_COMPARING.PATIENT_ID=PAT_VISIT.PATIENT_ID AND DIAG_COMPARING.VISIT_ID=PAT_VISIT.VISIT_ID"; }
 
-                DataSet ds = mMRCatalogDAL.getCatalogedPatientA(SqlWhere, mADTWhere, mDocWhere);
+                DataSet ds = mMRCatalogDAL.getCatalogedPatientA(SqlWhere, strSqlListAdd, mDocWhere);
                 // Results are applied only to an initialised DataSet with at least one table.
                 // Otherwise the grid and total keep their previous values.
                 if (ds.IsInitialized)
                 {
                     if (ds.Tables.Count > 0)
                     {
-                        foreach (DataRow tmpDataRowView in ds.Tables[0].Rows)
+                        foreach (DataRow dr in ds.Tables[0].Rows)
                         {
                             // Age is worked out per row from the admission and birth times. If
                             // either is missing, AGE is shown blank instead of raising a parse
                             // error.
-                            if (tmpDataRowView["ADMISSION_DATE_TIME"] == System.DBNull.Value || tmpDataRowView["DATE_OF_BIRTH"] == System.DBNull.Value)
-                                tmpDataRowView["AGE"] = "";
+                            if (dr["ADMISSION_DATE_TIME"] == System.DBNull.Value || dr["DATE_OF_BIRTH"] == System.DBNull.Value)
+                                dr["AGE"] = "";
                             else
-                                tmpDataRowView["AGE"] = EmrSysPubFunction.GetAge(System.DateTime.Parse(tmpDataRowView["ADMISSION_DATE_TIME"].ToString()), System.DateTime.Parse(tmpDataRowView["DATE_OF_BIRTH"].ToString()));
+                                dr["AGE"] = EmrSysPubFunction.GetAge(System.DateTime.Parse(dr["ADMISSION_DATE_TIME"].ToString()), System.DateTime.Parse(dr["DATE_OF_BIRTH"].ToString()));
                         }
                         // The grid binds to the DefaultView, so sorting in the grid does not
                         // reorder the table itself.
