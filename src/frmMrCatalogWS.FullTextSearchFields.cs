@@ -133,7 +133,7 @@ namespace ELBEREX.MRCATALOGWS
                         // The full path the user chose is kept.
                         string fileName = saveFileDialog1.FileName;
                         //配置文件名称
-                        if (((fileName.IndexOf(".xls") > 0) || (fileName.IndexOf(".XLS") > 0)))
+                        if ((fileName.IndexOf(".xls") > 0) || (fileName.IndexOf(".XLS") > 0))
                         {
 
                         }
@@ -388,8 +388,7 @@ namespace ELBEREX.MRCATALOGWS
             frmTimeSel mTimeSel = new frmTimeSel();
             if (mTimeSel.ShowDialog() == DialogResult.OK)
             {
-                string timeSel = mTimeSel.m_timeSel;
-                mtDiagnoseTimeB.Text = timeSel;
+                mtDiagnoseTimeB.Text = mTimeSel.m_timeSel;
             }
             else
             {
@@ -409,8 +408,7 @@ namespace ELBEREX.MRCATALOGWS
             frmTimeSel mTimeSel = new frmTimeSel();
             if (mTimeSel.ShowDialog() == DialogResult.OK)
             {
-                string timeSel = mTimeSel.m_timeSel;
-                mtDiagnoseTimeE.Text = timeSel;
+                mtDiagnoseTimeE.Text = mTimeSel.m_timeSel;
             }
             else
             {
@@ -426,8 +424,7 @@ namespace ELBEREX.MRCATALOGWS
             frmTimeSel mTimeSel = new frmTimeSel();
             if (mTimeSel.ShowDialog() == DialogResult.OK)
             {
-                string timeSel = mTimeSel.m_timeSel;
-                mtADMISSION_DATE_TIMEB.Text = timeSel;
+                mtADMISSION_DATE_TIMEB.Text = mTimeSel.m_timeSel;
             }
             else
             {
@@ -441,8 +438,7 @@ namespace ELBEREX.MRCATALOGWS
             frmTimeSel mTimeSel = new frmTimeSel();
             if (mTimeSel.ShowDialog() == DialogResult.OK)
             {
-                string timeSel = mTimeSel.m_timeSel;
-                mtADMISSION_DATE_TIMEE.Text = timeSel;
+                mtADMISSION_DATE_TIMEE.Text = mTimeSel.m_timeSel;
             }
             else
             {
@@ -836,8 +832,7 @@ namespace ELBEREX.MRCATALOGWS
         //主任医师
         private void txtDIRECTOR_DoubleClick(object sender, EventArgs e)
         {
-            KeyEventArgs temp = new KeyEventArgs(Keys.Return);
-            txtDIRECTOR_KeyDown(sender, temp);
+            txtDIRECTOR_KeyDown(sender, new KeyEventArgs(Keys.Return));
         }
         /// <summary>
         /// All doctor boxes share txtDoctorListSelKeyDown. It receives the key event and the target
