@@ -57,17 +57,16 @@ namespace ELBEREX.MRCATALOGWS
         {
             // Only direct children of the form are checked. A control named "input" inside a panel
             // or tab page does not block the picker.
-            foreach (Control m_Control in this.Controls)
+            foreach (Control con in this.Controls)
             {
-                if (m_Control.Name.ToString() == "input")
+                if (con.Name == "input")
                 {   //如果存在Name=input的控件证明来自病历文件夹书写，则屏蔽此功能
                     return;
                 }
             }
             // A synthetic Return key press reuses the KeyDown handler, so double-click and Enter
             // open the same picker.
-            KeyEventArgs kp = new KeyEventArgs(Keys.Return);
-            txtCHIEF_DOCTOR_KeyDown(sender, kp);
+            txtCHIEF_DOCTOR_KeyDown(sender, new KeyEventArgs(Keys.Return));
         }
        
         /// <summary>
@@ -76,50 +75,45 @@ namespace ELBEREX.MRCATALOGWS
         /// </summary>
         private void txtATTENDING_DOCTOR_DoubleClick(object sender, EventArgs e)
         {
-            KeyEventArgs kp = new KeyEventArgs(Keys.Return);
-            txtATTENDING_DOCTOR_KeyDown(sender, kp);
+            txtATTENDING_DOCTOR_KeyDown(sender, new KeyEventArgs(Keys.Return));
         }
         private void txtDOCTOR_IN_CHARGE_DoubleClick(object sender, EventArgs e)
         {
-            KeyEventArgs kp = new KeyEventArgs(Keys.Return);
-            txtDOCTOR_IN_CHARGE_KeyDown(sender, kp);
+            txtDOCTOR_IN_CHARGE_KeyDown(sender, new KeyEventArgs(Keys.Return));
         }
          
         private void txtADVANCED_STUDIES_DOCTOR_DoubleClick(object sender, EventArgs e)
         {
-            foreach (Control m_Control in this.Controls)
+            foreach (Control con in this.Controls)
             {
-                if (m_Control.Name.ToString() == "input")
+                if (con.Name == "input")
                 {   //如果存在Name=input的控件证明来自病历文件夹书写，则屏蔽此功能
                     return;
                 }
             }
-            KeyEventArgs kp = new KeyEventArgs(Keys.Return);
-            txtADVANCED_STUDIES_DOCTOR_KeyDown(sender, kp);
+            txtADVANCED_STUDIES_DOCTOR_KeyDown(sender, new KeyEventArgs(Keys.Return));
         }
         private void txtPRACTICE_DOCTOR_OF_GRADUATE_DoubleClick(object sender, EventArgs e)
         {
-            foreach (Control m_Control in this.Controls)
+            foreach (Control con in this.Controls)
             {
-                if (m_Control.Name.ToString() == "input")
+                if (con.Name == "input")
                 {   //如果存在Name=input的控件证明来自病历文件夹书写，则屏蔽此功能
                     return;
                 }
             }
-            KeyEventArgs kp = new KeyEventArgs(Keys.Return);
-            txtPRACTICE_DOCTOR_OF_GRADUATE_KeyDown(sender, kp);
+            txtPRACTICE_DOCTOR_OF_GRADUATE_KeyDown(sender, new KeyEventArgs(Keys.Return));
         }
         private void txtPRACTICE_DOCTOR_DoubleClick(object sender, EventArgs e)
         {
-            foreach (Control m_Control in this.Controls)
+            foreach (Control con in this.Controls)
             {
-                if (m_Control.Name.ToString() == "input")
+                if (con.Name == "input")
                 {   //如果存在Name=input的控件证明来自病历文件夹书写，则屏蔽此功能
                     return;
                 }
             }
-            KeyEventArgs kp = new KeyEventArgs(Keys.Return);
-            txtPRACTICE_DOCTOR_KeyDown(sender, kp);
+            txtPRACTICE_DOCTOR_KeyDown(sender, new KeyEventArgs(Keys.Return));
         }
         #endregion
 
@@ -150,8 +144,7 @@ namespace ELBEREX.MRCATALOGWS
         }
         private void txtDOCTOR_OF_CONTROL_QUALITY_DoubleClick(object sender, EventArgs e)
         {            
-            KeyEventArgs kp = new KeyEventArgs(Keys.Return);
-            txtDOCTOR_OF_CONTROL_QUALITY_KeyDown(sender, kp);          
+            txtDOCTOR_OF_CONTROL_QUALITY_KeyDown(sender, new KeyEventArgs(Keys.Return));          
         }
   
 
@@ -160,14 +153,11 @@ namespace ELBEREX.MRCATALOGWS
         /// </summary>
         public DataSet getDiagnosisCode(string strPatientID,string strVisitID,string strDiagnosisType,string strDiagnosisNo)
         {
-            DataSet rtnDs = new DataSet();
             // Every value goes through EscapeSql before being concatenated. A null value
             // concatenates as an empty string, so the filter compares against ''.
-            string m_strSQL = "SELECT * FROM diagnostic_category a WHERE a.patient_id='"+EscapeSql(strPatientID)+"'"+
+            string strSql = "SELECT * FROM diagnostic_category a WHERE a.patient_id='"+EscapeSql(strPatientID)+"'"+
                                         " AND visit_id='"+EscapeSql(strVisitID)+"' AND diagnosis_type='"+EscapeSql(strDiagnosisType)+"' AND diagnosis_no='"+EscapeSql(strDiagnosisNo)+"'";
-            // Returns whatever DALUse.Query gives back. The DataSet created above is discarded.
-            rtnDs = DALUse.Query(m_strSQL);
-            return rtnDs;
+            return DALUse.Query(strSql);
         }
 
         private void txtDATE_OF_CONTROL_QUALITY_DoubleClick(object sender, EventArgs e)
@@ -176,8 +166,7 @@ namespace ELBEREX.MRCATALOGWS
             // double-click does nothing, although Enter in the box still opens it.
             if (EmrSysPubVar.getStationName().Equals("MRCATALOG"))
             {
-                KeyEventArgs kp = new KeyEventArgs(Keys.Return);
-                txtDATE_OF_CONTROL_QUALITYB_KeyDown(sender, kp);
+                txtDATE_OF_CONTROL_QUALITYB_KeyDown(sender, new KeyEventArgs(Keys.Return));
             }
         }
         #region 日期选择
@@ -269,41 +258,37 @@ namespace ELBEREX.MRCATALOGWS
 
             if (EmrSysPubVar.getStationName().Equals("MRCATALOG"))
             {
-                KeyEventArgs kp = new KeyEventArgs(Keys.Return);
-                txtDATE_OF_CONTROL_QUALITYE_KeyDown(sender, kp);
+                txtDATE_OF_CONTROL_QUALITYE_KeyDown(sender, new KeyEventArgs(Keys.Return));
             }
         }
         private void txtOPERATOR_DoubleClick(object sender, EventArgs e)
         {
-            foreach (Control m_Control in this.Controls)
+            foreach (Control con in this.Controls)
             {
-                if (m_Control.Name.ToString() == "input")
+                if (con.Name == "input")
                 {   //如果存在Name=input的控件证明来自病历文件夹书写，则屏蔽此功能
                     return;
                 }
             }
-            KeyEventArgs kp = new KeyEventArgs(Keys.Return);
-            txtOPERATOR_KeyDown(sender, kp);
+            txtOPERATOR_KeyDown(sender, new KeyEventArgs(Keys.Return));
         }
         private void txtANESTHESIA_DOCTOR_DoubleClick(object sender, EventArgs e)
         {
-            foreach (Control m_Control in this.Controls)
+            foreach (Control con in this.Controls)
             {
-                if (m_Control.Name.ToString() == "input")
+                if (con.Name == "input")
                 {   //如果存在Name=input的控件证明来自病历文件夹书写，则屏蔽此功能
                     return;
                 }
             }
-            KeyEventArgs kp = new KeyEventArgs(Keys.Return);
-            txtANESTHESIA_DOCTOR_KeyDown(sender, kp);
+            txtANESTHESIA_DOCTOR_KeyDown(sender, new KeyEventArgs(Keys.Return));
         }
 
         private void txtOPERATING_DATEB_DoubleClick(object sender, EventArgs e)
         {
             if (EmrSysPubVar.getStationName().Equals("MRCATALOG"))
             {
-                KeyEventArgs kp = new KeyEventArgs(Keys.Return);
-                txtOPERATING_DATEB_KeyDown(sender, kp);
+                txtOPERATING_DATEB_KeyDown(sender, new KeyEventArgs(Keys.Return));
             }
         }
 
@@ -311,8 +296,7 @@ namespace ELBEREX.MRCATALOGWS
         {
             if (EmrSysPubVar.getStationName().Equals("MRCATALOG"))
             {
-                KeyEventArgs kp = new KeyEventArgs(Keys.Return);
-                txtOPERATING_DATEE_KeyDown(sender, kp);
+                txtOPERATING_DATEE_KeyDown(sender, new KeyEventArgs(Keys.Return));
             }
         }
 
@@ -323,28 +307,26 @@ namespace ELBEREX.MRCATALOGWS
 
         private void txtCATALOGER_DoubleClick(object sender, EventArgs e)
         {
-            foreach (Control m_Control in this.Controls)
+            foreach (Control con in this.Controls)
             {
-                if (m_Control.Name.ToString() == "input")
+                if (con.Name == "input")
                 {   //如果存在Name=input的控件证明来自病历文件夹书写，则屏蔽此功能
                     return;
                 }
             }
-            KeyEventArgs kp = new KeyEventArgs(Keys.Return);
-            txtCATALOGER_KeyDown(sender, kp);
+            txtCATALOGER_KeyDown(sender, new KeyEventArgs(Keys.Return));
         }
 
         private void txtNURSE_OF_CONTROL_QUALITY_DoubleClick(object sender, EventArgs e)
         {
-            foreach (Control m_Control in this.Controls)
+            foreach (Control con in this.Controls)
             {
-                if (m_Control.Name.ToString() == "input")
+                if (con.Name == "input")
                 {   //如果存在Name=input的控件证明来自病历文件夹书写，则屏蔽此功能
                     return;
                 }
             }
-            KeyEventArgs kp = new KeyEventArgs(Keys.Return);
-            txtNURSE_OF_CONTROL_QUALITY_KeyDown(sender, kp);
+            txtNURSE_OF_CONTROL_QUALITY_KeyDown(sender, new KeyEventArgs(Keys.Return));
         }
 
         private void button28_Click(object sender, EventArgs e)
