@@ -217,7 +217,7 @@ namespace ELBEREX.MRCATALOGWS
                 mfrmLoadProgress.Refresh();
                 //进度更新
                 int i = 1;
-                int t = 0;
+                int nVetoCount = 0;
                 
                 //报表的数据源
                 DataTable rptPrintTable = new DataTable();
@@ -269,20 +269,20 @@ namespace ELBEREX.MRCATALOGWS
                     rptPrintTable.Columns.Add(new DataColumn(cols[i - 1], Type.GetType("System.String")));
                 }
 
-                DataRow t1 = rptPrintTable.NewRow();
+                DataRow drTotal = rptPrintTable.NewRow();
                 // Column 1 is skipped here because it receives the "总计" label on the next line;
                 // every other column of the total row starts at "0" so the running sums can parse
                 // it.
                 for (i = 1; i < cols.Length; i++)
                 {
-                    t1[cols[i]] = "0";                   
+                    drTotal[cols[i]] = "0";                   
                 }
-                t1[cols[0]] = "总计";
+                drTotal[cols[0]] = "总计";
 
                 int total = 0;
                 string strTime = "";
-                string strDept = "";
-                string strDept1 = "";
+                string strCellValue = "";
+                string strLastDept = "";
                 i = 1;
                 //循环每一个病人
                 for (int kk = 0; kk < patTable.Rows.Count; kk++)
@@ -290,7 +290,7 @@ namespace ELBEREX.MRCATALOGWS
                     DataRow drPatient = patTable.Rows[kk];
                     mfrmLoadProgress.setPos(i);
                     
-                    DataRow t2 = rptPrintTable.NewRow();
+                    DataRow drRow = rptPrintTable.NewRow();
                     switch (strReportCode)                    
                     {
                         case "AP0110":
@@ -299,7 +299,7 @@ namespace ELBEREX.MRCATALOGWS
                             // so an interleaved day would print as several groups.
                             if (strTime.Equals(Convert.ToDateTime(drPatient["PAPER_MR_RECEIVE_DATE"].ToString()).ToString("yyyy-MM-dd")))
                             {
-                                t2[cols[0]] = "";
+                                drRow[cols[0]] = "";
                                 total ++;
                             }
                             else
@@ -308,196 +308,196 @@ namespace ELBEREX.MRCATALOGWS
                                 //第一条数据的记录在DataRow中置空
                                 if (strTime.Length > 0)
                                 {
-                                    DataRow t22 = rptPrintTable.NewRow();
-                                    t22[cols[0]] = strTime;
-                                    t22[cols[1]] = total.ToString() + "份";
-                                    rptPrintTable.Rows.Add(t22);
+                                    DataRow drGroup = rptPrintTable.NewRow();
+                                    drGroup[cols[0]] = strTime;
+                                    drGroup[cols[1]] = total.ToString() + "份";
+                                    rptPrintTable.Rows.Add(drGroup);
                                 }
                                 strTime = Convert.ToDateTime(drPatient["PAPER_MR_RECEIVE_DATE"].ToString()).ToString("yyyy-MM-dd");
-                                t2[cols[0]] = strTime;
+                                drRow[cols[0]] = strTime;
                                 total = 1;
                                 // Resetting the remembered department at a day boundary makes the
                                 // first row of each day show its department again, even when it
                                 // matches the last row of the previous day.
-                                strDept1 = "";
+                                strLastDept = "";
                             } 
 
                             // A department name repeated on consecutive rows within a day prints
                             // blank, so the department column only marks where a new department
                             // starts.
-                            if (strDept1.Equals(drPatient["DEPT_NAME"].ToString()))
+                            if (strLastDept.Equals(drPatient["DEPT_NAME"].ToString()))
                                 //相同设为""
-                                t2[cols[1]] = "";
+                                drRow[cols[1]] = "";
                             else
                             {
-                                strDept1 = drPatient["DEPT_NAME"].ToString();
-                                t2[cols[1]] = strDept1;
+                                strLastDept = drPatient["DEPT_NAME"].ToString();
+                                drRow[cols[1]] = strLastDept;
                             }
-                            t2[cols[2]] = drPatient["NAME"].ToString();
-                            t2[cols[3]] = drPatient["INP_NO"].ToString();
+                            drRow[cols[2]] = drPatient["NAME"].ToString();
+                            drRow[cols[3]] = drPatient["INP_NO"].ToString();
                             if (!(drPatient["PAPER_MR_RETURNER"] == DBNull.Value))
-                                t2[cols[4]] = drPatient["PAPER_MR_RETURNER"].ToString().Trim();
-                            t2[cols[5]] = Convert.ToDateTime(drPatient["DISCHARGE_DATE_TIME"].ToString()).ToString("yyyy-MM-dd");
+                                drRow[cols[4]] = drPatient["PAPER_MR_RETURNER"].ToString().Trim();
+                            drRow[cols[5]] = Convert.ToDateTime(drPatient["DISCHARGE_DATE_TIME"].ToString()).ToString("yyyy-MM-dd");
                             break;
                         case "AP0111":
-                            t2[cols[0]] = i.ToString();
-                            t2[cols[1]] = drPatient["DIAGNOSIS_NAME"].ToString();
-                            t2[cols[2]] = drPatient["DIAGNOSIS_CODE"].ToString();
-                            t2[cols[3]] = drPatient["TotalCount"].ToString();
+                            drRow[cols[0]] = i.ToString();
+                            drRow[cols[1]] = drPatient["DIAGNOSIS_NAME"].ToString();
+                            drRow[cols[2]] = drPatient["DIAGNOSIS_CODE"].ToString();
+                            drRow[cols[3]] = drPatient["TotalCount"].ToString();
                             // The grand-total row keeps the latest running index, so after the
                             // loop it holds the number of distinct rows listed.
-                            t1[cols[1]] = i.ToString();
+                            drTotal[cols[1]] = i.ToString();
                             // The running sum reads the total row back from its string form;
                             // counts of 3 and 5 leave "8". A TotalCount that is not an integer
                             // makes Convert.ToInt32 throw.
-                            total = Convert.ToInt32(t1[cols[3]].ToString()) + Convert.ToInt32(t2[cols[3]].ToString());
-                            t1[cols[3]] = total.ToString();
+                            total = Convert.ToInt32(drTotal[cols[3]].ToString()) + Convert.ToInt32(drRow[cols[3]].ToString());
+                            drTotal[cols[3]] = total.ToString();
                             break;
                         case "AP0112":
-                            t2[cols[0]] = i.ToString();
-                            t2[cols[1]] = drPatient["OPERATION_DESC"].ToString();
-                            t2[cols[2]] = drPatient["OPERATION_CODE"].ToString();
-                            t2[cols[3]] = drPatient["TotalCount"].ToString();
-                            t1[cols[1]] = i.ToString();
-                            total = Convert.ToInt32(t1[cols[3]].ToString()) + Convert.ToInt32(t2[cols[3]].ToString());
-                            t1[cols[3]] = total.ToString();
+                            drRow[cols[0]] = i.ToString();
+                            drRow[cols[1]] = drPatient["OPERATION_DESC"].ToString();
+                            drRow[cols[2]] = drPatient["OPERATION_CODE"].ToString();
+                            drRow[cols[3]] = drPatient["TotalCount"].ToString();
+                            drTotal[cols[1]] = i.ToString();
+                            total = Convert.ToInt32(drTotal[cols[3]].ToString()) + Convert.ToInt32(drRow[cols[3]].ToString());
+                            drTotal[cols[3]] = total.ToString();
                             break;
                         case "AP0113":
                             // This register groups by a two-digit-year date ("yy-MM-dd"), so its
                             // comparison key and the group label share that same format.
                             if (strTime.Equals(Convert.ToDateTime(drPatient["PAPER_MR_RECEIVE_DATE"].ToString()).ToString("yy-MM-dd")))
                             {
-                                t2[cols[0]] = "";
+                                drRow[cols[0]] = "";
                                 total++;
                             }
                             else
                             {
                                 if (strTime.Length > 0)
                                 {
-                                    DataRow t22 = rptPrintTable.NewRow();
-                                    t22[cols[0]] = strTime;
-                                    t22[cols[1]] = total.ToString() + "份";
-                                    rptPrintTable.Rows.Add(t22);
+                                    DataRow drGroup = rptPrintTable.NewRow();
+                                    drGroup[cols[0]] = strTime;
+                                    drGroup[cols[1]] = total.ToString() + "份";
+                                    rptPrintTable.Rows.Add(drGroup);
                                 }
                                 strTime = Convert.ToDateTime(drPatient["PAPER_MR_RECEIVE_DATE"].ToString()).ToString("yy-MM-dd");
-                                t2[cols[0]] = strTime;
+                                drRow[cols[0]] = strTime;
                                 total = 1;
-                                strDept1 = "";
+                                strLastDept = "";
                             }                        
-                            t2[cols[1]] = "";
+                            drRow[cols[1]] = "";
                             if (!(drPatient["PAPER_MR_RECEIVER"] == DBNull.Value))
-                                t2[cols[1]] = drPatient["PAPER_MR_RECEIVER"].ToString().Trim();
-                            t2[cols[2]] = Convert.ToDateTime(drPatient["PAPER_MR_RECEIVE_DATE"].ToString()).ToString("yy-MM-dd");
-                            t2[cols[3]] = "";
+                                drRow[cols[1]] = drPatient["PAPER_MR_RECEIVER"].ToString().Trim();
+                            drRow[cols[2]] = Convert.ToDateTime(drPatient["PAPER_MR_RECEIVE_DATE"].ToString()).ToString("yy-MM-dd");
+                            drRow[cols[3]] = "";
                             if (!(drPatient["DEPT_NAME"] == DBNull.Value))
-                                t2[cols[3]] = drPatient["DEPT_NAME"].ToString();
-                            t2[cols[4]] = drPatient["NAME"].ToString();
-                            t2[cols[5]] = drPatient["INP_NO"].ToString();
+                                drRow[cols[3]] = drPatient["DEPT_NAME"].ToString();
+                            drRow[cols[4]] = drPatient["NAME"].ToString();
+                            drRow[cols[5]] = drPatient["INP_NO"].ToString();
                             if (!(drPatient["PAPER_MR_RETURNER"] == DBNull.Value))
-                                t2[cols[6]] = drPatient["PAPER_MR_RETURNER"].ToString().Trim();                          
-                            t2[cols[7]] = Convert.ToDateTime(drPatient["DISCHARGE_DATE_TIME"].ToString()).ToString("yy-MM-dd");
+                                drRow[cols[6]] = drPatient["PAPER_MR_RETURNER"].ToString().Trim();                          
+                            drRow[cols[7]] = Convert.ToDateTime(drPatient["DISCHARGE_DATE_TIME"].ToString()).ToString("yy-MM-dd");
                             break;
                         case "AP0132":
-                            t2[cols[0]] = drPatient["dept_name"].ToString();
-                            t2[cols[1]] = drPatient["inp_no"].ToString();
-                            t2[cols[2]] = drPatient["name"].ToString();
-                            t2[cols[3]] = Convert.ToDateTime(drPatient["discharge_date_time"].ToString()).ToString("yyyy-MM-dd");
-                            t2[cols[4]] = drPatient["doctor_in_charge"].ToString();
+                            drRow[cols[0]] = drPatient["dept_name"].ToString();
+                            drRow[cols[1]] = drPatient["inp_no"].ToString();
+                            drRow[cols[2]] = drPatient["name"].ToString();
+                            drRow[cols[3]] = Convert.ToDateTime(drPatient["discharge_date_time"].ToString()).ToString("yyyy-MM-dd");
+                            drRow[cols[4]] = drPatient["doctor_in_charge"].ToString();
                             break;
                         case "AP0133":
-                            t2[cols[0]] = drPatient["dept_name"].ToString();
-                            t2[cols[1]] = drPatient["inp_no"].ToString();
-                            t2[cols[2]] = drPatient["name"].ToString();
-                            t2[cols[3]] = Convert.ToDateTime(drPatient["discharge_date_time"].ToString()).ToString("yyyy-MM-dd");
+                            drRow[cols[0]] = drPatient["dept_name"].ToString();
+                            drRow[cols[1]] = drPatient["inp_no"].ToString();
+                            drRow[cols[2]] = drPatient["name"].ToString();
+                            drRow[cols[3]] = Convert.ToDateTime(drPatient["discharge_date_time"].ToString()).ToString("yyyy-MM-dd");
                             if (drPatient["MR_BACK_DATE_TIME"] != DBNull.Value)
-                                t2[cols[4]] = Convert.ToDateTime(drPatient["MR_BACK_DATE_TIME"].ToString()).ToString("yyyy-MM-dd");
+                                drRow[cols[4]] = Convert.ToDateTime(drPatient["MR_BACK_DATE_TIME"].ToString()).ToString("yyyy-MM-dd");
                             else
-                                t2[cols[4]] = null;
-                            t2[cols[5]] = drPatient["TOTAL_PAPER_MR_OFFSET_DAYS"].ToString();
-                            t2[cols[6]] = drPatient["doctor_in_charge"].ToString();
+                                drRow[cols[4]] = null;
+                            drRow[cols[5]] = drPatient["TOTAL_PAPER_MR_OFFSET_DAYS"].ToString();
+                            drRow[cols[6]] = drPatient["doctor_in_charge"].ToString();
                             break;
                         case "AP0134":
-                            t2[cols[0]] = drPatient["dept_name"].ToString();
-                            t2[cols[1]] = drPatient["inp_no"].ToString();
-                            t2[cols[2]] = drPatient["name"].ToString();
-                            t2[cols[3]] = Convert.ToDateTime(drPatient["discharge_date_time"].ToString()).ToString("yyyy-MM-dd");
-                            t2[cols[4]] = drPatient["doctor_in_charge"].ToString();
+                            drRow[cols[0]] = drPatient["dept_name"].ToString();
+                            drRow[cols[1]] = drPatient["inp_no"].ToString();
+                            drRow[cols[2]] = drPatient["name"].ToString();
+                            drRow[cols[3]] = Convert.ToDateTime(drPatient["discharge_date_time"].ToString()).ToString("yyyy-MM-dd");
+                            drRow[cols[4]] = drPatient["doctor_in_charge"].ToString();
                             break;
                         case "AP0114":
-                            t2[cols[0]] = drPatient["BORROW_DOCTOR_NAME"].ToString();
-                            t2[cols[1]] = drPatient["DEPT_NAME"].ToString();
-                            t2[cols[2]] = drPatient["NAME"].ToString();
-                            t2[cols[3]] = drPatient["INP_NO"].ToString();
-                            t2[cols[4]] = drPatient["diagnosis_desc"].ToString();
-                            t2[cols[5]] = Convert.ToDateTime(drPatient["APPROVE_DATE"].ToString()).ToString("yyyy-MM-dd");
+                            drRow[cols[0]] = drPatient["BORROW_DOCTOR_NAME"].ToString();
+                            drRow[cols[1]] = drPatient["DEPT_NAME"].ToString();
+                            drRow[cols[2]] = drPatient["NAME"].ToString();
+                            drRow[cols[3]] = drPatient["INP_NO"].ToString();
+                            drRow[cols[4]] = drPatient["diagnosis_desc"].ToString();
+                            drRow[cols[5]] = Convert.ToDateTime(drPatient["APPROVE_DATE"].ToString()).ToString("yyyy-MM-dd");
                             total ++;
                             break;
                         case "AA03":
-                            t2[cols[0]] = drPatient["ERROR_TYPE_CODE"].ToString();
-                            t2[cols[1]] = drPatient["ERROR_NAME"].ToString();
-                            t2[cols[2]] = drPatient["ERROR_STANDARD"].ToString();
-                            t2[cols[3]] = "[" + drPatient["ERROR_CODE"].ToString() + "]";
+                            drRow[cols[0]] = drPatient["ERROR_TYPE_CODE"].ToString();
+                            drRow[cols[1]] = drPatient["ERROR_NAME"].ToString();
+                            drRow[cols[2]] = drPatient["ERROR_STANDARD"].ToString();
+                            drRow[cols[3]] = "[" + drPatient["ERROR_CODE"].ToString() + "]";
                             break;
                         case "AA02":
-                            t2[cols[0]] = "[" + drPatient["ERROR_CODE"].ToString() + "]";
-                            t2[cols[1]] = mEMRReportDAL.getPatientEmrFirstPageGrade(htParam["PATIENT_ID"].ToString(), htParam["VISIT_ID"].ToString(), drPatient["ERROR_CODE"].ToString());
+                            drRow[cols[0]] = "[" + drPatient["ERROR_CODE"].ToString() + "]";
+                            drRow[cols[1]] = mEMRReportDAL.getPatientEmrFirstPageGrade(htParam["PATIENT_ID"].ToString(), htParam["VISIT_ID"].ToString(), drPatient["ERROR_CODE"].ToString());
                             // A grade of a single space marks an item that was not scored; it is
                             // skipped so Convert.ToInt32 never sees it and it counts toward
                             // neither the defect total nor the veto count.
-                            if (!t2[cols[1]].ToString().Equals(" "))
+                            if (!drRow[cols[1]].ToString().Equals(" "))
                             {
-                                total += Convert.ToInt32(t2[cols[1]].ToString());
+                                total += Convert.ToInt32(drRow[cols[1]].ToString());
                                                            
                                 // Only scored items whose standard is 乙级 or 丙级 count as
                                 // single-item vetoes; the count prints in the [单项否决] row.
                                 if(drPatient["ERROR_STANDARD"].ToString().Equals("乙级") || drPatient["ERROR_STANDARD"].ToString().Equals("丙级"))
                                 {
-                                    t++;
+                                    nVetoCount++;
                                 }
                                 
                             }                            
                             break;
                         //归档统计
                         case "AA04":
-                            t2[cols[0]] = i.ToString();
-                            t2[cols[1]] = EmrSysPubFunction.getDeptName(drPatient["DEPT_DISCHARGE_FROM"].ToString(), false);
-                            t2[cols[2]] = drPatient["INP_NO"].ToString();
-                            t2[cols[3]] = drPatient["NAME"].ToString();
-                            t2[cols[4]] = Convert.ToDateTime(drPatient["ADMISSION_DATE_TIME"].ToString()).ToShortDateString();
-                            t2[cols[5]] = Convert.ToDateTime(drPatient["DISCHARGE_DATE_TIME"].ToString()).ToShortDateString(); 
-                            strDept = drPatient["REQUEST_DOCTOR_ID"].ToString();
-                            if (strDept.Length > 0)
+                            drRow[cols[0]] = i.ToString();
+                            drRow[cols[1]] = EmrSysPubFunction.getDeptName(drPatient["DEPT_DISCHARGE_FROM"].ToString(), false);
+                            drRow[cols[2]] = drPatient["INP_NO"].ToString();
+                            drRow[cols[3]] = drPatient["NAME"].ToString();
+                            drRow[cols[4]] = Convert.ToDateTime(drPatient["ADMISSION_DATE_TIME"].ToString()).ToShortDateString();
+                            drRow[cols[5]] = Convert.ToDateTime(drPatient["DISCHARGE_DATE_TIME"].ToString()).ToShortDateString(); 
+                            strCellValue = drPatient["REQUEST_DOCTOR_ID"].ToString();
+                            if (strCellValue.Length > 0)
                             {
-                                t2[cols[6]] = EmrSysPubFunction.getUserName(strDept, false);
+                                drRow[cols[6]] = EmrSysPubFunction.getUserName(strCellValue, false);
                             }
                             else
                             {
-                                t2[cols[6]] = "";
+                                drRow[cols[6]] = "";
                             }
                             // Stay length defaults to admission up to the server's current time
                             // and is replaced by admission to discharge when a discharge time
                             // exists; admitted on the 1st and discharged on the 11th gives 10.
-                            TimeSpan ta = EmrSysPubFunction.getServerNow() - DateTime.Parse(drPatient["ADMISSION_DATE_TIME"].ToString());
-                            strDept = drPatient["DISCHARGE_DATE_TIME"].ToString();
-                            if(strDept.Length > 0)
-                                ta = DateTime.Parse(drPatient["DISCHARGE_DATE_TIME"].ToString()) - DateTime.Parse(drPatient["ADMISSION_DATE_TIME"].ToString());
+                            TimeSpan tsDays = EmrSysPubFunction.getServerNow() - DateTime.Parse(drPatient["ADMISSION_DATE_TIME"].ToString());
+                            strCellValue = drPatient["DISCHARGE_DATE_TIME"].ToString();
+                            if(strCellValue.Length > 0)
+                                tsDays = DateTime.Parse(drPatient["DISCHARGE_DATE_TIME"].ToString()) - DateTime.Parse(drPatient["ADMISSION_DATE_TIME"].ToString());
                             // A stay shorter than one whole day leaves the column empty rather
                             // than printing 0.
-                            if (ta.Days > 0)
-                                t2[cols[7]] = ta.Days;
+                            if (tsDays.Days > 0)
+                                drRow[cols[7]] = tsDays.Days;
                             // Days since discharge are counted against the server clock, not the
                             // local one, and only when a discharge time is present.
-                            if (strDept.Length > 0)
+                            if (strCellValue.Length > 0)
                             {
-                                ta = EmrSysPubFunction.getServerNow() - DateTime.Parse(drPatient["DISCHARGE_DATE_TIME"].ToString());
-                                t2[cols[8]] = ta.Days;
+                                tsDays = EmrSysPubFunction.getServerNow() - DateTime.Parse(drPatient["DISCHARGE_DATE_TIME"].ToString());
+                                drRow[cols[8]] = tsDays.Days;
                             }
 
                             break;
                         default:
                             break;
                     }
-                    rptPrintTable.Rows.Add(t2);
+                    rptPrintTable.Rows.Add(drRow);
                     i++;
                 }
                 switch (strReportCode)
@@ -506,45 +506,45 @@ namespace ELBEREX.MRCATALOGWS
                     case "AP0112":
                         // The code column of the total row is blanked before it is appended after
                         // all detail rows, so the total prints last.
-                        t1[cols[2]] = "";
-                        rptPrintTable.Rows.Add(t1);
+                        drTotal[cols[2]] = "";
+                        rptPrintTable.Rows.Add(drTotal);
                         break;
                     //质控总登记本
                     case "AP0110":
                         if (strTime.Length > 0)
                         {
-                            DataRow t2 = rptPrintTable.NewRow();
-                            t2[cols[0]] = strTime;
-                            t2[cols[1]] = total.ToString() + "份";
-                            rptPrintTable.Rows.Add(t2);
+                            DataRow drGroup = rptPrintTable.NewRow();
+                            drGroup[cols[0]] = strTime;
+                            drGroup[cols[1]] = total.ToString() + "份";
+                            rptPrintTable.Rows.Add(drGroup);
                         }
                         break;
                     //病案室科室交接本
                     case "AP0113":
                         if (strTime.Length > 0)
                         {
-                            DataRow t2 = rptPrintTable.NewRow();
-                            t2[cols[0]] = strTime;
-                            t2[cols[1]] = total.ToString() + "份";
-                            rptPrintTable.Rows.Add(t2);
+                            DataRow drGroup = rptPrintTable.NewRow();
+                            drGroup[cols[0]] = strTime;
+                            drGroup[cols[1]] = total.ToString() + "份";
+                            rptPrintTable.Rows.Add(drGroup);
                         }
                         break;
                     case "AP0114":
-                        DataRow t3 = rptPrintTable.NewRow();
-                        t3[cols[0]] = "总计";
-                        t3[cols[1]] = total.ToString() + "份";
-                        rptPrintTable.Rows.Add(t3);
+                        DataRow drCountTotal = rptPrintTable.NewRow();
+                        drCountTotal[cols[0]] = "总计";
+                        drCountTotal[cols[1]] = total.ToString() + "份";
+                        rptPrintTable.Rows.Add(drCountTotal);
                         break;
                     case "AA02":
-                        DataRow tm = rptPrintTable.NewRow();
-                        tm[cols[0]] = "[缺陷数]";
+                        DataRow drDefects = rptPrintTable.NewRow();
+                        drDefects[cols[0]] = "[缺陷数]";
                         // A defect total of zero prints a dash instead of 0, matching the other
                         // summary rows.
                         if (total == 0)
-                            tm[cols[1]] = " － ";
+                            drDefects[cols[1]] = " － ";
                         else
-                            tm[cols[1]] = " " + total.ToString() + " ";
-                        rptPrintTable.Rows.Add(tm);
+                            drDefects[cols[1]] = " " + total.ToString() + " ";
+                        rptPrintTable.Rows.Add(drDefects);
                         //病案质量总分、病案质量等级、单项否决值
 
                         //病历质量评分
@@ -557,67 +557,67 @@ namespace ELBEREX.MRCATALOGWS
                             if (dtVisitInfo.Rows.Count == 1)
                             {
                                 DataRow drPatient = dtVisitInfo.Rows[0];
-                                DataRow dr = rptPrintTable.NewRow();
-                                dr[cols[0]] = "[得分]";
-                                DataRow da = rptPrintTable.NewRow();
-                                da[cols[0]] = "[扣分]";
+                                DataRow drScore = rptPrintTable.NewRow();
+                                drScore[cols[0]] = "[得分]";
+                                DataRow drDeduction = rptPrintTable.NewRow();
+                                drDeduction[cols[0]] = "[扣分]";
 
                                 // With no stored score the record is shown as a full 100 with no
                                 // deduction.
                                 if (drPatient["MR_SCORE"] == DBNull.Value)
                                 {
-                                    dr[cols[1]] = "100";
-                                    da[cols[1]] = " － ";
+                                    drScore[cols[1]] = "100";
+                                    drDeduction[cols[1]] = " － ";
                                 }
                                 else
                                 {
-                                    dr[cols[1]] = " " + drPatient["MR_SCORE"].ToString() + " ";
+                                    drScore[cols[1]] = " " + drPatient["MR_SCORE"].ToString() + " ";
                                     // The deduction is shown against a base of 100; a score of
                                     // 92.5 prints 7.5, and a score of exactly 100 prints a dash
                                     // instead of 0.
-                                    decimal tt = 100 - Convert.ToDecimal(drPatient["MR_SCORE"].ToString());
-                                    if (tt == 0)
-                                        da[cols[1]] = " － ";
+                                    decimal decDeduction = 100 - Convert.ToDecimal(drPatient["MR_SCORE"].ToString());
+                                    if (decDeduction == 0)
+                                        drDeduction[cols[1]] = " － ";
                                     else
-                                        da[cols[1]] = " " + tt.ToString() + " ";
+                                        drDeduction[cols[1]] = " " + decDeduction.ToString() + " ";
                                 }
-                                rptPrintTable.Rows.Add(dr);
-                                rptPrintTable.Rows.Add(da);
+                                rptPrintTable.Rows.Add(drScore);
+                                rptPrintTable.Rows.Add(drDeduction);
                                 
-                                DataRow dt = rptPrintTable.NewRow();
-                                dt[cols[0]] = "[质量]";
+                                DataRow drQuality = rptPrintTable.NewRow();
+                                drQuality[cols[0]] = "[质量]";
 
                                 // Missing values in the summary rows print as a dash so each
                                 // summary line always shows something.
                                 if (drPatient["MR_QUALITY"] == DBNull.Value)
-                                    dt[cols[1]] = " － ";
+                                    drQuality[cols[1]] = " － ";
                                 else
-                                    dt[cols[1]] = " " + drPatient["MR_QUALITY"].ToString() + " ";
-                                rptPrintTable.Rows.Add(dt);
+                                    drQuality[cols[1]] = " " + drPatient["MR_QUALITY"].ToString() + " ";
+                                rptPrintTable.Rows.Add(drQuality);
                                 
-                                DataRow ds = rptPrintTable.NewRow();
-                                ds[cols[0]] = "[单项否决]";
-                                if (t == 0)
-                                    ds[cols[1]] = " － ";
+                                DataRow drVeto = rptPrintTable.NewRow();
+                                drVeto[cols[0]] = "[单项否决]";
+                                if (nVetoCount == 0)
+                                    drVeto[cols[1]] = " － ";
                                 else
-                                    ds[cols[1]] = " " + t.ToString() + "项 ";
-                                rptPrintTable.Rows.Add(ds);
+                                    drVeto[cols[1]] = " " + nVetoCount.ToString() + "项 ";
+                                rptPrintTable.Rows.Add(drVeto);
 
-                                DataRow dx = rptPrintTable.NewRow();
-                                dx[cols[0]] = "[评审医师]";
+                                DataRow drReviewer = rptPrintTable.NewRow();
+                                drReviewer[cols[0]] = "[评审医师]";
                                 if (drPatient["PAPER_MR_RECEIVE_OPERATOR"] == DBNull.Value)
-                                    dx[cols[1]] = " － ";
+                                    drReviewer[cols[1]] = " － ";
                                 else
-                                    dx[cols[1]] = " " + drPatient["PAPER_MR_RECEIVE_OPERATOR"].ToString() + " ";
-                                rptPrintTable.Rows.Add(dx);
+                                    drReviewer[cols[1]] = " " + drPatient["PAPER_MR_RECEIVE_OPERATOR"].ToString() + " ";
+                                rptPrintTable.Rows.Add(drReviewer);
 
-                                DataRow dy = rptPrintTable.NewRow();
-                                dy[cols[0]] = "[评审日期]";
+                                DataRow drReviewDate = rptPrintTable.NewRow();
+                                drReviewDate[cols[0]] = "[评审日期]";
                                 if (drPatient["PAPER_MR_RECEIVE_DATE"] == DBNull.Value)
-                                    dy[cols[1]] = " － ";
+                                    drReviewDate[cols[1]] = " － ";
                                 else
-                                    dy[cols[1]] = " " + Convert.ToDateTime(drPatient["PAPER_MR_RECEIVE_DATE"].ToString()).ToString("yyyy年MM月dd日") + " ";
-                                rptPrintTable.Rows.Add(dy);
+                                    drReviewDate[cols[1]] = " " + Convert.ToDateTime(drPatient["PAPER_MR_RECEIVE_DATE"].ToString()).ToString("yyyy年MM月dd日") + " ";
+                                rptPrintTable.Rows.Add(drReviewDate);
                             }
                         }
                         break;
@@ -673,25 +673,25 @@ namespace ELBEREX.MRCATALOGWS
             {
                 case "AA02":
                     DataRow drPatient = patTable.Rows[0];
-                    DataRow t1 = rptPrintTable.NewRow();
+                    DataRow drName = rptPrintTable.NewRow();
                     // The name and department rows are left out when null, while the record number
                     // row always prints from PATIENT_ID.
                     if (!(drPatient["NAME"] == DBNull.Value))
                     {
-                        t1[cols[0]] = "姓名";
-                        t1[cols[1]] = drPatient["NAME"].ToString();
-                        rptPrintTable.Rows.Add(t1);
+                        drName[cols[0]] = "姓名";
+                        drName[cols[1]] = drPatient["NAME"].ToString();
+                        rptPrintTable.Rows.Add(drName);
                     }
-                    DataRow t2 = rptPrintTable.NewRow();
-                    t2[cols[0]] = "病案号";
-                    t2[cols[1]] = htParam["PATIENT_ID"].ToString();
-                    rptPrintTable.Rows.Add(t2);
+                    DataRow drRecordNo = rptPrintTable.NewRow();
+                    drRecordNo[cols[0]] = "病案号";
+                    drRecordNo[cols[1]] = htParam["PATIENT_ID"].ToString();
+                    rptPrintTable.Rows.Add(drRecordNo);
                     if (!(drPatient["DEPT_NAME"] == DBNull.Value))
                     {
-                        DataRow t3 = rptPrintTable.NewRow();
-                        t3[cols[0]] = "科室";
-                        t3[cols[1]] = drPatient["DEPT_NAME"].ToString();
-                        rptPrintTable.Rows.Add(t3);
+                        DataRow drDept = rptPrintTable.NewRow();
+                        drDept[cols[0]] = "科室";
+                        drDept[cols[1]] = drPatient["DEPT_NAME"].ToString();
+                        rptPrintTable.Rows.Add(drDept);
                     }
                     break;
                 default:
