@@ -36,7 +36,7 @@ namespace ELBEREX.MRCATALOGWS
             // in this window are reloaded from storage.
             FillDeptUser();
             FillDeptDoctor();
-            FillDeptNusrse();
+            FillDeptNurse();
 
         }
 
@@ -88,7 +88,7 @@ namespace ELBEREX.MRCATALOGWS
             }
         }
 
-        private void FillDeptNusrse()
+        private void FillDeptNurse()
         {
             lstvDeptNurse.Items.Clear();
             if (txtDept.Tag.ToString().Length < 1) return;
