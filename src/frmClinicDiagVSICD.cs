@@ -259,26 +259,25 @@ namespace ELBEREX.MRCATALOGWS
                 {
                     string strSql = "";
                     int added = 0;
-                    int modifed = 0;
-                    string errText;
-                    string[] row;
+                    int modified = 0;
+                    string[] strParts;
                     foreach (DataRow drow in dtClinicDiag.Rows)
                     {
                         if (drow["ISEDITED"].ToString() != "1")
                             continue;
                         if (drow["ISNEW"].ToString().Trim() == "1")
                         {
-                            row = new string[] { "insert into emr_clinic_diagnosis (CLINIC_DIAGNOSIS_NAME,DIAGNOSIS_CODE,INPUT_CODE) values ('", SqlText(drow["CLINIC_DIAGNOSIS_NAME"].ToString().Trim()), "','", SqlText(drow["DIAGNOSIS_CODE"].ToString().Trim()), "','", SqlText(drow["INPUT_CODE"].ToString().Trim()), "')" };
-                            strSql = string.Concat(row);
+                            strParts = new string[] { "insert into emr_clinic_diagnosis (CLINIC_DIAGNOSIS_NAME,DIAGNOSIS_CODE,INPUT_CODE) values ('", SqlText(drow["CLINIC_DIAGNOSIS_NAME"].ToString().Trim()), "','", SqlText(drow["DIAGNOSIS_CODE"].ToString().Trim()), "','", SqlText(drow["INPUT_CODE"].ToString().Trim()), "')" };
+                            strSql = string.Concat(strParts);
                             added++;
                         }
                         else if (drow["ISNEW"].ToString().Trim() == "0")
                         {
                             // The key uses the untrimmed stored code and original name, so it
                             // matches the values exactly as they were loaded.
-                            row = new string[] { "update emr_clinic_diagnosis set CLINIC_DIAGNOSIS_NAME = '", SqlText(drow["CLINIC_DIAGNOSIS_NAME"].ToString().Trim()), "',INPUT_CODE = '", SqlText(drow["INPUT_CODE"].ToString().Trim()), "' where DIAGNOSIS_CODE = '", SqlText(drow["DIAGNOSIS_CODE"].ToString()), "' and CLINIC_DIAGNOSIS_NAME = '", SqlText(drow["ORIGINAL_CLINIC_DIAGNOSIS_NAME"].ToString()), "'" };
-                            strSql = string.Concat(row);
-                            modifed++;
+                            strParts = new string[] { "update emr_clinic_diagnosis set CLINIC_DIAGNOSIS_NAME = '", SqlText(drow["CLINIC_DIAGNOSIS_NAME"].ToString().Trim()), "',INPUT_CODE = '", SqlText(drow["INPUT_CODE"].ToString().Trim()), "' where DIAGNOSIS_CODE = '", SqlText(drow["DIAGNOSIS_CODE"].ToString()), "' and CLINIC_DIAGNOSIS_NAME = '", SqlText(drow["ORIGINAL_CLINIC_DIAGNOSIS_NAME"].ToString()), "'" };
+                            strSql = string.Concat(strParts);
+                            modified++;
                         }
                         // Set before ExecuteSql, so when the statement throws, lastrow is the
                         // failing row and not the previous one.
@@ -299,7 +298,7 @@ namespace ELBEREX.MRCATALOGWS
                     }
                     this.m_EditedCount = 0;
                     this.m_IsDataChanged = false;
-                    this.labelControlInfo.Text = string.Concat(new object[] { "保存更新成功. [添加新映射", added, "条；更新临床诊断", modifed, "条]" });
+                    this.labelControlInfo.Text = string.Concat(new object[] { "保存更新成功. [添加新映射", added, "条；更新临床诊断", modified, "条]" });
                     // Reloading puts the stored values back in the grid and turns ISNEW/ISEDITED
                     // back to 0. This keeps later saves from repeating these statements.
                     LoadClinicDiagData(this.lblCtrlICDCode.Text);
@@ -314,8 +313,8 @@ namespace ELBEREX.MRCATALOGWS
                     // The message is then replaced with one that names the row.
                     if (exp.Message.ToUpper().Contains("PRIMARY KEY"))
                     {
-                        string[] row = new string[] { "已经存在该记录，请检查输入的诊断名称![诊断名称：", lastrow["CLINIC_DIAGNOSIS_NAME"].ToString(), "],[ICD编码：", lastrow["DIAGNOSIS_CODE"].ToString(), "]" };
-                        errText = string.Concat(row);
+                        string[] strParts = new string[] { "已经存在该记录，请检查输入的诊断名称![诊断名称：", lastrow["CLINIC_DIAGNOSIS_NAME"].ToString(), "],[ICD编码：", lastrow["DIAGNOSIS_CODE"].ToString(), "]" };
+                        errText = string.Concat(strParts);
                         this.labelControlInfo.Text = errText;
                     }
                     MessageBox.Show(errText, "保存临床诊断异常");
@@ -353,8 +352,8 @@ namespace ELBEREX.MRCATALOGWS
                     return;
                 }
                 string showInfo, strSql;
-                string[] row = new string[] { "[诊断名称：", drow["CLINIC_DIAGNOSIS_NAME"].ToString(), "],[ICD编码：", drow["DIAGNOSIS_CODE"].ToString(), "]" };
-                showInfo = string.Concat(row);
+                string[] strParts = new string[] { "[诊断名称：", drow["CLINIC_DIAGNOSIS_NAME"].ToString(), "],[ICD编码：", drow["DIAGNOSIS_CODE"].ToString(), "]" };
+                showInfo = string.Concat(strParts);
 
                 if (MessageBox.Show("您确定要删除记录：\n" + showInfo + "吗？", "临床诊断数据删除提示", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == System.Windows.Forms.DialogResult.No)
                 {
@@ -362,8 +361,8 @@ namespace ELBEREX.MRCATALOGWS
                 }
                 // Uses ORIGINAL_CLINIC_DIAGNOSIS_NAME so the stored row is still found if its name
                 // was edited but not yet saved.
-                row = new string[] { "delete from emr_clinic_diagnosis where DIAGNOSIS_CODE = '", SqlText(drow["DIAGNOSIS_CODE"].ToString()), "' and CLINIC_DIAGNOSIS_NAME = '", SqlText(drow["ORIGINAL_CLINIC_DIAGNOSIS_NAME"].ToString()), "'" };
-                strSql = string.Concat(row);
+                strParts = new string[] { "delete from emr_clinic_diagnosis where DIAGNOSIS_CODE = '", SqlText(drow["DIAGNOSIS_CODE"].ToString()), "' and CLINIC_DIAGNOSIS_NAME = '", SqlText(drow["ORIGINAL_CLINIC_DIAGNOSIS_NAME"].ToString()), "'" };
+                strSql = string.Concat(strParts);
                 DALUse.ExecuteSql(strSql);
                 if (drow["ISEDITED"].ToString() == "1")
                 {
