@@ -655,11 +655,10 @@ namespace ELBEREX.MRCATALOGWS
                 if (dtDocClinicDiag == null)
                     return;
                 string strSql = string.Empty;
-                string strUpDateSql = string.Empty; int rows = 0;
+                string strUpDateSql = string.Empty; int rowIndex = 0;
                 //判断确认诊断是否选择了
-                foreach (object obj in dtDocClinicDiag.Rows)
+                foreach (DataRow row in dtDocClinicDiag.Rows)
                 {
-                    DataRow row = (DataRow)obj;
 
                     // The check editor stores decimal 1 or 0 and the query starts every row at 1,
                     // so Convert.ToInt32 is used for the comparison.
@@ -676,36 +675,35 @@ namespace ELBEREX.MRCATALOGWS
 
                 List<DataRow> doneRows = new List<DataRow>();
                 List<DataRow> doneBasicRows = new List<DataRow>();
-                foreach (object obj in dtDocClinicDiag.Rows)
+                foreach (DataRow row in dtDocClinicDiag.Rows)
                 {
-                    DataRow row = (DataRow)obj;
                     // The basic copy is read by position, so both tables must keep the same row
                     // order and count until the loop ends.
-                    DataRow rowS = dtDocClinicDiag_Basic.Rows[rows];
+                    DataRow rowBasic = dtDocClinicDiag_Basic.Rows[rowIndex];
                     if (Convert.ToInt32(row["DIAG_VALIDATE"]) == 1)
                     {
                         if (row["DOC_DIAGNOSIS_NAME"] != System.DBNull.Value && row["DOC_DIAGNOSIS_CODE"] != System.DBNull.Value)
                         {
                             if (BlClinicDiag(row["DOC_DIAGNOSIS_NAME"].ToString(), row["DOC_DIAGNOSIS_CODE"].ToString()))
                             {
-                                strUpDateSql = @"update emr_doct_clinic_diagnosis set status=1 where clinic_diagnosis_name='" + SqlText(rowS["DOC_DIAGNOSIS_NAME"].ToString()) + "' ";
+                                strUpDateSql = @"update emr_doct_clinic_diagnosis set status=1 where clinic_diagnosis_name='" + SqlText(rowBasic["DOC_DIAGNOSIS_NAME"].ToString()) + "' ";
                                 strUpDateSql += " and diagnosis_code='" + SqlText(row["DOC_DIAGNOSIS_CODE"].ToString()) + "'";
                                 DALUse.ExecuteSql(strUpDateSql);
                             }
                             else
                             {
                                 strSql = @"insert into emr_clinic_diagnosis(clinic_diagnosis_name,diagnosis_code,input_code) values('" + SqlText(row["DOC_DIAGNOSIS_NAME"].ToString()) + "','" + SqlText(row["DOC_DIAGNOSIS_CODE"].ToString()) + "','" + SqlText(row["DOC_DIAGNOSIS_INPUT"].ToString()) + "')";
-                                strUpDateSql = @"update emr_doct_clinic_diagnosis set status=1 where clinic_diagnosis_name='" + SqlText(rowS["DOC_DIAGNOSIS_NAME"].ToString()) + "' ";
+                                strUpDateSql = @"update emr_doct_clinic_diagnosis set status=1 where clinic_diagnosis_name='" + SqlText(rowBasic["DOC_DIAGNOSIS_NAME"].ToString()) + "' ";
                                 strUpDateSql += " and diagnosis_code='" + SqlText(row["DOC_DIAGNOSIS_CODE"].ToString()) + "'";
                                 DALUse.ExecuteSql(strSql);
                                 DALUse.ExecuteSql(strUpDateSql);
                             }
 
                             doneRows.Add(row);
-                            doneBasicRows.Add(rowS);
+                            doneBasicRows.Add(rowBasic);
                         }
                     }
-                    rows++;
+                    rowIndex++;
                 }
                 // Rows are removed only after the loop, because removing them inside a foreach
                 // over the same collection would throw.
