@@ -760,8 +760,7 @@ namespace ELBEREX.MRCATALOGWS
             sql += " and b.visible=1";
             if(DALUse.GetCount(sql)>0)
             {
-                // Index 2 is xtraTabPage3, going by the order in which the tab pages were added.
-                this.xtraTabControl1.TabPages[2].PageVisible = true;
+                this.xtraTabPage3.PageVisible = true;
             }
         }
 
