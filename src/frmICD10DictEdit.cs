@@ -144,21 +144,21 @@ namespace ELBEREX.MRCATALOGWS
                 // A result of zero also covers an update that found no row, not just a duplicate.
                 if (DALUse.ExecuteSql(strSQL) > 0)
                 {
-                    String m_strSQL;
+                    String strLogSQL;
                     if (m_strCode.Length == 0)
                     {
                         // The whole statement is quoted again for storage. Already-doubled quotes
                         // become four, so the logged text reads back as the exact SQL that ran.
                         // oper_type is 1 for insert and 2 for update.
-                        m_strSQL = "insert into dict_operate_log(dict_type,oper_sql,oper_type,OPER_DATE,OPER_USER) values(" + strDictType + ",'" + strSQL.Replace("'", "''") + "',1," + DBCustomFunctionUse.ServerNowFunctionName() + ",'" + QuoteSql(EmrSysPubVar.getUserID()) + "')";
+                        strLogSQL = "insert into dict_operate_log(dict_type,oper_sql,oper_type,OPER_DATE,OPER_USER) values(" + strDictType + ",'" + strSQL.Replace("'", "''") + "',1," + DBCustomFunctionUse.ServerNowFunctionName() + ",'" + QuoteSql(EmrSysPubVar.getUserID()) + "')";
                     }
                     else
                     {
-                        m_strSQL = "insert into dict_operate_log(dict_type,oper_sql,oper_type,OPER_DATE,OPER_USER) values(" + strDictType + ",'" + strSQL.Replace("'", "''") + "',2," + DBCustomFunctionUse.ServerNowFunctionName() + ",'" + QuoteSql(EmrSysPubVar.getUserID()) + "')";
+                        strLogSQL = "insert into dict_operate_log(dict_type,oper_sql,oper_type,OPER_DATE,OPER_USER) values(" + strDictType + ",'" + strSQL.Replace("'", "''") + "',2," + DBCustomFunctionUse.ServerNowFunctionName() + ",'" + QuoteSql(EmrSysPubVar.getUserID()) + "')";
                     }
                     // Runs separately from the change above. If it throws, the dictionary change
                     // stays but the dialog shows the failure message and stays open.
-                    DALUse.ExecuteSql(m_strSQL);
+                    DALUse.ExecuteSql(strLogSQL);
                     DialogResult = DialogResult.OK;
                     Close();
                 }
