@@ -44,7 +44,7 @@ namespace ELBEREX.MRCATALOGWS
         {
             if (this.dgvICD10.SelectedRows.Count > 0)
             {
-                string str;
+                string strSQL;
                 DataGridViewRow row = this.dgvICD10.SelectedRows[0];
                 // An empty indicator counts as non-standard; any value above zero blocks deletion.
                 // A non-numeric value would make Convert.ToInt32 throw.
@@ -62,14 +62,14 @@ namespace ELBEREX.MRCATALOGWS
                     string name = row.Cells["OPERATION_NAME"].Value.ToString();
                     // Deletes by code and name together, so only the exact pair is removed even if
                     // a code is shared. Quotes are doubled to keep values inside the SQL literals.
-                    str = "DELETE FROM OPERATION_DICT WHERE OPERATION_CODE='" + code.Replace("'", "''") + "' AND OPERATION_NAME='" + name.Replace("'", "''") + "'";
-                    if (DALUse.ExecuteSql(str) > 0)
+                    strSQL = "DELETE FROM OPERATION_DICT WHERE OPERATION_CODE='" + code.Replace("'", "''") + "' AND OPERATION_NAME='" + name.Replace("'", "''") + "'";
+                    if (DALUse.ExecuteSql(strSQL) > 0)
                     {
                         // The log stores the delete statement itself as a string literal, so its
                         // quotes are doubled a second time. Logging runs only when a row was
                         // actually deleted.
-                        string sql = "insert into dict_operate_log(dict_type,oper_sql,oper_type,OPER_DATE,OPER_USER) values(1,'" + str.Replace("'", "''") + "',0," + DBCustomFunctionUse.ServerNowFunctionName() + ",'" + EmrSysPubVar.getUserID().Replace("'", "''") + "')";
-                        DALUse.ExecuteSql(sql);
+                        string strLogSQL = "insert into dict_operate_log(dict_type,oper_sql,oper_type,OPER_DATE,OPER_USER) values(1,'" + strSQL.Replace("'", "''") + "',0," + DBCustomFunctionUse.ServerNowFunctionName() + ",'" + EmrSysPubVar.getUserID().Replace("'", "''") + "')";
+                        DALUse.ExecuteSql(strLogSQL);
                         // Reload from the database, then reapply the current search so the filter
                         // survives the new table.
                         this.fillRecord();
@@ -156,15 +156,15 @@ namespace ELBEREX.MRCATALOGWS
 
         private void fillRecord()
         {
-            DataSet set = new DataSet();
+            DataSet ds = new DataSet();
             string sql = "SELECT  * FROM OPERATION_DICT";
             sql = sql + "  ORDER BY OPERATION_CODE,OPERATION_NAME ";
-            set = DALUse.Query(sql);
-            if (set.Tables.Count > 0)
+            ds = DALUse.Query(sql);
+            if (ds.Tables.Count > 0)
             {
                 // A new DataTable replaces the old one, so any previous RowFilter is lost until
                 // btnSearch_Click runs again.
-                this.objDataTableDict = set.Tables[0];
+                this.objDataTableDict = ds.Tables[0];
                 this.dgvICD10.DataSource = this.objDataTableDict.DefaultView;
                 // Shows the bare count, while a search shows it wrapped as "共N条".
                 this.lblTotal.Text = this.objDataTableDict.Rows.Count.ToString();
