@@ -78,13 +78,13 @@ namespace ELBEREX.MRCATALOGWS
             string strSql = "select MR_BACK_DATE_TIME FROM PAT_VISIT  ";
             strSql += "  WHERE PATIENT_ID='" + SqlText(m_strPatientID) + "' ";
             strSql += "  AND VISIT_ID=" + m_nVisitID.ToString();
-            object ob1 = DALUse.GetSingle(strSql);
-            if (ob1 != null)
+            object objBackDate = DALUse.GetSingle(strSql);
+            if (objBackDate != null)
             {
                 // A null column comes back as DBNull, whose text is empty, so the length test
                 // tells a set date from a missing one. When no row matches at all, the buttons
                 // keep their current state.
-                if (ob1.ToString().Length > 0)
+                if (objBackDate.ToString().Length > 0)
                 {
                     toolButton签收.Enabled = false;
                     toolButton签名.Enabled = true;
@@ -101,10 +101,10 @@ namespace ELBEREX.MRCATALOGWS
             strSql = "select CATALOG_DATE FROM PAT_VISIT  ";
             strSql += "  WHERE PATIENT_ID='" + SqlText(m_strPatientID) + "' ";
             strSql += "  AND VISIT_ID=" + m_nVisitID.ToString();
-            object ob2 = DALUse.GetSingle(strSql);
-            if (ob2 != null)
+            object objCatalogDate = DALUse.GetSingle(strSql);
+            if (objCatalogDate != null)
             {
-                if (ob2.ToString().Length > 0)
+                if (objCatalogDate.ToString().Length > 0)
                 {
                     toolButton签名.Enabled = false;
                     toolButton归档.Enabled = true;
@@ -120,15 +120,15 @@ namespace ELBEREX.MRCATALOGWS
             strSql = "select count(*) as totalcount from PAT_VISIT where PATIENT_ID='" + SqlText(m_strPatientID) + "' ";
             strSql += " and VISIT_ID=" + m_nVisitID.ToString();
             strSql += " and PAPER_MR_RECEIVE_DATE is not null";
-            object obj2 = DALUse.GetSingle(strSql);
-            if (obj2 != null)
+            object objArchivedCount = DALUse.GetSingle(strSql);
+            if (objArchivedCount != null)
             {
-                if (obj2.ToString().Length > 0)
+                if (objArchivedCount.ToString().Length > 0)
                 {
                     // count(*) always returns a value, so this branch is reached for any matching
                     // visit; a count above zero means the record is archived, and only cancelling
                     // stays available.
-                    if (Convert.ToInt32(obj2.ToString()) > 0)
+                    if (Convert.ToInt32(objArchivedCount.ToString()) > 0)
                     {
                         toolButton评分.Enabled = false;
                         toolButton归档.Enabled = false;
@@ -143,9 +143,9 @@ namespace ELBEREX.MRCATALOGWS
                         {
                             // In receive mode, archiving is only allowed once the coder has signed
                             // off, which is when CATALOG_DATE is set.
-                            if (ob2 != null)
+                            if (objCatalogDate != null)
                             {
-                                if (ob2.ToString().Length > 0)
+                                if (objCatalogDate.ToString().Length > 0)
                                 {
                                     toolButton归档.Enabled = true;
                                 }
@@ -422,15 +422,13 @@ namespace ELBEREX.MRCATALOGWS
 
         public DataSet getDiagnosisCode(string strPatientID, string strVisitID, string strDiagnosisType, string strDiagnosisNo)
         {
-            DataSet dataSet = new DataSet();
             // visit_id is compared as a quoted string here, unlike the numeric comparisons used on
             // PAT_VISIT.
             string strSql = "SELECT * FROM diagnostic_category a WHERE a.patient_id='" + SqlText(strPatientID) + "' AND visit_id='" + SqlText(strVisitID) + "' AND diagnosis_type='" + SqlText(strDiagnosisType) + "' AND diagnosis_no='" + SqlText(strDiagnosisNo) + "'";
-            dataSet = DALUse.Query(strSql);
-            return dataSet;
+            return DALUse.Query(strSql);
         }
 
-        private void toolStripButton1_Click(object sender, EventArgs e)
+        private void toolButton签名_Click(object sender, EventArgs e)
         {
             string strSql = string.Empty;
             strSql = "select settingvalue from goal_setting_table where settingid='20100520W002'";
@@ -578,7 +576,7 @@ namespace ELBEREX.MRCATALOGWS
                 case Keys.F6: toolButton打印_Click(sender, e); break;
                 case Keys.F7: toolButton评分_Click(sender, e); break;
                 case Keys.F8: toolButton签收_Click(sender, e); break;
-                case Keys.F9: toolStripButton1_Click(sender, e); break;
+                case Keys.F9: toolButton签名_Click(sender, e); break;
                 case Keys.F10: toolButton归档_Click(sender, e); break;
                 case Keys.F11: toolButton评分打印_Click(sender, e); break;
                 // F12 asks for confirmation first; the button itself calls the handler without
@@ -774,14 +772,14 @@ namespace ELBEREX.MRCATALOGWS
             if (objSht != null) setLoad = Convert.ToInt32(objSht.ToString());
             if (setLoad > 0)
             {
-                strSql = "SELECT PATIENT_ID,VISIT_ID,DIAGNOSIS_TYPE,DIAGNOSIS_NO,'' as diagnosis_type_name,DIAGNOSIS_DESC,'' as code1,'' as code2,TREAT_RESULT,TREAT_DAYS,OPER_TREAT_INDICATOR,to_char(DIAGNOSIS_DATE,'yyyy-mm-dd') as DIAGNOSIS_DATE  FROM DIAGNOSIS WHERE PATIENT_ID='" + SqlText(strPatientID) + "' AND VISIT_ID=" + strVisitId.ToString();
+                strSql = "SELECT PATIENT_ID,VISIT_ID,DIAGNOSIS_TYPE,DIAGNOSIS_NO,'' as diagnosis_type_name,DIAGNOSIS_DESC,'' as code1,'' as code2,TREAT_RESULT,TREAT_DAYS,OPER_TREAT_INDICATOR,to_char(DIAGNOSIS_DATE,'yyyy-mm-dd') as DIAGNOSIS_DATE  FROM DIAGNOSIS WHERE PATIENT_ID='" + SqlText(strPatientID) + "' AND VISIT_ID=" + strVisitId;
                 strSql += " ORDER BY DIAGNOSIS_TYPE,DIAGNOSIS_NO";
                 DataTable mytable = DALUse.Query(strSql).Tables[0];
                 if (mytable.Rows.Count > 0)
                 {
                     foreach (DataRow dr in mytable.Rows)
                     {
-                        DataSet myDSDiagnose = getDiagnosisCode(strPatientID, strVisitId.ToString(), dr["diagnosis_type"].ToString(), dr["diagnosis_no"].ToString());
+                        DataSet myDSDiagnose = getDiagnosisCode(strPatientID, strVisitId, dr["diagnosis_type"].ToString(), dr["diagnosis_no"].ToString());
                         if (myDSDiagnose.Tables[0].Rows.Count < 1)
                         {
                             MessageBox.Show("首页诊断名为'" + dr["DIAGNOSIS_DESC"].ToString() + "'的编码为空，请编码，编码员签名失败!");
@@ -808,7 +806,7 @@ namespace ELBEREX.MRCATALOGWS
                 }
 
                 //提示手术编码
-                strSql = "select * from operation where patient_id='" + SqlText(strPatientID) + "' and visit_id=" + strVisitId.ToString();
+                strSql = "select * from operation where patient_id='" + SqlText(strPatientID) + "' and visit_id=" + strVisitId;
                 DataTable mytable1 = DALUse.Query(strSql).Tables[0];
                 if (mytable1.Rows.Count > 0)
                 {
@@ -834,7 +832,7 @@ namespace ELBEREX.MRCATALOGWS
                     }
                 }
             }
-            strSql = "UPDATE PAT_VISIT SET CATALOGER='" + SqlText(EmrSysCom.EmrSysPubVar.getOperator()) + "',CATALOG_DATE=" + DBCustomFunctionUse.ServerNowFunctionName() + " WHERE PATIENT_ID='" + SqlText(strPatientID) + "' AND VISIT_ID=" + strVisitId.ToString();
+            strSql = "UPDATE PAT_VISIT SET CATALOGER='" + SqlText(EmrSysCom.EmrSysPubVar.getOperator()) + "',CATALOG_DATE=" + DBCustomFunctionUse.ServerNowFunctionName() + " WHERE PATIENT_ID='" + SqlText(strPatientID) + "' AND VISIT_ID=" + strVisitId;
             try
             {
                 DALUse.ExecuteSql(strSql);
@@ -845,7 +843,7 @@ namespace ELBEREX.MRCATALOGWS
                 //归档写回HIS
                 try
                 {
-                    EmrSysWebservices.EmrSysWebservicesUse.myEmrToHis(strPatientID, strVisitId.ToString(), "1");
+                    EmrSysWebservices.EmrSysWebservicesUse.myEmrToHis(strPatientID, strVisitId, "1");
                 }
                 catch (Exception e1)
                 {
@@ -861,7 +859,7 @@ namespace ELBEREX.MRCATALOGWS
         }
         #endregion
 
-        #region 病案签收修改成保存后与病案归档同步最ocon新 DirectCommitMr 函数
+        #region 病案签收修改成保存后与病案归档同步最新 DirectCommitMr 函数
         /// <summary>
         ///  病案签收修改成保存后与病案归档同步最新 DirectCommitMr 函数
         /// </summary>
@@ -931,7 +929,7 @@ namespace ELBEREX.MRCATALOGWS
             string mysuper_doctor_id = "";
             string mybed_label = "";
             int mybed_no = 0;
-            bool bResed = false;
+            bool blMrOnline = false;
             strSqlMRCommit = "SELECT *";
             strSqlMRCommit += " FROM MR_ON_LINE";
             strSqlMRCommit = strSqlMRCommit + "  WHERE PATIENT_ID='" + SqlText(strPatientID) + "' ";
@@ -950,10 +948,10 @@ namespace ELBEREX.MRCATALOGWS
                     if (!(dr["SUPER_DOCTOR_ID"] is DBNull)) mysuper_doctor_id = dr["SUPER_DOCTOR_ID"].ToString();
                     if (!(dr["BED_LABEL"] is DBNull)) mybed_label = dr["BED_LABEL"].ToString();
                     if (!(dr["BED_NO"] is DBNull)) mybed_no = Convert.ToInt32(dr["BED_NO"].ToString());
-                    bResed = true;
+                    blMrOnline = true;
                 }
             }
-            if (bResed)
+            if (blMrOnline)
             {
                 string[] strCommit = new string[3];
                 //备份归档上报,删除在线质控表
@@ -1164,7 +1162,7 @@ namespace ELBEREX.MRCATALOGWS
             this.toolButton签名.Size = new Size(104, 33);
             this.toolButton签名.Text = "编码员签名[F9]";
             this.toolButton签名.TextImageRelation = TextImageRelation.ImageAboveText;
-            this.toolButton签名.Click += new EventHandler(this.toolStripButton1_Click);
+            this.toolButton签名.Click += new EventHandler(this.toolButton签名_Click);
             // 
             // toolButton归档
             // 
