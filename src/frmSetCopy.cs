@@ -38,10 +38,10 @@ namespace ELBEREX.MRCATALOGWS
         public string strCOPY_MAN = "";
         public string strdate = "";
         /// <summary>
-        /// ret is 0 until Load finishes and 1 afterwards. It controls whether a checkbox change
+        /// nLoaded is 0 until Load finishes and 1 afterwards. It controls whether a checkbox change
         /// stamps the operator and time.
         /// </summary>
-        public int ret = 0;//初始标识
+        public int nLoaded = 0;//初始标识
         public int rett = 0;
 
 		public frmSetCopy()
@@ -288,8 +288,8 @@ namespace ELBEREX.MRCATALOGWS
 
         private void frmSetCopy_Load(object sender, EventArgs e)
         {
-            strPATIENT_ID = EmrSysPubVar.getCurPatientID().ToString().Trim();
-            strVISIT_ID = EmrSysPubVar.getCurPatientVisitID().ToString().Trim();
+            strPATIENT_ID = EmrSysPubVar.getCurPatientID().Trim();
+            strVISIT_ID = EmrSysPubVar.getCurPatientVisitID().Trim();
             strCOPY_MAN = EmrSysPubVar.getOperator();
             // The "select all" option stamps this one timestamp, taken at load. A single tick
             // stamps the current time instead.
@@ -298,7 +298,7 @@ namespace ELBEREX.MRCATALOGWS
             // Setting the index here fires rgCheck_SelectedIndexChanged, which clears every row.
             // The flag is still 0 at that point, so the cell handler does not stamp anything.
             rgCheck.SelectedIndex = 1; //加载的时候是全部不选中的
-            ret = 1;
+            nLoaded = 1;
         }
 
         /// <summary>
@@ -357,13 +357,12 @@ namespace ELBEREX.MRCATALOGWS
             this.gvMR.CloseEditor();
             if (this.gvMR.RowCount > 0)
             {
-                int num2 = this.gvMR.RowCount;
                 //将EMR_MR_COPY表与MR_FILE_INDEX表都更新
-                string[] sSqlArr = new string[num2 * 2];
+                string[] sSqlArr = new string[this.gvMR.RowCount * 2];
                                   
                 int k = 0;
-                // The same tempID is written as SET_ID for every row inserted in this save.
-                int tempID = MRCatalogDAL.GetMaxID("EMR_MR_COPY", "SET_ID", "");
+                // The same SET_ID is written for every row inserted in this save.
+                int nSetID = MRCatalogDAL.GetMaxID("EMR_MR_COPY", "SET_ID", "");
                 for (int j = 0; j < this.gvMR.RowCount; j++)
                 {
                     k = 2 * j;
@@ -373,21 +372,21 @@ namespace ELBEREX.MRCATALOGWS
                     string Copy_man = this.gvMR.GetRowCellValue(j, "COPY_MAN").ToString().Trim();
                     string Copy_name = this.gvMR.GetRowCellValue(j, "COPY_NAME").ToString().Trim();
                     string mr_class = this.gvMR.GetRowCellValue(j, "MR_CLASS").ToString().Trim();
-                    string flag = this.gvMR.GetRowCellValue(j, "COPY_FLAG").ToString().Trim();
+                    string Copy_flag = this.gvMR.GetRowCellValue(j, "COPY_FLAG").ToString().Trim();
                     // A row is written as a copy record only when it has a time and its flag reads
                     // "1". Every other row takes the second branch.
-                    if (!((Set_time == "") || (flag != "1")))
+                    if (!((Set_time == "") || (Copy_flag != "1")))
                     {
                         sSqlArr[k] = "INSERT INTO EMR_MR_COPY VALUES('" + SqlText(mr_class) + "','" + SqlText(Copy_name) +
-                        "'," + flag + "," + DBCustomFunctionUse.ToDate(Set_time, false, false) + ",'" + SqlText(strPATIENT_ID) + "'," + strVISIT_ID + ",'" + SqlText(Copy_man) + "'," + tempID + ")";
+                        "'," + Copy_flag + "," + DBCustomFunctionUse.ToDate(Set_time, false, false) + ",'" + SqlText(strPATIENT_ID) + "'," + strVISIT_ID + ",'" + SqlText(Copy_man) + "'," + nSetID + ")";
 
-                        sSqlArr[k + 1] = "UPDATE MR_FILE_INDEX SET PHOTOCOPY=" + flag + " WHERE PATIENT_ID='" + SqlText(strPATIENT_ID) + "' and VISIT_ID=" + strVISIT_ID + "" +
+                        sSqlArr[k + 1] = "UPDATE MR_FILE_INDEX SET PHOTOCOPY=" + Copy_flag + " WHERE PATIENT_ID='" + SqlText(strPATIENT_ID) + "' and VISIT_ID=" + strVISIT_ID + "" +
                         "  and MR_CLASS='" + SqlText(mr_class) + "'";
                     }
                     else
                     {
                         sSqlArr[k] = "DELETE FROM EMR_MR_COPY WHERE PATIENT_ID='" + SqlText(strPATIENT_ID) + "' AND VISIT_ID=" + strVISIT_ID + "" + " and MR_CLASS='" + SqlText(mr_class) + "' and 1=2";
-                        sSqlArr[k + 1] = "UPDATE MR_FILE_INDEX SET PHOTOCOPY=" + flag + " WHERE PATIENT_ID='" + SqlText(strPATIENT_ID) + "' and VISIT_ID=" + strVISIT_ID + "" +
+                        sSqlArr[k + 1] = "UPDATE MR_FILE_INDEX SET PHOTOCOPY=" + Copy_flag + " WHERE PATIENT_ID='" + SqlText(strPATIENT_ID) + "' and VISIT_ID=" + strVISIT_ID + "" +
                                "  and MR_CLASS='" + SqlText(mr_class) + "' and 1=2";
                     }
                 }
@@ -494,9 +493,9 @@ namespace ELBEREX.MRCATALOGWS
         {
             if (this.gvMR.SelectedRowsCount > 0)
             {              
-                // ret stays 0 until Load has bound the grid and reset the radio group. This keeps
+                // nLoaded stays 0 until Load has bound the grid and reset the radio group. This keeps
                 // those setup writes from stamping an operator and time onto every row.
-                if (ret == 1)
+                if (nLoaded == 1)
                 {
                     if (e.Column.Caption == "复印标记")
                     {
@@ -505,9 +504,9 @@ namespace ELBEREX.MRCATALOGWS
                         // null.
                         if (e.Value.ToString() == "True")
                         {
-                            string UsID = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss").ToString();
+                            string strNow = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                             this.gvMR.SetRowCellValue(e.RowHandle, "COPY_MAN", strCOPY_MAN);
-                            this.gvMR.SetRowCellValue(e.RowHandle, "SET_TIME", UsID);
+                            this.gvMR.SetRowCellValue(e.RowHandle, "SET_TIME", strNow);
                         }
                         else
                         {
