@@ -57,8 +57,7 @@ namespace ELBEREX.MRCATALOGWS
 		/// <param name="e"></param>
 		private void frmMrReceive_Load(object sender, System.EventArgs e)
 		{
-			System.DateTime DT = EmrSysPubFunction.getServerNow();
-			this.dateTimePicker1.Value = Convert.ToDateTime(DT.ToString());
+			this.dateTimePicker1.Value = Convert.ToDateTime(EmrSysPubFunction.getServerNow().ToString());
 			this.dateTimePicker1.MaxDate = EmrSysPubFunction.getServerNow();
 			txtOperator.Text = EmrSysPubVar.getOperator();
 			
@@ -100,15 +99,13 @@ namespace ELBEREX.MRCATALOGWS
 		/// </summary>
 		public DataSet getDiagnosisCode(string strPatientID, string strVisitID, string strDiagnosisType, string strDiagnosisNo)
 		{
-			DataSet ds = new DataSet();
 			string strSQL;
             strSQL = "SELECT * FROM diagnostic_category a WHERE a.patient_id='"
 				+ (strPatientID ?? "").Replace("'", "''") + "' AND visit_id='"
 				+ (strVisitID ?? "").Replace("'", "''") + "' AND diagnosis_type='"
 				+ (strDiagnosisType ?? "").Replace("'", "''") + "' AND diagnosis_no='"
 				+ (strDiagnosisNo ?? "").Replace("'", "''") + "'";
-			ds = DALUse.Query(strSQL);
-			return ds;
+			return DALUse.Query(strSQL);
 		}
 		/// <summary>
 		/// 病案签收处理
@@ -183,7 +180,7 @@ namespace ELBEREX.MRCATALOGWS
 				{
 					foreach (DataRow Row in dtFirstpageBasic.Rows)
 					{
-						DataSet ds = getDiagnosisCode(strPatientID, strVisitID.ToString(), Row["diagnosis_type"].ToString(),
+						DataSet ds = getDiagnosisCode(strPatientID, strVisitID, Row["diagnosis_type"].ToString(),
 							Row["diagnosis_no"].ToString());
 						if (ds.Tables[0].Rows.Count < 1)
 						{
@@ -196,8 +193,8 @@ namespace ELBEREX.MRCATALOGWS
 								+ ds.Tables[0].Rows[0]["diagnosis_code"].ToString().Replace("'", "''") + "'";
 							int diag = 0;
 
-							object vSet = DALUse.GetSingle(sql);
-							if (vSet != null) diag = Convert.ToInt32(vSet.ToString());
+							object obj = DALUse.GetSingle(sql);
+							if (obj != null) diag = Convert.ToInt32(obj.ToString());
 							if (diag < 1)
 							{
 								MessageBox.Show("首页诊断名为'" + Row["DIAGNOSIS_DESC"].ToString() + "'的编码在编码库中不存在，请重新编码，签收失败!");
@@ -218,10 +215,10 @@ namespace ELBEREX.MRCATALOGWS
 				sql = sql + "  WHERE PATIENT_ID='" + strPatientID + "' ";
 				sql = sql + "  AND VISIT_ID=" + strVisitID;
 
-				object objstr = DALUse.GetSingle(sql);
-				if(objstr !=null)
+				object objBackDate = DALUse.GetSingle(sql);
+				if(objBackDate !=null)
 				{
-					if(objstr.ToString().Length > 0)
+					if(objBackDate.ToString().Length > 0)
 					{
 						MessageBox.Show("病案已经签收!");
 						this.txtInpNo.Text = "";
@@ -241,14 +238,14 @@ namespace ELBEREX.MRCATALOGWS
 				}
 			}
 
-			object objsqlbackdate = null;
+			object objFirstReceiveTime = null;
 			if (FIRSTISOK)
 			{
-				string sqlbackdate = "";
-				sqlbackdate = "select PAGER_MR_FIRSTRECEIVE_TIME  FROM PAT_VISIT  ";
-				sqlbackdate = sqlbackdate + "  WHERE PATIENT_ID='" + strPatientID + "' ";
-				sqlbackdate = sqlbackdate + "  AND VISIT_ID=" + strVisitID;
-				objsqlbackdate = DALUse.GetSingle(sqlbackdate);
+				string strSqlFirstReceive = "";
+				strSqlFirstReceive = "select PAGER_MR_FIRSTRECEIVE_TIME  FROM PAT_VISIT  ";
+				strSqlFirstReceive = strSqlFirstReceive + "  WHERE PATIENT_ID='" + strPatientID + "' ";
+				strSqlFirstReceive = strSqlFirstReceive + "  AND VISIT_ID=" + strVisitID;
+				objFirstReceiveTime = DALUse.GetSingle(strSqlFirstReceive);
 			}
 			
 			//根据出院日期判断签收日期
@@ -257,10 +254,10 @@ namespace ELBEREX.MRCATALOGWS
 			sql = sql + "  WHERE PATIENT_ID='" + strPatientID + "' ";
 			sql = sql + "  AND VISIT_ID=" + strVisitID;
 
-			object objstr2=DALUse.GetSingle(sql);
+			object objDischargeDate=DALUse.GetSingle(sql);
 			// A visit without a discharge date (no row, or a NULL column) gets the message below.
-			if (objstr2 != null && objstr2 != DBNull.Value)
-			    dt = Convert.ToDateTime(objstr2.ToString());
+			if (objDischargeDate != null && objDischargeDate != DBNull.Value)
+			    dt = Convert.ToDateTime(objDischargeDate.ToString());
 			else
 			{
 				MessageBox.Show("没有出院日期不能接收,签收失败!");
@@ -281,7 +278,7 @@ namespace ELBEREX.MRCATALOGWS
 			string strUpdateSql = string.Empty;
 			strUpdateSql = " UPDATE  PAT_VISIT SET mr_doctor_part_status=3,mr_nurse_part_status=3,MR_BACK_MAN='" + txtOperator.Text.Replace("'", "''") + "',";			
 			// A first-receive time that is still NULL comes back as DBNull.
-			if ((objsqlbackdate == null || objsqlbackdate == DBNull.Value) && FIRSTISOK)
+			if ((objFirstReceiveTime == null || objFirstReceiveTime == DBNull.Value) && FIRSTISOK)
 			{
 				strUpdateSql = strUpdateSql + " PAGER_MR_FIRSTRECEIVE_TIME= to_date('" + strMrBackDateTime + "','YYYY-MM-DD HH24:MI:SS'), ";
 				strUpdateSql = strUpdateSql + " PAPER_MR_FIRSTOFFSET_DAYS= " + EmrSysPubFunction.GetBetweenDays(dt, dateTimePicker1.Value).ToString() + ",";
@@ -419,7 +416,7 @@ namespace ELBEREX.MRCATALOGWS
 
 		private void dateTimePicker1_ValueChanged(object sender, System.EventArgs e)
 		{
-			System.TimeSpan ts = Convert.ToDateTime(Convert.ToDateTime(this.dateTimePicker1.Value).ToShortDateString()) - Convert.ToDateTime(EmrSysPubFunction.getServerNow().ToShortDateString());
+			System.TimeSpan ts = Convert.ToDateTime(this.dateTimePicker1.Value.ToShortDateString()) - Convert.ToDateTime(EmrSysPubFunction.getServerNow().ToShortDateString());
 			if (ts.Days > 0)
 			{				
 				MessageBox.Show("签收日期不能大于当前日期!");
@@ -438,9 +435,8 @@ namespace ELBEREX.MRCATALOGWS
 		private void Mr_Rececive(string patient_id,string visit_id)
 		{
 			string	updataStr = string.Empty;
-			string	ServerNowFunctionName = DBCustomFunctionUse.ServerNowFunctionName();
 
-			updataStr = "UPDATE PAT_VISIT SET PAPER_MR_RECEIVE_DATE="+ ServerNowFunctionName+",PAPER_MR_RECEIVER='" + 
+			updataStr = "UPDATE PAT_VISIT SET PAPER_MR_RECEIVE_DATE="+ DBCustomFunctionUse.ServerNowFunctionName()+",PAPER_MR_RECEIVER='" + 
 				(EmrSysPubVar.getOperator() ?? "").Replace("'", "''") + "' WHERE PATIENT_ID='" + patient_id 
 				+ "' AND VISIT_ID="+ visit_id ;
 				
@@ -457,8 +453,8 @@ namespace ELBEREX.MRCATALOGWS
 					}
 					else if (EmrSysPubVar.getHospitalName().Trim() == "样本院区乙")
 					{
-						bool CtrlFlag = mMRCatalogDAL.EmrToHisXJ(patient_id, visit_id,"");
-						if (CtrlFlag)
+						bool blWriteBack = mMRCatalogDAL.EmrToHisXJ(patient_id, visit_id,"");
+						if (blWriteBack)
 						{
 							System.Windows.Forms.MessageBox.Show("写回成功!");
 						}
@@ -470,8 +466,8 @@ namespace ELBEREX.MRCATALOGWS
 					}
                     else if (EmrSysPubVar.getHospitalName().Trim() == "样本院区丙")
 					{
-						bool CtrlFlag = mMRCatalogDAL.EmrToHisNF(patient_id, visit_id,"");
-						if (CtrlFlag)
+						bool blWriteBack = mMRCatalogDAL.EmrToHisNF(patient_id, visit_id,"");
+						if (blWriteBack)
 						{
 							System.Windows.Forms.MessageBox.Show("写回成功!");
 						}
