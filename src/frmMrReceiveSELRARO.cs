@@ -98,11 +98,11 @@ namespace ELBEREX.MRCATALOGWS
             SQLStr = SQLStr + "  WHERE PATIENT_ID='" + strPatientID + "' ";
             SQLStr = SQLStr + "  AND VISIT_ID=" + strVisitId + "";
             
-             DateTime dateTime1;
+             DateTime dtDischarge;
              Object objdis = DALUse.GetSingle(SQLStr);
              // A visit without a discharge date (no row, or a NULL column) gets this message.
              if (objdis!=null && objdis!=DBNull.Value)
-              dateTime1 = Convert.ToDateTime(objdis.ToString());
+              dtDischarge = Convert.ToDateTime(objdis.ToString());
              else
               {
                   System.Windows.Forms.MessageBox.Show("没有出院日期不能接收,签收失败!");
@@ -114,7 +114,7 @@ namespace ELBEREX.MRCATALOGWS
             // Both dates are cut to whole days first, so a signing later on the discharge day is
             // still accepted. Example: discharged 05-10 18:00, signed 05-10 09:00, which gives
             // ts.Days = 0 and is allowed.
-            TimeSpan ts = Convert.ToDateTime(dateTime1.ToShortDateString()) - Convert.ToDateTime(dateTimePicker1.Value.ToShortDateString());
+            TimeSpan ts = Convert.ToDateTime(dtDischarge.ToShortDateString()) - Convert.ToDateTime(dateTimePicker1.Value.ToShortDateString());
 
            
             // Only a receipt date at least one calendar day before discharge is rejected. Equal
@@ -127,15 +127,15 @@ namespace ELBEREX.MRCATALOGWS
                  txtInpNo.Focus();
                  return false;
             }
-            string strSQL = string.Empty;
-            strSQL = " UPDATE  PAT_VISIT SET mr_doctor_part_status=3,mr_nurse_part_status=3,MR_BACK_MAN='" + SqlText(txtOperator.Text) + "',";
+            string strSignIn = string.Empty;
+            strSignIn = " UPDATE  PAT_VISIT SET mr_doctor_part_status=3,mr_nurse_part_status=3,MR_BACK_MAN='" + SqlText(txtOperator.Text) + "',";
             // The stored receipt time comes from the picker text at minute precision, while the
             // offset uses the picker's full Value.
-            strSQL=strSQL+" MR_BACK_DATE_TIME= " + DBCustomFunctionUse.ToDate(strMrBackDateTime,false,false) + ", ";
-            strSQL=strSQL+" PAPER_MR_RECEIVE_OPER_DATE=" + DBCustomFunctionUse.ServerNowFunctionName() + ", ";
-            strSQL=strSQL+" PAPER_MR_RETURNER= '" + SqlText(txtReturner.Text) + "',";
-            strSQL=strSQL+" PAPER_MR_OFFSET_DAYS= " + EmrSysPubFunction.GetBetweenDays(dateTime1,dateTimePicker1.Value) + "";
-            strSQL = strSQL + " WHERE PATIENT_ID='" + strPatientID + "' AND VISIT_ID=" + strVisitId + "";
+            strSignIn=strSignIn+" MR_BACK_DATE_TIME= " + DBCustomFunctionUse.ToDate(strMrBackDateTime,false,false) + ", ";
+            strSignIn=strSignIn+" PAPER_MR_RECEIVE_OPER_DATE=" + DBCustomFunctionUse.ServerNowFunctionName() + ", ";
+            strSignIn=strSignIn+" PAPER_MR_RETURNER= '" + SqlText(txtReturner.Text) + "',";
+            strSignIn=strSignIn+" PAPER_MR_OFFSET_DAYS= " + EmrSysPubFunction.GetBetweenDays(dtDischarge,dateTimePicker1.Value) + "";
+            strSignIn = strSignIn + " WHERE PATIENT_ID='" + strPatientID + "' AND VISIT_ID=" + strVisitId + "";
             // The update runs below, in the transaction of the online record when there is one.
             System.Data.DataTable dataTable1 = new System.Data.DataTable();
             System.Data.DataSet ds1 = new System.Data.DataSet();
@@ -186,12 +186,12 @@ namespace ELBEREX.MRCATALOGWS
                 string strCommitInsert = SQLStr;
                 strsql[0] = "Delete From mr_on_line " ;
                 strsql[0] = strsql[0] + "Where Patient_id ='" + strPatientID + "' and ";
-                strsql[0] = strsql[0] + " Visit_id =" + (strVisitId ) ;
+                strsql[0] = strsql[0] + " Visit_id =" + strVisitId;
 
                 strsql[1] = "update mr_index Set ";
                 strsql[1] = strsql[1] + "mr_status='C' " ;
                 strsql[1] = strsql[1] + "Where Patient_id ='" + strPatientID + "' and ";
-                strsql[1] = strsql[1] + " Visit_id =" + (strVisitId ) ;
+                strsql[1] = strsql[1] + " Visit_id =" + strVisitId;
 
                 // REQUEST_DOCTOR_ID is always written, even as '', so the SET list never ends on a
                 // dangling comma. The other doctor and bed-label fields are kept unchanged when
@@ -214,13 +214,13 @@ namespace ELBEREX.MRCATALOGWS
 
                 // The receipt update, the commit copy, the online delete, the mr_index status 'C'
                 // and the doctor and bed copy-back commit or fail together.
-                if (DALUse.ExecuteSqlTran(new string[] { strSQL, strCommitDelete, strCommitInsert, strsql[0], strsql[1], strsql[2] })) return true;
+                if (DALUse.ExecuteSqlTran(new string[] { strSignIn, strCommitDelete, strCommitInsert, strsql[0], strsql[1], strsql[2] })) return true;
                 System.Windows.Forms.MessageBox.Show("签收失败!");
                 return false;
             }
             // Only a negative result stops the process. An update that matches zero rows still
             // counts as signed.
-            return DALUse.ExecuteSql(strSQL) >= 0;
+            return DALUse.ExecuteSql(strSignIn) >= 0;
         }
 
         private void txtInpNo_KeyDown(object sender, KeyEventArgs e)
