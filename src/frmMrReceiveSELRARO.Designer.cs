@@ -36,7 +36,7 @@ namespace ELBEREX.MRCATALOGWS
         /// </summary>
         private void InitializeComponent()
         {
-            this.txtInpNo = new System.Windows.Forms.TextBox();
+            this.txtPatId = new System.Windows.Forms.TextBox();
             this.txtReturner = new System.Windows.Forms.TextBox();
             this.label3 = new System.Windows.Forms.Label();
             this.label6 = new System.Windows.Forms.Label();
@@ -50,13 +50,13 @@ namespace ELBEREX.MRCATALOGWS
             this.txtVisitId = new System.Windows.Forms.TextBox();
             this.SuspendLayout();
             // 
-            // txtInpNo
+            // txtPatId
             // 
-            this.txtInpNo.Location = new System.Drawing.Point(187, 82);
-            this.txtInpNo.Name = "txtInpNo";
-            this.txtInpNo.Size = new System.Drawing.Size(133, 21);
-            this.txtInpNo.TabIndex = 0;
-            this.txtInpNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtInpNo_KeyDown);
+            this.txtPatId.Location = new System.Drawing.Point(187, 82);
+            this.txtPatId.Name = "txtPatId";
+            this.txtPatId.Size = new System.Drawing.Size(133, 21);
+            this.txtPatId.TabIndex = 0;
+            this.txtPatId.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtPatId_KeyDown);
             // 
             // txtReturner
             // 
@@ -161,7 +161,7 @@ namespace ELBEREX.MRCATALOGWS
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(352, 231);
             this.Controls.Add(this.txtVisitId);
-            this.Controls.Add(this.txtInpNo);
+            this.Controls.Add(this.txtPatId);
             this.Controls.Add(this.label4);
             this.Controls.Add(this.txtReturner);
             this.Controls.Add(this.label3);
@@ -182,7 +182,7 @@ namespace ELBEREX.MRCATALOGWS
             this.ResumeLayout(false);
             this.PerformLayout();
         }
-        private System.Windows.Forms.TextBox txtInpNo;
+        private System.Windows.Forms.TextBox txtPatId;
         private System.Windows.Forms.TextBox txtReturner;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Label label6;

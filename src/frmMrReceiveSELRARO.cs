@@ -25,10 +25,10 @@ namespace ELBEREX.MRCATALOGWS
 
         private void btnSign_Click(object sender, EventArgs e)
         {
-            if (txtInpNo.Text.Trim() == "")
+            if (txtPatId.Text.Trim() == "")
             {
                 MessageBox.Show("病人ID不能为空,请填写病人ID,再签收！");
-                txtInpNo.Focus();
+                txtPatId.Focus();
                 return;
             }
 
@@ -39,11 +39,11 @@ namespace ELBEREX.MRCATALOGWS
                 return;
             }
             // The visit ID is passed untrimmed. int.TryParse still accepts surrounding whitespace.
-            if (UpdateCommitMr(txtInpNo.Text.Trim(), txtVisitId.Text, dateTimePicker1.Text))
+            if (UpdateCommitMr(txtPatId.Text.Trim(), txtVisitId.Text, dateTimePicker1.Text))
             {
-                  txtInpNo.Text = ""; 
+                  txtPatId.Text = ""; 
                   txtVisitId.Text = ""; 
-                  txtInpNo.Focus();
+                  txtPatId.Focus();
             }
             
         }
@@ -88,9 +88,9 @@ namespace ELBEREX.MRCATALOGWS
                 if (objmedbackdate.ToString().Length > 0)
                 {
                     System.Windows.Forms.MessageBox.Show("病案已经签收!");
-                    txtInpNo.Text = "";
+                    txtPatId.Text = "";
                     txtVisitId.Text = "";
-                    txtInpNo.Focus();
+                    txtPatId.Focus();
                     return false;
                 }
             }
@@ -106,9 +106,9 @@ namespace ELBEREX.MRCATALOGWS
              else
               {
                   System.Windows.Forms.MessageBox.Show("没有出院日期不能接收,签收失败!");
-                  txtInpNo.Text = "";
+                  txtPatId.Text = "";
                   txtVisitId.Text = "";
-                  txtInpNo.Focus();
+                  txtPatId.Focus();
                   return false;
               }
             // Both dates are cut to whole days first, so a signing later on the discharge day is
@@ -122,9 +122,9 @@ namespace ELBEREX.MRCATALOGWS
             if (ts.Days > 0)
             {
                  System.Windows.Forms.MessageBox.Show("签收日期不能小于出院日期，不能完成接收!");
-                 txtInpNo.Text = "";
+                 txtPatId.Text = "";
                  txtVisitId.Text = "";
-                 txtInpNo.Focus();
+                 txtPatId.Focus();
                  return false;
             }
             string strSignIn = string.Empty;
@@ -223,18 +223,18 @@ namespace ELBEREX.MRCATALOGWS
             return DALUse.ExecuteSql(strSignIn) >= 0;
         }
 
-        private void txtInpNo_KeyDown(object sender, KeyEventArgs e)
+        private void txtPatId_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Enter)
             {
                 // A scanned "patient-visit" value such as "123-2" is split at the first '-' into
                 // patient "123" and visit "2", then signed at once. Input without a '-' only waits
                 // for the sign button.
-                if (txtInpNo.Text.IndexOf("-") > -1)
+                if (txtPatId.Text.IndexOf("-") > -1)
                 {
-                   string  sinpno = txtInpNo.Text;
-                   txtInpNo.Text = sinpno.Substring(0, sinpno.IndexOf("-"));
-                   txtVisitId.Text = sinpno.Substring(sinpno.IndexOf("-") + 1, sinpno.Length - sinpno.IndexOf("-") - 1);
+                   string  strScanned = txtPatId.Text;
+                   txtPatId.Text = strScanned.Substring(0, strScanned.IndexOf("-"));
+                   txtVisitId.Text = strScanned.Substring(strScanned.IndexOf("-") + 1, strScanned.Length - strScanned.IndexOf("-") - 1);
                    this.btnSign_Click(sender, e);
                 }
             }
@@ -249,7 +249,7 @@ namespace ELBEREX.MRCATALOGWS
             // The receiver is the logged-in operator and the field is read-only. It is not cleared
             // after a signing.
             this.txtOperator.Text = EmrSysPubVar.getOperator();
-            this.txtInpNo.Focus();
+            this.txtPatId.Focus();
         }
     }
 }

@@ -49,7 +49,7 @@ namespace MRCATALOGWS.Tests
         {
             return Ui.Answer(() =>
             {
-                Box("txtInpNo").Text = patientId;
+                Box("txtPatId").Text = patientId;
                 Box("txtVisitId").Text = visitId;
                 Ui.Get<Button>(form, "btnSign").PerformClick();
             }, DialogResult.OK);
@@ -60,8 +60,8 @@ namespace MRCATALOGWS.Tests
         {
             return Ui.Answer(() =>
             {
-                Box("txtInpNo").Text = text;
-                Ui.Call(form, "txtInpNo_KeyDown", Box("txtInpNo"), new KeyEventArgs(Keys.Enter));
+                Box("txtPatId").Text = text;
+                Ui.Call(form, "txtPatId_KeyDown", Box("txtPatId"), new KeyEventArgs(Keys.Enter));
             }, DialogResult.OK);
         }
 
@@ -72,7 +72,7 @@ namespace MRCATALOGWS.Tests
             Assert.Equal("签收员", Box("txtOperator").Text);
             Ui.Run(() => Box("txtReturner").Text = "护士甲");
             Assert.Empty(Sign("RF_1", "1"));
-            Assert.Equal("", Box("txtInpNo").Text);
+            Assert.Equal("", Box("txtPatId").Text);
             Assert.Equal(1, DALUse.GetCount("select count(*) from pat_visit where patient_id = 'RF_1' and mr_back_date_time is not null"
                 + " and mr_back_man = '签收员' and paper_mr_returner = '护士甲' and paper_mr_offset_days = 1"
                 + " and mr_doctor_part_status = 3 and mr_nurse_part_status = 3 and request_doctor_id = 'DOC1' and bed_no = 5"));
