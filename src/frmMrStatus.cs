@@ -1062,10 +1062,10 @@ namespace ELBEREX.MRCATALOGWS
         {
             if (m_strPatientId.Trim().Length > 0)
             {
-                frmCatalogEMRView pat = new frmCatalogEMRView();
-                pat.setPatientInfo(this.m_strPatientId, Convert.ToInt32(this.txtVisitId.Text), this.txtName.Text);
-                pat.ShowDialog();
-                pat.Dispose();
+                frmCatalogEMRView frmView = new frmCatalogEMRView();
+                frmView.setPatientInfo(this.m_strPatientId, Convert.ToInt32(this.txtVisitId.Text), this.txtName.Text);
+                frmView.ShowDialog();
+                frmView.Dispose();
                 this.Close();
             }
             else
@@ -1128,8 +1128,8 @@ namespace ELBEREX.MRCATALOGWS
                 {
                     if (MessageBox.Show("确实要取消该患者的病历签收？", "提示：", MessageBoxButtons.OKCancel) == DialogResult.OK)
                     {
-                        string uid = EmrSysPubVar.getOperator().Trim();
-                        string dt = EmrSysPubFunction.getServerNow().ToString("yyyy-MM-dd HH:mm:ss");
+                        string strOperator = EmrSysPubVar.getOperator().Trim();
+                        string strNow = EmrSysPubFunction.getServerNow().ToString("yyyy-MM-dd HH:mm:ss");
 
                         string[] strSQLArr = new string[4];			            
                         string strUpdate = "";
@@ -1150,8 +1150,8 @@ namespace ELBEREX.MRCATALOGWS
                         string PAPER_MR_RECEIVER = dr["PAPER_MR_RECEIVER"].ToString().Trim();
                         string PAPER_MR_RECEIVE_DATE = dr["PAPER_MR_RECEIVE_DATE"].ToString().Trim();
                         strInsert = "insert into MR_CANCEL_LOG ";
-                        strInsert = strInsert + "VALUES('" + SqlText(PATIENT_ID) + "'," + VISIT_ID + "," + ELBEREX.EmrSysDAL.DBCustomFunctionUse.ToDate(dt, false, false) + ",";
-                        strInsert = strInsert + "'" + SqlText(uid) + "'," + ELBEREX.EmrSysDAL.DBCustomFunctionUse.ToDate(MR_BACK_DATE_TIME, false, false) + ",'" + SqlText(MR_BACK_MAN) + "',";
+                        strInsert = strInsert + "VALUES('" + SqlText(PATIENT_ID) + "'," + VISIT_ID + "," + ELBEREX.EmrSysDAL.DBCustomFunctionUse.ToDate(strNow, false, false) + ",";
+                        strInsert = strInsert + "'" + SqlText(strOperator) + "'," + ELBEREX.EmrSysDAL.DBCustomFunctionUse.ToDate(MR_BACK_DATE_TIME, false, false) + ",'" + SqlText(MR_BACK_MAN) + "',";
                         strInsert = strInsert + "'" + SqlText(PAPER_MR_RETURNER) + "'," + ELBEREX.EmrSysDAL.DBCustomFunctionUse.ToDate(CATALOG_DATE, false, false) + ",'" + SqlText(CATALOGER) + "',";
                         strInsert = strInsert + "'" + SqlText(PAPER_MR_RECEIVER) + "'," + ELBEREX.EmrSysDAL.DBCustomFunctionUse.ToDate(PAPER_MR_RECEIVE_DATE, false, false) + ")";
                         strSQLArr[1] = strInsert;			
