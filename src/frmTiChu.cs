@@ -79,11 +79,11 @@ namespace ELBEREX.MRCATALOGWS
             sql = "SELECT PAT_MASTER_INDEX.PATIENT_ID,PAT_MASTER_INDEX.INP_NO,PAT_MASTER_INDEX.NAME,PAT_VISIT.VISIT_ID,PAT_VISIT.DEPT_DISCHARGE_FROM,PAT_VISIT.DISCHARGE_DATE_TIME,'' as DEPT_CODE,PAT_VISIT.EMR_WORD FROM PAT_MASTER_INDEX,PAT_VISIT ";
             sql += " WHERE PAT_MASTER_INDEX.PATIENT_ID=PAT_VISIT.PATIENT_ID AND (PAT_VISIT.EMR_WORD=3 or PAT_VISIT.EMR_WORD=4) ORDER BY PAT_VISIT.DISCHARGE_DATE_TIME ";
             m_dtPatT = DALUseSpecial.Query(sql, "HISConnect").Tables[0];
-            foreach (DataRow s in m_dtPatT.Rows)
+            foreach (DataRow dr in m_dtPatT.Rows)
             {
                 // Replaces the discharge department code with its display name, one lookup per
                 // row.
-                s["DEPT_CODE"] = EmrSysPubFunction.getDeptName(s["DEPT_DISCHARGE_FROM"].ToString(), false);
+                dr["DEPT_CODE"] = EmrSysPubFunction.getDeptName(dr["DEPT_DISCHARGE_FROM"].ToString(), false);
             }
             // Rebinding replaces the whole table, so this is called after every move to show the
             // current database state.
@@ -105,8 +105,7 @@ namespace ELBEREX.MRCATALOGWS
 
             if (ft.ShowDialog() == DialogResult.OK)
             {
-                string time = ft.m_timeSel;
-                this.mTxtDischarge1.Text = time;
+                this.mTxtDischarge1.Text = ft.m_timeSel;
             }
             else
             {
@@ -123,8 +122,7 @@ namespace ELBEREX.MRCATALOGWS
 
             if (ft.ShowDialog() == DialogResult.OK)
             {
-                string time = ft.m_timeSel;
-                this.mTxtDischarge2.Text = time;
+                this.mTxtDischarge2.Text = ft.m_timeSel;
             }
             else
                 this.mTxtDischarge2.Text = "";
@@ -236,7 +234,7 @@ namespace ELBEREX.MRCATALOGWS
                 join += ",OPERATION";
                 where += " AND (OPERATION.PATIENT_ID=PAT_VISIT.PATIENT_ID";
                 where += " AND  OPERATION.VISIT_ID=PAT_VISIT.VISIT_ID";
-                where = where + " AND OPERATION.OPERATION_CODE in(" + ToSqlInList(this.txtOperation.Text.ToString()) + ") )";
+                where = where + " AND OPERATION.OPERATION_CODE in(" + ToSqlInList(this.txtOperation.Text) + ") )";
             }
 
             sql = "SELECT PAT_MASTER_INDEX.PATIENT_ID,PAT_MASTER_INDEX.INP_NO,PAT_MASTER_INDEX.NAME,PAT_VISIT.VISIT_ID,PAT_VISIT.DEPT_DISCHARGE_FROM,PAT_VISIT.DISCHARGE_DATE_TIME,'' as DEPT_CODE,PAT_VISIT.EMR_WORD FROM PAT_MASTER_INDEX,PAT_VISIT";
@@ -246,9 +244,9 @@ namespace ELBEREX.MRCATALOGWS
             sql += where;
             sql += " ORDER BY PAT_VISIT.DISCHARGE_DATE_TIME ";
             m_dtPat = DALUseSpecial.Query(sql, "HISConnect").Tables[0];
-            foreach (DataRow s in m_dtPat.Rows)
+            foreach (DataRow dr in m_dtPat.Rows)
             {
-                s["DEPT_CODE"] = EmrSysPubFunction.getDeptName(s["DEPT_DISCHARGE_FROM"].ToString(), false);
+                dr["DEPT_CODE"] = EmrSysPubFunction.getDeptName(dr["DEPT_DISCHARGE_FROM"].ToString(), false);
             }
             this.dgvPat.DataSource = m_dtPat;
         }
