@@ -112,23 +112,23 @@ namespace ELBEREX.MRCATALOGWS
 	        ssql+=" ORDER BY  DISCHARGE_DATE_TIME";
 
             dataTemp=EmrSysDAL.DALUse.Query(ssql).Tables[0];
-            string ss;
+            string strValue;
             // Each row costs one diagnosis lookup and one department-name lookup, so a wide date
             // range means many extra calls.
             foreach (DataRow rowTemp in dataTemp.Rows)
             {
                  rowTemp["DIAGNOSIS"] = EmrSysPubFunction.getPatientClinicDiagnose(rowTemp["PATIENT_ID"].ToString(), Convert.ToInt32(rowTemp["VISIT_ID"].ToString()));
-                ss = rowTemp["DATE_OF_BIRTH"].ToString();
+                strValue = rowTemp["DATE_OF_BIRTH"].ToString();
                 // Age is left empty when the birth date is missing; it is counted up to admission,
                 // not to today.
-                if(ss.Length>0)
+                if(strValue.Length>0)
                     rowTemp["AGE"] = EmrSysPubFunction.GetAge(DateTime.Parse(rowTemp["ADMISSION_DATE_TIME"].ToString()), DateTime.Parse(rowTemp["DATE_OF_BIRTH"].ToString()));
 
-                 ss = rowTemp["MR_NURSE_PART_STATUS"].ToString();
+                 strValue = rowTemp["MR_NURSE_PART_STATUS"].ToString();
                  // An empty status stays blank, while any value outside 0 to 3 shows as 未知.
-                 if (ss.Length > 0)
+                 if (strValue.Length > 0)
                  {
-                     switch (ss)
+                     switch (strValue)
                      {
                          case "0":
                              rowTemp["nursestatus"] = "书写";
@@ -148,10 +148,10 @@ namespace ELBEREX.MRCATALOGWS
                      }
                  }
 
-                 ss = rowTemp["mr_doctor_part_status"].ToString();
-                 if (ss.Length > 0)
+                 strValue = rowTemp["mr_doctor_part_status"].ToString();
+                 if (strValue.Length > 0)
                  {
-                     switch (ss)
+                     switch (strValue)
                      {
                          case "0":
                              rowTemp["doctorstatus"] = "书写";

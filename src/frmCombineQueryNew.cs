@@ -96,14 +96,14 @@ namespace ELBEREX.MRCATALOGWS
             strSql += "  AND (b.DISCHARGE_DATE_TIME is not null) ";
             strSql += " ORDER BY  DISCHARGE_DATE_TIME";
             resultTable = DALUse.Query(strSql).Tables[0];
-            foreach (System.Data.DataRow tmp in resultTable.Rows)
+            foreach (System.Data.DataRow dr in resultTable.Rows)
             {
                 // The diagnosis is looked up once per row, so the cost grows with the size of the
                 // result.
-                tmp["DIAGNOSIS"] = EmrSysPubFunction.getPatientClinicDiagnose(tmp["PATIENT_ID"].ToString(), Convert.ToInt32(tmp["VISIT_ID"].ToString()));
+                dr["DIAGNOSIS"] = EmrSysPubFunction.getPatientClinicDiagnose(dr["PATIENT_ID"].ToString(), Convert.ToInt32(dr["VISIT_ID"].ToString()));
 
                 // 护士病历状态
-                string strNurseStatus = tmp["MR_NURSE_PART_STATUS"].ToString();
+                string strNurseStatus = dr["MR_NURSE_PART_STATUS"].ToString();
                 // An empty status leaves the display column blank. Any code outside 0 to 3 gets
                 // the fallback label.
                 if (strNurseStatus.Length > 0)
@@ -111,48 +111,48 @@ namespace ELBEREX.MRCATALOGWS
                     switch (strNurseStatus)
                     {
                         case "0":
-                            tmp["nursestatus"] = "书写";
+                            dr["nursestatus"] = "书写";
                             break;
                         case "1":
-                            tmp["nursestatus"] = "完成";
+                            dr["nursestatus"] = "完成";
                             break;
                         case "2":
-                            tmp["nursestatus"] = "质控";
+                            dr["nursestatus"] = "质控";
                             break;
                         case "3":
-                            tmp["nursestatus"] = "提交";
+                            dr["nursestatus"] = "提交";
                             break;
                         default:
-                            tmp["nursestatus"] = "未知";
+                            dr["nursestatus"] = "未知";
                             break;
                     }
                 }
                 //医生病历状态
-                string mr_doctor_part_status = tmp["mr_doctor_part_status"].ToString();
+                string mr_doctor_part_status = dr["mr_doctor_part_status"].ToString();
                 if (mr_doctor_part_status.Length > 0)
                 {
                     switch (mr_doctor_part_status)
                     {
                         case "0":
-                            tmp["doctorstatus"] = "书写";
+                            dr["doctorstatus"] = "书写";
                             break;
                         case "1":
-                            tmp["doctorstatus"] = "完成";
+                            dr["doctorstatus"] = "完成";
                             break;
                         case "2":
-                            tmp["doctorstatus"] = "质控";
+                            dr["doctorstatus"] = "质控";
                             break;
                         case "3":
-                            tmp["doctorstatus"] = "提交";
+                            dr["doctorstatus"] = "提交";
                             break;
                         default:
-                            tmp["doctorstatus"] = "未知";
+                            dr["doctorstatus"] = "未知";
                             break;
                     }
                 }
                 // The column named DEPT_CODE ends up holding the discharge department's name, not
                 // its code.
-                tmp["DEPT_CODE"] = EmrSysPubFunction.getDeptName(tmp["DEPT_DISCHARGE_FROM"].ToString(), false);
+                dr["DEPT_CODE"] = EmrSysPubFunction.getDeptName(dr["DEPT_DISCHARGE_FROM"].ToString(), false);
             }
             dgvPatientList.DataSource = resultTable;
         }
